@@ -162,11 +162,8 @@ namespace Pomocne
 
         public static string EncodeTo64(string toEncode)
         {
-            // Encoding uses UTF-16 (Encoding.Unicode) but DecodeFrom64 reads UTF-8, so the two are
-            // not inverses. A string encoded here and decoded there does not come back the same,
-            // for example "A" returns with a trailing NUL character.
             byte[] toEncodeAsBytes
-                  = System.Text.Encoding.Unicode.GetBytes(toEncode);
+                  = System.Text.Encoding.UTF8.GetBytes(toEncode);
             string returnValue
                   = System.Convert.ToBase64String(toEncodeAsBytes);
             return returnValue;
@@ -236,6 +233,13 @@ namespace Pomocne
             p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             p.StartInfo.Verb = "PrintTo";
             p.StartInfo.CreateNoWindow = true;
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // Mono on Linux does not hand a document to the desktop's open command (Process.Start
+                // fails with "Access denied"), so there the file goes to xdg-open itself.
+                p.StartInfo.Arguments = "\"" + file + "\"";
+                p.StartInfo.FileName = "xdg-open";
+            }
             p.Start();
             p.WaitForExit(4000);
         }
@@ -252,6 +256,13 @@ namespace Pomocne
             p.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
             p.StartInfo.Verb = "Open";
             p.StartInfo.CreateNoWindow = true;
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // Mono on Linux does not hand a document to the desktop's open command (Process.Start
+                // fails with "Access denied"), so there the file goes to xdg-open itself.
+                p.StartInfo.Arguments = "\"" + file + "\"";
+                p.StartInfo.FileName = "xdg-open";
+            }
             p.Start();
         }
 

@@ -100,7 +100,7 @@ namespace PomocneDPD
                     {
                         oConn.Open();
                     }
-                    Pomocne.Pomocne.RunSQL(oConn, sSQL);
+                    Pomocne.RunSQL(oConn, sSQL);
                 }
             }
             catch (Exception exc)

@@ -19,7 +19,7 @@ namespace i_KurierDPD_GT
         {
             // The stored connection string is encrypted and must be decrypted before the control
             // can load its lists.
-            string sciezka = Pomocne.Deszyfruj(i_KurierDPD_GT.Properties.Settings.Default.StringPolaczenia);
+            string sciezka = DlaInsERT.Pomocne.Deszyfruj(i_KurierDPD_GT.Properties.Settings.Default.StringPolaczenia);
             ctrlFiltrDoWyslania1.ZasilListy(sciezka);
         }
 

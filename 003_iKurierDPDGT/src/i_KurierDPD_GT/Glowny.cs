@@ -48,7 +48,7 @@ namespace i_KurierDPD_GT
 
 					// Field 0 of the decrypted logon is the numeric user id; a non-numeric value
 					// throws and the grids keep their previous user.
-					int id_usera = Convert.ToInt32(Pomocne.Deszyfruj(Settings.Default.LogonUser).Split('|')[0]);
+					int id_usera = Convert.ToInt32(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.LogonUser).Split('|')[0]);
 					ctrlDoWyslania1.id_usera = id_usera;
 					ctrlKlienci1.id_usera = id_usera;
 
@@ -65,7 +65,7 @@ namespace i_KurierDPD_GT
             string server = "";
             string baza = "";
 
-			sConString = Pomocne.Deszyfruj(Settings.Default.StringPolaczenia);
+			sConString = DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia);
 
             char[] znak = { ';' };
 
@@ -104,7 +104,7 @@ namespace i_KurierDPD_GT
                 {
                     // The connection is opened only so LogowanieGT can check the stored logon, and
                     // it is closed again by the using block.
-                    using(SqlConnection Conn = new System.Data.SqlClient.SqlConnection(Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
+                    using(SqlConnection Conn = new System.Data.SqlClient.SqlConnection(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
                     {
                         Conn.Open();
                         LogowanieGT Logowanie = new LogowanieGT(Settings.Default.LogonUser, Conn);
@@ -136,7 +136,7 @@ namespace i_KurierDPD_GT
                 string haslo = "";
                 bool sek = true;
 
-				sConString = Pomocne.Deszyfruj(Settings.Default.StringPolaczenia);
+				sConString = DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia);
 
                 // Wstepna analiza parametrów
                 char[] znak = { ';' };
@@ -184,7 +184,7 @@ namespace i_KurierDPD_GT
                 // string without that key stays on Windows because sek starts true.
                 _gt.Autentykacja = sek ? AutentykacjaEnum.gtaAutentykacjaWindows : AutentykacjaEnum.gtaAutentykacjaMieszana;
 
-                string logon = Pomocne.Deszyfruj(Settings.Default.LogonUser);
+                string logon = DlaInsERT.Pomocne.Deszyfruj(Settings.Default.LogonUser);
 
                 string uzytkownik = "";
                 string haslouzy = "";
@@ -290,8 +290,8 @@ namespace i_KurierDPD_GT
 
 			radPageView1.Enabled = _isConnected;
 
-            ctrlDoWyslania1.UstawKontrolki(Pomocne.Deszyfruj(Settings.Default.StringPolaczenia));
-            ctrlKlienci1.UstawKontrolki(Pomocne.Deszyfruj(Settings.Default.StringPolaczenia));
+            ctrlDoWyslania1.UstawKontrolki(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia));
+            ctrlKlienci1.UstawKontrolki(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia));
 		}
 
 		private void Wyloguj()
@@ -367,7 +367,7 @@ namespace i_KurierDPD_GT
 			{
 				// Rejestracja obiektow w srodowisku .NET
 				//     rejestracja obiektow w SQL (Typy CRL)
-				using (ScrReg cr = new ScrReg(Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
+				using (ScrReg cr = new ScrReg(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
 				{
 					cr.RegisterScript(@"i-KurierDPD.bin");
 					if( null != cr.LastError ) { throw cr.LastError; }
@@ -623,7 +623,7 @@ namespace i_KurierDPD_GT
 
             string sql = "SELECT adr_NazwaPelna AS [Nazwa] FROM dbo.[adr__Ewid] WHERE adr_TypAdresu=8";
 
-            using(SqlConnection Conn = new System.Data.SqlClient.SqlConnection(Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
+            using(SqlConnection Conn = new System.Data.SqlClient.SqlConnection(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
             {
                 Conn.Open();
 
@@ -656,7 +656,7 @@ namespace i_KurierDPD_GT
 
             string sql = "SELECT REPLACE(adr_NIP,'-','') AS NIP FROM dbo.[adr__Ewid] WHERE adr_TypAdresu=8";
 
-            using(SqlConnection Conn = new System.Data.SqlClient.SqlConnection(Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
+            using(SqlConnection Conn = new System.Data.SqlClient.SqlConnection(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
             {
                 Conn.Open();
 

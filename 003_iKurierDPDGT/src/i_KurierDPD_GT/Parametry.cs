@@ -50,6 +50,7 @@ namespace i_KurierDPD_GT
             {
                 ctrUzytkownicyDPD1.UstawConnectionString = sConStr;
                 ctrUzytkownicyDPD1.ZasilGrida();
+                ctrKrajeDPD1.ZasilGrida(sConStr);
             }
         }
 

@@ -1,0 +1,703 @@
+// Stand-in for Telerik UI for WinForms: RadGridView, written from the project's callers.
+// The work is done by a Windows Forms DataGridView inside, always in unbound mode: the rows of a data source (DataTable,
+// DataView, BindingSource, list) are copied in, and edits, added and deleted rows are written back to it; a change of the
+// source reloads the rows. The new row sits at the bottom; a filter row and a search row above the table narrow the rows;
+// sorting by SortDescriptors or a header click; menus; the layout saved and loaded as XML.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using Telerik.WinControls.Data;
+using Telerik.WinControls.UI.Localization;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadGridView : UserControl, ISupportInitialize
+    {
+        internal readonly DataGridView Siatka = new DataGridView();
+        private readonly Panel panelSzukaj = new Panel(), panelFiltr = new Panel();
+        private readonly Label lSzukaj = new Label(), lZnalezione = new Label(), lFiltr = new Label();
+        private readonly TextBox tSzukaj = new TextBox();
+        private readonly Dictionary<DataGridViewColumn, TextBox> filtry = new Dictionary<DataGridViewColumn, TextBox>();
+        private readonly ContextMenuStrip menu = new ContextMenuStrip();
+        private readonly ConditionalWeakTable<DataGridViewRow, GridViewRowInfo> wiersze = new ConditionalWeakTable<DataGridViewRow, GridViewRowInfo>();
+        private object zrodlo;
+        private IList lista;
+        private bool readOnly, wiazanie, zapis;
+        private int init;
+        private DataGridViewRow nowy, zDomyslnymi, poprzedni;
+        private GridViewRowInfo biezacyNowy;
+
+        public RadGridView()
+        {
+            MasterTemplate = new GridViewTemplate(this);
+            Rows = new GridViewRowCollection(this);
+            DataGridView d = Siatka;
+            d.Dock = DockStyle.Fill;
+            d.AutoGenerateColumns = false;
+            d.BackgroundColor = SystemColors.Window;
+            d.BorderStyle = BorderStyle.FixedSingle;
+            d.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            d.MultiSelect = false;
+            d.RowHeadersWidth = 41;
+            lFiltr.TextAlign = lSzukaj.TextAlign = lZnalezione.TextAlign = ContentAlignment.MiddleLeft;
+            lSzukaj.AutoSize = lZnalezione.AutoSize = false;
+            tSzukaj.Name = "SearchRow";
+            tSzukaj.TextChanged += (s, e) => Filtruj();
+            tSzukaj.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { NastepneZnalezione(); e.SuppressKeyPress = true; } };
+            panelSzukaj.Controls.AddRange(new Control[] { lSzukaj, tSzukaj, lZnalezione });
+            panelSzukaj.Height = 26; panelFiltr.Height = 24;
+            panelSzukaj.Dock = panelFiltr.Dock = DockStyle.Top;
+            panelSzukaj.Visible = panelFiltr.Visible = false;
+            panelFiltr.Controls.Add(lFiltr);
+            Controls.AddRange(new Control[] { d, panelFiltr, panelSzukaj });
+
+            d.DataError += (s, e) => e.ThrowException = false;
+            d.CellFormatting += Formatuj;
+            d.CellParsing += Parsuj;
+            d.CurrentCellChanged += (s, e) => BiezacaZmiana();
+            d.CellBeginEdit += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                Domyslne(d.Rows[e.RowIndex]);
+                if (d.Rows[e.RowIndex].IsNewRow) nowy = d.Rows[e.RowIndex];
+                GridViewCellCancelEventArgs a = new GridViewCellCancelEventArgs(Wiersz(d.Rows[e.RowIndex]), Kolumna(e.ColumnIndex));
+                CellBeginEdit?.Invoke(this, a);
+                e.Cancel = a.Cancel;
+            };
+            d.CellEndEdit += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellEndEdit?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
+            d.CellValueChanged += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                if (Indeks(d.Rows[e.RowIndex]) >= 0) Zapisz(d.Rows[e.RowIndex], Kolumna(e.ColumnIndex));
+                CellValueChanged?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex));
+            };
+            d.UserDeletedRow += (s, e) => UsunZeZrodla(e.Row);
+            d.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellClick?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
+            d.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellDoubleClick?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
+            d.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (!d.IsCurrentCellDirty) return;
+                // A check box takes its value at once, as the value is changed.
+                if (d.CurrentCell is DataGridViewCheckBoxCell) d.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            };
+            d.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
+            Leave += (s, e) => Zatwierdz();
+            d.ColumnHeaderMouseClick += KlikNaglowka;
+            d.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0) MenuKomorki(e.RowIndex, e.ColumnIndex); };
+            d.RowPostPaint += (s, e) =>
+            {
+                DataGridViewRow w = d.Rows[e.RowIndex];
+                if (!w.IsNewRow || w == d.CurrentRow || w.Cells.Cast<DataGridViewCell>().Any(c => Wartosc(c) != null && Wartosc(c) != DBNull.Value)) return;
+                Rectangle r = e.RowBounds;
+                if (d.RowHeadersVisible) { r.X += d.RowHeadersWidth; r.Width -= d.RowHeadersWidth; }
+                r.Inflate(0, -1);
+                e.Graphics.FillRectangle(SystemBrushes.Window, r);
+                TextRenderer.DrawText(e.Graphics, RadGridLocalizationProvider.Tekst(RadGridStringId.AddNewRowString), d.Font, r, SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            };
+            d.Paint += (s, e) =>
+            {
+                if (Widocznych() > 0 || d.Columns.Count == 0) return;
+                int y = (d.ColumnHeadersVisible ? d.ColumnHeadersHeight : 0) + (d.NewRowIndex >= 0 ? d.Rows[d.NewRowIndex].Height : 0) + 8;
+                TextRenderer.DrawText(e.Graphics, RadGridLocalizationProvider.Tekst(RadGridStringId.NoDataText), d.Font, new Rectangle(0, y, d.ClientSize.Width, 20), SystemColors.GrayText, TextFormatFlags.HorizontalCenter);
+            };
+            EventHandler poloz = (s, e) => UstawFiltry();
+            d.ColumnWidthChanged += (s, e) => UstawFiltry();
+            d.ColumnDisplayIndexChanged += (s, e) => UstawFiltry();
+            d.Scroll += (s, e) => UstawFiltry();
+            d.SizeChanged += poloz;
+            d.RowHeadersWidthChanged += poloz;
+            d.DataBindingComplete += (s, e) => UstawFiltry();
+            Ustaw();
+        }
+
+        public GridViewTemplate MasterTemplate { get; private set; }
+        public GridViewColumnCollection Columns { get { return MasterTemplate.Columns; } }
+        public SortDescriptorCollection SortDescriptors { get { return MasterTemplate.SortDescriptors; } }
+        public GridViewRowCollection Rows { get; private set; }
+        public int RowCount { get { return Rows.Count; } }
+        /// <summary>The rows left by the filter and search rows, in the order shown.</summary>
+        public ReadOnlyCollection<GridViewRowInfo> ChildRows
+        {
+            get { return new ReadOnlyCollection<GridViewRowInfo>(Rows.Where(w => w.Wiersz.Visible).ToList()); }
+        }
+        public ReadOnlyCollection<GridViewRowInfo> SelectedRows
+        {
+            get
+            {
+                IEnumerable<DataGridViewRow> w = Siatka.SelectionMode == DataGridViewSelectionMode.FullRowSelect
+                    ? Siatka.SelectedRows.Cast<DataGridViewRow>() : Siatka.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow);
+                return new ReadOnlyCollection<GridViewRowInfo>(w.Distinct().Where(r => Indeks(r) >= 0).OrderBy(r => r.Index).Select(Wiersz).ToList());
+            }
+        }
+        public GridViewRowInfo CurrentRow
+        {
+            get { return biezacyNowy ?? Wiersz(Siatka.CurrentRow); }
+            set
+            {
+                DataGridViewColumn k = Siatka.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (value == null) Siatka.CurrentCell = null;
+                else if (k != null) Siatka.CurrentCell = value.Wiersz.Cells[k.Index];
+            }
+        }
+        public GridViewDataColumn CurrentColumn { get { return Siatka.CurrentCell == null ? null : Kolumna(Siatka.CurrentCell.ColumnIndex); } }
+
+        /// <summary>A DataTable, DataView, BindingSource or list; columns are matched to its fields by FieldName without regard to case.</summary>
+        public object DataSource { get { return zrodlo; } set { if (value == null) Siatka.Rows.Clear(); zrodlo = value; Powiaz(); } }
+
+        [DefaultValue(false)] public bool ReadOnly { get { return readOnly; } set { readOnly = value; Ustaw(); } }
+        public bool EnableFiltering { get { return MasterTemplate.EnableFiltering; } set { MasterTemplate.EnableFiltering = value; } }
+        public bool AllowSearchRow { get { return MasterTemplate.AllowSearchRow; } set { MasterTemplate.AllowSearchRow = value; } }
+        public bool EnableGrouping { get { return MasterTemplate.EnableGrouping; } set { MasterTemplate.EnableGrouping = value; } }
+        // No group panel is shown by this stand-in; the flag is kept.
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool MultiSelect { get { return MasterTemplate.MultiSelect; } set { MasterTemplate.MultiSelect = value; } }
+        public bool AllowAddNewRow { get { return MasterTemplate.AllowAddNewRow; } set { MasterTemplate.AllowAddNewRow = value; } }
+        public bool AllowDeleteRow { get { return MasterTemplate.AllowDeleteRow; } set { MasterTemplate.AllowDeleteRow = value; } }
+        public bool AllowEditRow { get { return MasterTemplate.AllowEditRow; } set { MasterTemplate.AllowEditRow = value; } }
+        public bool AutoGenerateColumns { get { return MasterTemplate.AutoGenerateColumns; } set { MasterTemplate.AutoGenerateColumns = value; } }
+        public bool EnableSorting { get { return MasterTemplate.EnableSorting; } set { MasterTemplate.EnableSorting = value; } }
+        public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get { return MasterTemplate.AutoSizeColumnsMode; } set { MasterTemplate.AutoSizeColumnsMode = value; } }
+        public GridViewSelectionMode SelectionMode { get { return MasterTemplate.SelectionMode; } set { MasterTemplate.SelectionMode = value; } }
+
+        public event GridViewCellCancelEventHandler CellBeginEdit;
+        public event GridViewCellEventHandler CellEndEdit, CellValueChanged, CellClick, CellDoubleClick;
+        public event EventHandler ValueChanged, SelectionChanged;
+        public event GridViewRowCancelEventHandler UserAddingRow;
+        public event GridViewRowEventHandler UserAddedRow, DefaultValuesNeeded;
+        public event CurrentRowChangedEventHandler CurrentRowChanged;
+
+        public void BeginInit() { init++; }
+        public void EndInit() { if (init > 0 && --init == 0) { Ustaw(); if (zrodlo != null) Powiaz(); else Sortuj(); } }
+        public void BestFitColumns() { Siatka.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        public void ClearSelection() { Siatka.ClearSelection(); }
+
+        // ---- state of the template applied to the DataGridView ----
+        internal void Ustaw()
+        {
+            if (init > 0 || MasterTemplate == null) return;
+            GridViewTemplate t = MasterTemplate;
+            DataGridView d = Siatka;
+            bool ro = readOnly || !t.AllowEditRow, dodaj = !readOnly && t.AllowAddNewRow && (lista == null || lista is IBindingList && ((IBindingList)lista).AllowNew);
+            if (d.ReadOnly != ro) d.ReadOnly = ro;
+            if (d.AllowUserToAddRows != dodaj) d.AllowUserToAddRows = dodaj;
+            d.AllowUserToDeleteRows = !readOnly && t.AllowDeleteRow;
+            DataGridViewSelectionMode tryb = t.SelectionMode == GridViewSelectionMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            if (d.SelectionMode != tryb) d.SelectionMode = tryb;
+            d.MultiSelect = t.MultiSelect;
+            d.RowHeadersVisible = t.ShowRowHeaderColumn;
+            d.AllowUserToOrderColumns = t.AllowColumnReorder;
+            d.AllowUserToResizeColumns = t.AllowColumnResize;
+            d.AllowUserToResizeRows = t.AllowRowResize;
+            d.AutoSizeColumnsMode = t.AutoSizeColumnsMode == GridViewAutoSizeColumnsMode.Fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            bool filtr = panelFiltr.Visible, szukaj = panelSzukaj.Visible;
+            panelFiltr.Visible = t.EnableFiltering;
+            panelSzukaj.Visible = t.AllowSearchRow;
+            lFiltr.Text = RadGridLocalizationProvider.Tekst(RadGridStringId.FilterRowText);
+            lSzukaj.Text = RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowText);
+            lSzukaj.Bounds = new Rectangle(4, 3, TextRenderer.MeasureText(lSzukaj.Text, Font).Width + 6, 20);
+            tSzukaj.Bounds = new Rectangle(lSzukaj.Right + 2, 3, 220, 20);
+            lZnalezione.Bounds = new Rectangle(tSzukaj.Right + 8, 3, 200, 20);
+            UstawFiltry();
+            if (filtr != panelFiltr.Visible || szukaj != panelSzukaj.Visible) Filtruj();
+        }
+
+        // ---- binding ----
+        private void Powiaz()
+        {
+            if (init > 0 || wiazanie) return;
+            wiazanie = true;
+            try
+            {
+                IBindingList stara = lista as IBindingList;
+                if (stara != null) stara.ListChanged -= ZmianaZrodla;
+                lista = zrodlo == null ? null : ListBindingHelper.GetList(zrodlo) as IList;
+                PropertyDescriptorCollection pola = zrodlo == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(zrodlo);
+                HashSet<PropertyDescriptor> uzyte = new HashSet<PropertyDescriptor>();
+                foreach (GridViewDataColumn k in Columns)
+                {
+                    k.Pole = pola.Cast<PropertyDescriptor>().FirstOrDefault(x => string.Equals(x.Name, k.FieldName, StringComparison.OrdinalIgnoreCase));
+                    if (k.Pole == null) continue;
+                    uzyte.Add(k.Pole);
+                    if (!(k is GridViewComboBoxColumn)) k.Kolumna.ValueType = Nullable.GetUnderlyingType(k.Pole.PropertyType) ?? k.Pole.PropertyType;
+                }
+                if (lista != null && AutoGenerateColumns)
+                    foreach (PropertyDescriptor p in pola)
+                        if (!uzyte.Contains(p)) Columns.Add(NowaKolumna(p));
+                IBindingList nowa = lista as IBindingList;
+                if (nowa != null) nowa.ListChanged += ZmianaZrodla;
+            }
+            finally { wiazanie = false; }
+            Ustaw();
+            Wczytaj();
+        }
+
+        // The source's rows copied into the DataGridView; each row keeps its data item in Tag.
+        private void Wczytaj()
+        {
+            DataGridView d = Siatka;
+            if (lista == null || d.Columns.Count == 0) return;
+            int biezacy = d.CurrentRow == null || d.CurrentRow.IsNewRow ? 0 : d.CurrentRow.Index;
+            nowy = null;
+            d.Rows.Clear();
+            List<GridViewDataColumn> kolumny = Columns.ToList();
+            List<DataGridViewRow> wiersze = new List<DataGridViewRow>();
+            foreach (object e in lista)
+            {
+                DataGridViewRow w = new DataGridViewRow { Tag = e };
+                w.CreateCells(d, kolumny.Select(k => k.Pole == null ? null : k.Pole.GetValue(e)).ToArray());
+                wiersze.Add(w);
+            }
+            d.Rows.AddRange(wiersze.ToArray());
+            Filtruj();
+            Sortuj();
+            // As after binding, a row is current and selected (the one that was current before a reload).
+            List<GridViewRowInfo> widoczne = ChildRows.ToList();
+            if (widoczne.Count > 0) CurrentRow = widoczne[Math.Min(biezacy, widoczne.Count - 1)];
+        }
+
+        private void ZmianaZrodla(object sender, ListChangedEventArgs e)
+        {
+            if (!zapis && e.ListChangedType != ListChangedType.PropertyDescriptorChanged) Wczytaj();
+        }
+
+        // An edited value goes back to the row's data item.
+        private void Zapisz(DataGridViewRow w, GridViewDataColumn k)
+        {
+            if (w.Tag == null || k == null || k.Pole == null || k.Pole.IsReadOnly) return;
+            object v = w.Cells[k.Kolumna.Index].Value;
+            zapis = true;
+            try { k.Pole.SetValue(w.Tag, v == null && w.Tag is DataRowView ? DBNull.Value : v); }
+            finally { zapis = false; }
+        }
+        // A row added by the user becomes a new item of the source.
+        private void DodajDoZrodla(DataGridViewRow w)
+        {
+            IBindingList l = lista as IBindingList;
+            if (l == null || !l.AllowNew) return;
+            zapis = true;
+            try
+            {
+                object e = l.AddNew();
+                w.Tag = e;
+                foreach (GridViewDataColumn k in Columns) Zapisz(w, k);
+                zapis = true;
+                (e as IEditableObject)?.EndEdit();
+            }
+            finally { zapis = false; }
+        }
+        private void UsunZeZrodla(DataGridViewRow w)
+        {
+            if (w.Tag == null || lista == null) return;
+            zapis = true;
+            try { if (w.Tag is DataRowView) ((DataRowView)w.Tag).Delete(); else lista.Remove(w.Tag); }
+            finally { zapis = false; }
+        }
+        internal void UsunWiersz(DataGridViewRow w)
+        {
+            if (Indeks(w) < 0) return;
+            UsunZeZrodla(w);
+            Siatka.Rows.Remove(w);
+        }
+
+        private static GridViewDataColumn NowaKolumna(PropertyDescriptor p)
+        {
+            Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            GridViewDataColumn k = t == typeof(bool) ? new GridViewCheckBoxColumn() : t == typeof(DateTime) ? new GridViewDateTimeColumn()
+                : t.IsPrimitive && t != typeof(char) || t == typeof(decimal) ? (GridViewDataColumn)new GridViewDecimalColumn() : new GridViewTextBoxColumn();
+            k.Name = k.HeaderText = k.FieldName = p.Name;
+            k.IsAutoGenerated = true;
+            k.Pole = p;
+            k.Kolumna.ValueType = t;
+            return k;
+        }
+
+        internal void ZmianaKolumn(bool kolekcja)
+        {
+            if (init > 0) return;
+            if (kolekcja && zrodlo != null) Powiaz();
+            else UstawFiltry();
+        }
+
+        // ---- rows ----
+        internal GridViewRowInfo Wiersz(DataGridViewRow w)
+        {
+            if (w == null) return null;
+            return wiersze.GetValue(w, r => r.IsNewRow ? new GridViewNewRowInfo(this, r) : new GridViewDataRowInfo(this, r));
+        }
+        // The new row the user edits turns into a data row at the first change; until it is left it is still "new" (RowIndex -1).
+        private DataGridViewRow Dodawany { get { return nowy != null && nowy.DataGridView == Siatka && !nowy.IsNewRow ? nowy : null; } }
+        private void Zatwierdz()
+        {
+            DataGridViewRow w = Dodawany;
+            if (w == null) return;
+            nowy = null;
+            GridViewRowCancelEventArgs a = new GridViewRowCancelEventArgs(Wiersz(w));
+            UserAddingRow?.Invoke(this, a);
+            if (a.Cancel) { BeginInvoke(new MethodInvoker(() => { if (w.DataGridView == Siatka) Siatka.Rows.Remove(w); })); return; }
+            DodajDoZrodla(w);
+            UserAddedRow?.Invoke(this, new GridViewRowEventArgs(Wiersz(w)));
+            if (IsHandleCreated && MasterTemplate.SortDescriptors.Count > 0) BeginInvoke(new MethodInvoker(Sortuj));
+        }
+        internal int Indeks(DataGridViewRow w)
+        {
+            return w == null || w.IsNewRow || w == Dodawany || w.DataGridView == null ? -1 : w.Index;
+        }
+        internal int IleWierszy()
+        {
+            return Siatka.Rows.Count - (Siatka.NewRowIndex >= 0 ? 1 : 0) - (Dodawany != null ? 1 : 0);
+        }
+        private int Widocznych()
+        {
+            int n = Siatka.Rows.GetRowCount(DataGridViewElementStates.Visible);
+            if (Siatka.NewRowIndex >= 0) n--;
+            return Dodawany != null && Dodawany.Visible ? n - 1 : n;
+        }
+        internal void PoDodaniu(DataGridViewRow w)
+        {
+            if (Filtrowanie) w.Visible = Pasuje(w);
+            Sortuj();
+        }
+        private GridViewDataColumn Kolumna(int indeks) { return Siatka.Columns[indeks].Tag as GridViewDataColumn; }
+        private GridViewCellEventArgs ArgumentyKomorki(int wiersz, int kolumna) { return new GridViewCellEventArgs(Wiersz(Siatka.Rows[wiersz]), Kolumna(kolumna)); }
+
+        // What was put into the new row, since a DataGridView may give back only its default values for that row.
+        private readonly Dictionary<DataGridViewCell, object> noweWartosci = new Dictionary<DataGridViewCell, object>();
+        internal object Wartosc(DataGridViewCell c)
+        {
+            object v = c.Value, z;
+            return (v == null || v == DBNull.Value) && c.OwningRow.IsNewRow && noweWartosci.TryGetValue(c, out z) ? z : v;
+        }
+        internal void Ustaw(DataGridViewCell c, object v)
+        {
+            c.Value = v;
+            if (c.OwningRow.IsNewRow) noweWartosci[c] = v;
+        }
+
+        // The new row asks for its default values once, when the user enters it; CurrentRow is that row meanwhile.
+        private void Domyslne(DataGridViewRow w)
+        {
+            if (w == null || !w.IsNewRow || w == zDomyslnymi) return;
+            zDomyslnymi = w;
+            noweWartosci.Clear();
+            if (DefaultValuesNeeded == null) return;
+            biezacyNowy = Wiersz(w);
+            try { DefaultValuesNeeded(this, new GridViewRowEventArgs(biezacyNowy)); }
+            finally { biezacyNowy = null; }
+            Siatka.InvalidateRow(w.Index);
+        }
+        private void BiezacaZmiana()
+        {
+            DataGridViewRow w = Siatka.CurrentRow;
+            if (w != Dodawany) Zatwierdz();
+            // Asked once entering the row is done (a DataGridView takes values into its new row only then).
+            if (w != null && w.IsNewRow && IsHandleCreated) BeginInvoke(new MethodInvoker(() => { if (w == Siatka.CurrentRow) Domyslne(w); }));
+            if (w == poprzedni) return;
+            GridViewRowInfo stary = poprzedni == null || poprzedni.DataGridView == null ? null : Wiersz(poprzedni);
+            poprzedni = w;
+            CurrentRowChanged?.Invoke(this, new CurrentRowChangedEventArgs(stary, Wiersz(w)));
+        }
+
+        // ---- formatting and parsing ----
+        private void Formatuj(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            GridViewDataColumn k = Kolumna(e.ColumnIndex);
+            if (e.Value == null && Siatka.Rows[e.RowIndex].IsNewRow) e.Value = Wartosc(Siatka.Rows[e.RowIndex].Cells[e.ColumnIndex]);
+            if (k != null && k.FormatString.Length > 0 && e.Value != null && e.Value != DBNull.Value && !(k is GridViewCheckBoxColumn))
+            {
+                string f = k.FormatString.Contains("{") ? k.FormatString : "{0:" + k.FormatString + "}";
+                try { e.Value = string.Format(CultureInfo.CurrentCulture, f, e.Value); e.FormattingApplied = true; } catch (FormatException) { }
+            }
+            string sz = Szukane;
+            if (sz.Length > 0 && e.Value != null && Convert.ToString(e.Value, CultureInfo.CurrentCulture).IndexOf(sz, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                e.CellStyle.BackColor = Color.Gold;
+        }
+        private void Parsuj(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            GridViewDecimalColumn k = Kolumna(e.ColumnIndex) as GridViewDecimalColumn;
+            string s = e.Value as string;
+            if (k == null || string.IsNullOrWhiteSpace(s)) return;
+            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            decimal v;
+            if (!decimal.TryParse(s.Trim().Replace(" ", "").Replace(".", sep).Replace(",", sep), NumberStyles.Number, CultureInfo.CurrentCulture, out v)) return;
+            Type t = e.DesiredType == null || e.DesiredType == typeof(object) ? typeof(decimal) : Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
+            try { e.Value = Convert.ChangeType(Math.Round(v, k.DecimalPlaces), t, CultureInfo.CurrentCulture); e.ParsingApplied = true; } catch (Exception) { }
+        }
+
+        // ---- filter row and search row ----
+        private string Szukane { get { return MasterTemplate.AllowSearchRow ? tSzukaj.Text.Trim() : ""; } }
+        private bool Filtrowanie { get { return Szukane.Length > 0 || Warunki().Any(); } }
+        private IEnumerable<KeyValuePair<TextBox, DataGridViewColumn>> Warunki()
+        {
+            if (!MasterTemplate.EnableFiltering) yield break;
+            foreach (KeyValuePair<DataGridViewColumn, TextBox> f in filtry)
+                if (f.Value.Text.Length > 0 && f.Key.DataGridView == Siatka) yield return new KeyValuePair<TextBox, DataGridViewColumn>(f.Value, f.Key);
+        }
+
+        private static bool Spelnia(object v, string op, string tekst)
+        {
+            string s = v == null || v == DBNull.Value ? "" : Convert.ToString(v, CultureInfo.CurrentCulture);
+            switch (op)
+            {
+                case RadGridStringId.FilterOperatorStartsWith: return s.StartsWith(tekst, StringComparison.CurrentCultureIgnoreCase);
+                case RadGridStringId.FilterOperatorEqualTo: return string.Equals(s, tekst, StringComparison.CurrentCultureIgnoreCase);
+                case RadGridStringId.FilterOperatorNotEqualTo: return !string.Equals(s, tekst, StringComparison.CurrentCultureIgnoreCase);
+                default: return s.IndexOf(tekst, StringComparison.CurrentCultureIgnoreCase) >= 0;
+            }
+        }
+        internal bool Pasuje(DataGridViewRow w)
+        {
+            foreach (KeyValuePair<TextBox, DataGridViewColumn> f in Warunki())
+                if (!Spelnia(w.Cells[f.Value.Index].Value, (string)f.Key.Tag, f.Key.Text)) return false;
+            string sz = Szukane;
+            return sz.Length == 0 || Siatka.Columns.Cast<DataGridViewColumn>().Any(k => k.Visible && Spelnia(w.Cells[k.Index].Value, null, sz));
+        }
+
+        private void Filtruj()
+        {
+            if (init > 0 || wiazanie) return;
+            DataGridView d = Siatka;
+            string sz = Szukane;
+            d.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            List<DataGridViewRow> w = d.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            if (d.CurrentRow != null && !d.CurrentRow.IsNewRow && !Pasuje(d.CurrentRow)) d.CurrentCell = null;
+            foreach (DataGridViewRow r in w) { bool v = Pasuje(r); if (r.Visible != v) r.Visible = v; }
+            lZnalezione.Text = sz.Length == 0 ? "" : string.Format(RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowMatches), Widocznych());
+            d.Invalidate();
+        }
+
+        private void NastepneZnalezione()
+        {
+            List<GridViewRowInfo> w = ChildRows.ToList();
+            if (w.Count == 0) return;
+            int i = w.FindIndex(r => r.Wiersz == Siatka.CurrentRow);
+            CurrentRow = w[(i + 1) % w.Count];
+        }
+
+        private void UstawFiltry()
+        {
+            if (init > 0 || !MasterTemplate.EnableFiltering) return;
+            DataGridView d = Siatka;
+            foreach (DataGridViewColumn k in filtry.Keys.Where(k => k.DataGridView != d).ToList()) { panelFiltr.Controls.Remove(filtry[k]); filtry[k].Dispose(); filtry.Remove(k); }
+            int x0 = d.RowHeadersVisible ? d.RowHeadersWidth : 0;
+            lFiltr.Bounds = new Rectangle(1, 2, Math.Max(x0 - 1, 0), 20);
+            lFiltr.Visible = x0 > 0;
+            foreach (DataGridViewColumn k in d.Columns)
+            {
+                TextBox t;
+                if (!filtry.TryGetValue(k, out t))
+                {
+                    t = new TextBox { Name = "Filter_" + k.Name, Tag = RadGridStringId.FilterOperatorContains, BorderStyle = BorderStyle.FixedSingle };
+                    t.TextChanged += (s, e) => Filtruj();
+                    t.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) MenuFiltra((TextBox)s); };
+                    t.ContextMenuStrip = new ContextMenuStrip();
+                    filtry[k] = t;
+                    panelFiltr.Controls.Add(t);
+                }
+                Rectangle r = k.Visible ? d.GetColumnDisplayRectangle(k.Index, false) : Rectangle.Empty;
+                t.Visible = r.Width > 4;
+                if (t.Visible) t.Bounds = new Rectangle(r.X + 1, 2, r.Width - 2, 20);
+            }
+        }
+
+        // ---- sorting ----
+        internal void Sortuj()
+        {
+            if (init > 0 || wiazanie || MasterTemplate == null) return;
+            DataGridView d = Siatka;
+            List<KeyValuePair<GridViewDataColumn, SortDescriptor>> s = MasterTemplate.SortDescriptors
+                .Select(o => new KeyValuePair<GridViewDataColumn, SortDescriptor>(MasterTemplate.Kolumna(o), o)).Where(p => p.Key != null).ToList();
+            foreach (GridViewDataColumn k in Columns)
+            {
+                SortDescriptor o = MasterTemplate.Opis(k);
+                k.Kolumna.HeaderCell.SortGlyphDirection = o == null ? SortOrder.None : o.Direction == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
+            }
+            if (s.Count > 0 && d.Rows.Count > 1 && !d.IsCurrentCellInEditMode && Dodawany == null)
+                d.Sort(new Porownanie(s));
+        }
+
+        private class Porownanie : System.Collections.IComparer
+        {
+            private readonly List<KeyValuePair<GridViewDataColumn, SortDescriptor>> s;
+            public Porownanie(List<KeyValuePair<GridViewDataColumn, SortDescriptor>> s) { this.s = s; }
+            public int Compare(object x, object y)
+            {
+                DataGridViewRow a = (DataGridViewRow)x, b = (DataGridViewRow)y;
+                foreach (KeyValuePair<GridViewDataColumn, SortDescriptor> p in s)
+                {
+                    int i = p.Key.Kolumna.Index, r = Porownaj(a.Cells[i].Value, b.Cells[i].Value);
+                    if (r != 0) return p.Value.Direction == ListSortDirection.Descending ? -r : r;
+                }
+                return a.Index.CompareTo(b.Index);
+            }
+            private static int Porownaj(object a, object b)
+            {
+                if (a == DBNull.Value) a = null;
+                if (b == DBNull.Value) b = null;
+                if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
+                if (a.GetType() == b.GetType() && a is IComparable) return ((IComparable)a).CompareTo(b);
+                decimal x, y;
+                if (decimal.TryParse(Convert.ToString(a), out x) && decimal.TryParse(Convert.ToString(b), out y)) return x.CompareTo(y);
+                return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCultureIgnoreCase);
+            }
+        }
+
+        private void KlikNaglowka(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            GridViewDataColumn k = e.ColumnIndex < 0 ? null : Kolumna(e.ColumnIndex);
+            if (k == null) return;
+            if (e.Button == MouseButtons.Right) { MenuKolumny(k); return; }
+            if (e.Button != MouseButtons.Left || !EnableSorting) return;
+            // A click sorts by this column alone: ascending, then descending, then not at all.
+            RadSortOrder nowy = k.SortOrder == RadSortOrder.None ? RadSortOrder.Ascending : k.SortOrder == RadSortOrder.Ascending ? RadSortOrder.Descending : RadSortOrder.None;
+            Sortuj(k, nowy);
+        }
+        private void Sortuj(GridViewDataColumn k, RadSortOrder kierunek)
+        {
+            SortDescriptors.Clear();
+            k.SortOrder = kierunek;
+        }
+
+        // ---- menus ----
+        private ToolStripMenuItem Pozycja(string id, Action akcja, bool zaznaczona = false)
+        {
+            ToolStripMenuItem p = new ToolStripMenuItem(RadGridLocalizationProvider.Tekst(id), null, (s, e) => akcja()) { Checked = zaznaczona };
+            menu.Items.Add(p);
+            return p;
+        }
+        private void MenuKolumny(GridViewDataColumn k)
+        {
+            menu.Items.Clear();
+            if (EnableSorting)
+            {
+                Pozycja(RadGridStringId.SortAscendingMenuItem, () => Sortuj(k, RadSortOrder.Ascending), k.SortOrder == RadSortOrder.Ascending);
+                Pozycja(RadGridStringId.SortDescendingMenuItem, () => Sortuj(k, RadSortOrder.Descending), k.SortOrder == RadSortOrder.Descending);
+                Pozycja(RadGridStringId.ClearSortingMenuItem, () => SortDescriptors.Clear());
+                menu.Items.Add(new ToolStripSeparator());
+            }
+            Pozycja(RadGridStringId.HideMenuItem, () => k.IsVisible = false);
+            ToolStripMenuItem wybor = Pozycja(RadGridStringId.ColumnChooserMenuItem, () => { });
+            foreach (GridViewDataColumn c in Columns)
+            {
+                GridViewDataColumn kol = c;
+                wybor.DropDownItems.Add(new ToolStripMenuItem(c.HeaderText, null, (s, e) => kol.IsVisible = !kol.IsVisible) { Checked = c.IsVisible });
+            }
+            Pozycja(RadGridStringId.BestFitMenuItem, () => Siatka.AutoResizeColumn(k.Kolumna.Index, DataGridViewAutoSizeColumnMode.DisplayedCells));
+            menu.Show(Cursor.Position);
+        }
+        private void MenuKomorki(int wiersz, int kolumna)
+        {
+            DataGridViewCell c = Siatka.Rows[wiersz].Cells[kolumna];
+            if (c.Visible) Siatka.CurrentCell = c;
+            menu.Items.Clear();
+            Pozycja(RadGridStringId.CopyMenuItem, () => Clipboard.SetText(Convert.ToString(c.FormattedValue) ?? ""));
+            if (Siatka.AllowUserToDeleteRows && !Siatka.Rows[wiersz].IsNewRow)
+                Pozycja(RadGridStringId.DeleteRowMenuItem, () => UsunWiersz(Siatka.Rows[wiersz]));
+            menu.Show(Cursor.Position);
+        }
+        private void MenuFiltra(TextBox t)
+        {
+            menu.Items.Clear();
+            foreach (string op in new[] { RadGridStringId.FilterOperatorContains, RadGridStringId.FilterOperatorStartsWith, RadGridStringId.FilterOperatorEqualTo, RadGridStringId.FilterOperatorNotEqualTo })
+            {
+                string o = op;
+                Pozycja(o, () => { t.Tag = o; Filtruj(); }, (string)t.Tag == o);
+            }
+            Pozycja(RadGridStringId.FilterOperatorNoFilter, () => t.Text = "");
+            menu.Show(Cursor.Position);
+        }
+
+        // ---- layout as XML: <RadGridView ...><MasterTemplate ...><Columns><type FieldName Name HeaderText IsVisible .../></Columns></MasterTemplate></RadGridView> ----
+        private static readonly string[] PolaGrida = { "ReadOnly", "Padding", "Text", "BackColor", "ForeColor", "Font", "RightToLeft", "TabIndex", "ImeMode" };
+        // The filter and search rows are switched on by the page (its check boxes), so a layout does not save them; it loads them when named.
+        private static readonly string[] PolaSzablonu = { "MultiSelect", "AllowEditRow", "AllowDeleteRow", "AllowAddNewRow", "EnableGrouping", "EnableSorting", "ShowRowHeaderColumn", "AutoSizeColumnsMode", "SelectionMode" };
+        private static readonly string[] PolaKolumny = { "FieldName", "Name", "IsAutoGenerated", "IsVisible", "HeaderText", "Width", "ReadOnly", "FormatString", "DecimalPlaces", "SortOrder" };
+
+        public void SaveLayout(Stream stream)
+        {
+            XmlWriterSettings u = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, Encoding = new UTF8Encoding(false) };
+            using (XmlWriter w = XmlWriter.Create(stream, u))
+            {
+                w.WriteStartElement("RadGridView");
+                Zapisz(w, this, PolaGrida);
+                w.WriteStartElement("MasterTemplate");
+                Zapisz(w, MasterTemplate, PolaSzablonu);
+                w.WriteStartElement("Columns");
+                foreach (GridViewDataColumn k in Columns)
+                {
+                    w.WriteStartElement(k.GetType().FullName);
+                    Zapisz(w, k, PolaKolumny);
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+        }
+
+        /// <summary>Loads a layout saved by SaveLayout; text that is not such a layout throws before the grid is changed.</summary>
+        public void LoadLayout(Stream stream)
+        {
+            XElement g = XElement.Load(stream);
+            if (g.Name.LocalName != "RadGridView") throw new XmlException("Not a grid layout: " + g.Name.LocalName);
+            XElement t = g.Element("MasterTemplate");
+            List<GridViewDataColumn> kolumny = new List<GridViewDataColumn>();
+            foreach (XElement e in t == null || t.Element("Columns") == null ? Enumerable.Empty<XElement>() : t.Element("Columns").Elements())
+            {
+                Type typ = typeof(RadGridView).Assembly.GetType(e.Name.LocalName);
+                GridViewDataColumn k = (GridViewDataColumn)Activator.CreateInstance(typ != null && typeof(GridViewDataColumn).IsAssignableFrom(typ) && !typ.IsAbstract ? typ : typeof(GridViewTextBoxColumn));
+                Wczytaj(k, e);
+                kolumny.Add(k);
+            }
+            BeginInit();
+            try
+            {
+                SortDescriptors.Clear();
+                Columns.Clear();
+                Columns.AddRange(kolumny.ToArray());
+                Wczytaj(this, g);
+                if (t != null) Wczytaj(MasterTemplate, t);
+            }
+            finally { EndInit(); }
+        }
+
+        private static void Zapisz(XmlWriter w, object o, string[] pola)
+        {
+            PropertyDescriptorCollection wlasciwosci = TypeDescriptor.GetProperties(o);
+            foreach (string n in pola)
+            {
+                PropertyDescriptor p = wlasciwosci[n];
+                object v = p == null ? null : p.GetValue(o);
+                DefaultValueAttribute d = p == null ? null : (DefaultValueAttribute)p.Attributes[typeof(DefaultValueAttribute)];
+                if (v == null || d != null && Equals(d.Value, v)) continue;
+                string s;
+                try { s = p.Converter.ConvertToInvariantString(v); } catch (Exception) { continue; }
+                w.WriteAttributeString(n, s);
+            }
+        }
+        private static void Wczytaj(object o, XElement e)
+        {
+            PropertyDescriptorCollection wlasciwosci = TypeDescriptor.GetProperties(o);
+            foreach (XAttribute a in e.Attributes())
+            {
+                PropertyDescriptor p = wlasciwosci[a.Name.LocalName];
+                if (p == null || p.IsReadOnly) continue;
+                // A value this machine cannot take (a font or cursor it does not have) leaves that property as it is.
+                try { p.SetValue(o, p.Converter.ConvertFromInvariantString(a.Value)); } catch (Exception) { }
+            }
+        }
+    }
+}

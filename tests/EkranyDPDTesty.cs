@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using i_KurierDPD;
+using Telerik.WinControls.UI;
+using Xunit;
+using UstawieniaBiblioteki = i_KurierDPD.Properties.Settings;
+
+namespace Testy
+{
+    /// <summary>
+    /// Ekrany biblioteki DPD tak, jak je łączy program (za sprawdzeniem licencji): strona przesyłek z wydrukiem
+    /// i protokołem, identyfikacje DPD, kraje, ustawienia i okno przesyłki. Okna komunikatów test zamyka i zbiera.
+    /// </summary>
+    public class EkranyDPDTesty : IDisposable
+    {
+        readonly string cs = Srodowisko.ConnectionString;
+
+        public EkranyDPDTesty()
+        {
+            UstawieniaBiblioteki u = UstawieniaBiblioteki.Default;
+            u.DPDPackageObjServicesService = Srodowisko.AdresDPD;
+            u.CzyPytacoWydrukWydrukPrzesylkiPoZapisie = false;
+            u.CzyInformowacONumerzePrzesylki = false;
+        }
+
+        public void Dispose()
+        {
+            UstawieniaBiblioteki.Default.Reload();
+        }
+
+        static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Wywołuje obsługę zdarzenia kontrolki, zamykając okna modalne, które się przy tym otworzą; zwraca ich tytuły.</summary>
+        static List<string> Wywolaj(object o, string metoda, params object[] argumenty)
+        {
+            List<string> okna = new List<string>();
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        okna.Add(f.Text);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                t.Start();
+                o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty);
+            }
+            return okna;
+        }
+
+        DataTable Sql(string sql, params object[] wartosci)
+        {
+            using (SqlConnection c = new SqlConnection(cs))
+            {
+                c.Open();
+                SqlCommand cmd = new SqlCommand(sql, c);
+                for (int i = 0; i < wartosci.Length; i++) cmd.Parameters.AddWithValue("@p" + i, wartosci[i]);
+                DataTable t = new DataTable();
+                using (SqlDataReader r = cmd.ExecuteReader()) t.Load(r);
+                return t;
+            }
+        }
+
+        /// <summary>Przesyłka dwóch paczek wysłana z identyfikacji usera 1; zwraca jej paczki (parcelId).</summary>
+        List<long> Wyslana()
+        {
+            _DaneWysylkiDPD d = new _DaneWysylkiDPD();
+            d.Identyfikacja = new _IdentyfikacjaDPD(cs, Convert.ToInt32(Sql("SELECT MIN(id_Identyfikacja) FROM __DPD_Identyfikacja WHERE id_user=1").Rows[0][0]));
+            d.Nadawca = DB_DPD.DajDanePodmiotu(cs);
+            d.Odbiorca = new _DaneAdresowe(0, "PL", "80-001", "Ekrany Testowe Sp. z o.o.", "", "ul. Długa 5", "Gdańsk", "600100200", "", "Jan Nowak", "");
+            d.Uslugi.KodUslugi = "STD";
+            d.Paczki.Add(new _Paczka("Książki", 2m));
+            d.Paczki.Add(new _Paczka("Płyty", 1m));
+            Assert.True(d.Wyslij(cs));
+            return Sql("SELECT parcelId FROM __DPD_Paczki WHERE packageId=@p0 ORDER BY parcelId", d.packageId).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToList();
+        }
+
+        /// <summary>Strona przesyłek usera 1 z zaznaczonymi paczkami.</summary>
+        ctrPrzesylkiDPD Strona(List<long> paczki)
+        {
+            ctrPrzesylkiDPD strona = new ctrPrzesylkiDPD();
+            strona.Wyswietl(cs, 1);
+            RadGridView grid = Pole<RadGridView>(strona, "radGridPrzesylki");
+            grid.ClearSelection();
+            foreach (GridViewRowInfo r in grid.Rows)
+                r.IsSelected = paczki.Contains(Convert.ToInt64(r.Cells["parcelId"].Value));
+            return strona;
+        }
+
+        [Fact]
+        public void Przesylki_pokazuja_wyslana_przesylke_z_paczkami()
+        {
+            List<long> paczki = Wyslana();
+
+            RadGridView grid = Pole<RadGridView>(Strona(paczki), "radGridPrzesylki");
+
+            List<GridViewRowInfo> wiersze = grid.Rows.Where(r => paczki.Contains(Convert.ToInt64(r.Cells["parcelId"].Value))).ToList();
+            Assert.Equal(2, wiersze.Count);
+            Assert.All(wiersze, r => Assert.Equal("Ekrany Testowe Sp. z o.o., Gdańsk", r.Cells["Odbiorca"].Value));
+            Assert.All(wiersze, r => Assert.False(string.IsNullOrEmpty(Convert.ToString(r.Cells["waybill"].Value))));
+        }
+
+        [Fact]
+        public void Przesylki_drukuja_wybrane_paczki_i_oznaczaja_je_jako_wydrukowane()
+        {
+            List<long> paczki = Wyslana();
+            string dziennik = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("ISYS_DRUK_LOG", dziennik);
+            UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety = 2;
+
+            Assert.Empty(Wywolaj(Strona(paczki), "radDrukuj_Click", null, EventArgs.Empty));
+
+            Assert.Equal(4, File.ReadAllLines(dziennik).Count(l => l.EndsWith(".pdf")));
+            Assert.All(paczki, p => Assert.True(Convert.ToBoolean(Sql("SELECT Wydrukowano FROM __DPD_Paczki WHERE parcelId=@p0", p).Rows[0][0])));
+        }
+
+        [Fact]
+        public void Przesylki_protokol_potwierdza_wybrane_paczki_jego_numerem()
+        {
+            List<long> paczki = Wyslana();
+
+            Assert.Empty(Wywolaj(Strona(paczki), "radProtokol_Click", null, EventArgs.Empty));
+
+            DataTable t = Sql("SELECT Potwierdzono, id_potwierdzenia FROM __DPD_Paczki WHERE parcelId IN (@p0, @p1)", paczki[0], paczki[1]);
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.True(Convert.ToBoolean(r[0])));
+            Assert.Single(t.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[1])).Where(id => id > 0).Distinct());
+        }
+
+        [Fact]
+        public void Uzytkownicy_dodany_i_poprawiony_login_zostaje_po_ponownym_otwarciu()
+        {
+            string login = "t" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            ctrUzytkownicyDPD c = new ctrUzytkownicyDPD();
+            c.UstawConnectionString = cs;
+            c.ZasilGrida();
+            RadGridView grid = Pole<RadGridView>(c, "radGridUzytkownicy");
+            ((DataTable)grid.DataSource).Rows.Add(null, 2, login, "haslo", 1234);
+            Wywolaj(c, "radGridUzytkownicy_UserAddedRow", grid, new GridViewRowEventArgs(grid.Rows[grid.RowCount - 1]));
+
+            c.ZasilGrida();
+            GridViewRowInfo w = grid.Rows.Single(r => Convert.ToString(r.Cells["login"].Value) == login);
+            w.Cells["masterFID"].Value = 4321;
+            Wywolaj(c, "radGridUzytkownicy_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["masterFID"]));
+
+            try
+            {
+                _IdentyfikacjaDPD ident = new _IdentyfikacjaDPD(cs, Convert.ToInt32(w.Cells["id_Identyfikacja"].Value));
+                Assert.Equal(new object[] { login, "haslo", 4321 }, new object[] { ident.login, ident.password, ident.masterFID });
+            }
+            finally { Sql("DELETE FROM __DPD_Identyfikacja WHERE [login]=@p0", login); }
+        }
+
+        [Fact]
+        public void Kraje_dodany_i_poprawiony_kraj_zostaje_po_ponownym_otwarciu()
+        {
+            string kod = "T" + new Random().Next(1000, 9999);
+            ctrKrajeDPD c = new ctrKrajeDPD();
+            c.ZasilGrida(cs);
+            RadGridView grid = Pole<RadGridView>(c, "radGridKraje");
+            ((DataTable)grid.DataSource).Rows.Add(null, kod, "Testowo", "Testland", true);
+            Wywolaj(c, "radGridKraje_UserAddedRow", grid, new GridViewRowEventArgs(grid.Rows[grid.RowCount - 1]));
+
+            c.ZasilGrida(cs);
+            GridViewRowInfo w = grid.Rows.Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod);
+            w.Cells["Nazwa"].Value = "Testland 2";
+            Wywolaj(c, "radGridKraje_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["Nazwa"]));
+
+            try
+            {
+                Assert.Equal("Testland 2", Sql("SELECT Nazwa FROM __DPD_Kraje WHERE Kod=@p0", kod).Rows[0][0]);
+                Assert.Equal(kod, DB_DPD.DajKodKrajuDla(cs, "Testowo", true));
+            }
+            finally { Sql("DELETE FROM __DPD_Kraje WHERE Kod=@p0", kod); }
+        }
+
+        [Fact]
+        public void Ustawienia_zapisuja_ilosc_kopii_etykiety()
+        {
+            int bylo = UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety;
+            using (UstawieniaDPD u = new UstawieniaDPD())
+            {
+                Wywolaj(u, "UstawieniaDPD_Load", u, EventArgs.Empty);
+                Pole<RadTextBox>(u, "radIleKopii").Text = (bylo + 2).ToString();
+                Assert.Empty(Wywolaj(u, "radZapisz_Click", u, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, u.DialogResult);
+            }
+            UstawieniaBiblioteki.Default.Reload();
+            int zapisane = UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety;
+            UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety = bylo;
+            UstawieniaBiblioteki.Default.Save();
+            Assert.Equal(bylo + 2, zapisane);
+        }
+
+        [Fact]
+        public void Wysylka_OK_zapisuje_poprawki_do_tej_samej_wysylki()
+        {
+            _DaneWysylkiDPD d = new _DaneWysylkiDPD() { Nadawca = DB_DPD.DajDanePodmiotu(cs) };
+            using (WysylkaDPD w = new WysylkaDPD(cs) { id_usera = 1, _Wysylka = d })
+            {
+                Wywolaj(w, "WysylkaDPD_Load", w, EventArgs.Empty);
+                Assert.Equal(d.Nadawca.Company, Pole<RadTextBox>(w, "radNadawcaFirma").Text);
+                Pole<RadTextBox>(w, "radOdbiorcaFirma").Text = "Odbiorca GmbH";
+                Pole<RadTextBox>(w, "radOdbiorcaKod").Text = "10115";
+                Pole<RadDropDownList>(w, "radOdbiorcaKraj").SelectedValue = "DE";
+                Pole<RadRadioButton>(w, "radZagraniczna").IsChecked = true;
+                Pole<RadDropDownList>(w, "radKodUslugi").SelectedValue = "TIME1200";
+                Pole<RadCheckBox>(w, "radCOD").Checked = true;
+                Pole<RadTextBox>(w, "radKwotaPobrania").Text = 123.5m.ToString();
+                Pole<RadRadioButton>(w, "radPlatnikInny").IsChecked = true;
+                Pole<RadTextBox>(w, "radPlatnikFID").Text = "7777";
+                Pole<RadTextBox>(w, "radReferencja2").Text = "FS 1/2026";
+
+                Assert.Empty(Wywolaj(w, "radWyslij_Click", w, EventArgs.Empty));
+
+                Assert.Equal(DialogResult.OK, w.DialogResult);
+                Assert.Same(d, w._Wysylka);
+            }
+            Assert.Equal(new object[] { "Odbiorca GmbH", "10115", "DE", "Z", "TIME1200", true, 123.5m, false, true, "7777", "FS 1/2026", 1 },
+                new object[] { d.Odbiorca.Company, d.Odbiorca.PostalCode, d.Odbiorca.CountryCode, d.Uslugi.TypUslugi, d.Uslugi.KodUslugi,
+                    d.Uslugi.COD, d.Uslugi.KwotaPobrania, d.Platnik.CzyNadawca, d.Platnik.CzyInny, d.Platnik.NrFIDPlatnika, d.NrReferencyjny2, d.Paczki.Count });
+            Assert.True(d.Identyfikacja.ID > 0);
+        }
+    }
+}

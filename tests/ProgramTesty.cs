@@ -1,0 +1,154 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using Telerik.WinControls.UI;
+using Xunit;
+using i_KurierDPD_GT;
+using Ustawienia = i_KurierDPD_GT.Properties.Settings;
+
+namespace Testy
+{
+    /// <summary>
+    /// Ekrany programu (Parametry, ParametryDlaPrzesylki) i strony za sprawdzeniem licencji
+    /// (dokumenty do wysyłki, klienci) tworzone wprost, na bazie zastępczej.
+    /// </summary>
+    public class ProgramTesty
+    {
+        public ProgramTesty()
+        {
+            Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
+        }
+
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static object Wywolaj(object o, string nazwa, params object[] args)
+        {
+            return o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static ctrlDoWyslania DokumentyStyczen()
+        {
+            Ustawienia.Default.Filtr_Typ = 11;
+            Ustawienia.Default.Filtr_KategoriaID = 0;
+            Ustawienia.Default.Filtr_Flaga = 0;
+            Ustawienia.Default.Filtr_MagazynID = 1;
+            Ustawienia.Default.Filtr_TwSymbol = "";
+            Ustawienia.Default.Filtr_TwNazwa = "";
+            Ustawienia.Default.GV_DoWysylki_PamietanieDaty = true;
+            Ustawienia.Default.GV_DoWysylki_DataOd = new DateTime(2026, 1, 1);
+            Ustawienia.Default.GV_DoWysylki_DataDo = new DateTime(2026, 1, 31);
+            Ustawienia.Default.GV_DoWysylki_Ustawienia = "";
+            ctrlDoWyslania c = new ctrlDoWyslania();
+            c.ZasilGrida();
+            return c;
+        }
+
+        private static GridViewRowInfo Wiersz(ctrlDoWyslania c, string nr)
+        {
+            return Pole<RadGridView>(c, "gvDane").Rows.First(r => Convert.ToString(r.Cells["dok_NrPelny"].Value) == nr);
+        }
+
+        [Fact]
+        public void Parametry_ZapisujeAutoStart()
+        {
+            Ustawienia.Default.AutoStart = false;
+            using (Parametry f = new Parametry(Srodowisko.ConnectionString))
+            {
+                Pole<RadCheckBox>(f, "radCBAutoStart").Checked = true;
+                Wywolaj(f, "radZapisz_Click", null, EventArgs.Empty);
+            }
+            Assert.True(Ustawienia.Default.AutoStart);
+        }
+
+        [Fact]
+        public void ParametryDlaPrzesylki_ZapisujeIPokazujePoPonownymOtwarciu()
+        {
+            Ustawienia.Default.ParametryPaczki = "";
+            using (ParametryDlaPrzesylki f = new ParametryDlaPrzesylki(Srodowisko.ConnectionString, true))
+            {
+                Pole<RadRadioButton>(f, "radAdresDostawy").IsChecked = true;
+                Pole<RadRadioButton>(f, "radTelefonPW").IsChecked = true;
+                Pole<RadTextBox>(f, "radTelefonPole").Text = "Telefon odbiorcy";
+                Pole<RadRadioButton>(f, "radPobranieKategoria").IsChecked = true;
+                RadDropDownList kat = Pole<RadDropDownList>(f, "radPobranieKategoriaId");
+                kat.SelectedItem = kat.Items.First(z => Convert.ToInt32(z.Value) == 3);
+                Pole<RadCheckBox>(f, "radAkcjaFlaga").Checked = true;
+                Pole<RadCheckBox>(f, "radPaczkaDziel").Checked = true;
+                Pole<ctrlFiltrDoWyslania>(f, "ctrlFiltrDoWyslania1").IdKategorii = 2;
+                Wywolaj(f, "radZapisz_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(2, Ustawienia.Default.Filtr_KategoriaID);
+
+            using (ParametryDlaPrzesylki f = new ParametryDlaPrzesylki(Srodowisko.ConnectionString, true))
+            {
+                Assert.True(Pole<RadRadioButton>(f, "radAdresDostawy").IsChecked);
+                Assert.Equal("Telefon odbiorcy", Pole<RadTextBox>(f, "radTelefonPole").Text);
+                Assert.True(Pole<RadTextBox>(f, "radTelefonPole").Enabled);
+                Assert.Equal(3, Convert.ToInt32(Pole<RadDropDownList>(f, "radPobranieKategoriaId").SelectedItem.Value));
+                Assert.True(Pole<RadCheckBox>(f, "radAkcjaFlaga").Checked);
+                Assert.False(Pole<RadRadioButton>(f, "radAkcjaBrak").IsChecked);
+                Assert.True(Pole<RadCheckBox>(f, "radPaczkaDziel").Checked);
+                Assert.Equal(2, Pole<ctrlFiltrDoWyslania>(f, "ctrlFiltrDoWyslania1").IdKategorii);
+            }
+        }
+
+        [Fact]
+        public void DoWysylki_ListaDokumentowWgFiltra()
+        {
+            ctrlDoWyslania c = DokumentyStyczen();
+            string[] nr = Pole<RadGridView>(c, "gvDane").Rows.Select(r => Convert.ToString(r.Cells["dok_NrPelny"].Value)).ToArray();
+
+            Assert.Contains("ZK 1/2026", nr);
+            Assert.Contains("ZK 4/2026", nr);
+            // Inny magazyn i inny typ dokumentu.
+            Assert.DoesNotContain("ZK 3/2026", nr);
+            Assert.DoesNotContain("FS 1/MAG/2026", nr);
+        }
+
+        [Fact]
+        public void DoWysylki_PobranieWgKategoriiZKwotaDokumentu()
+        {
+            ctrlDoWyslania c = DokumentyStyczen();
+            ParametryPrzesylki p = new ParametryPrzesylki { pobranieKategoria = true, pobranieKategoriaId = 3, kwotaPobraniaKwotaDoZaplaty = true, ref1NrDokumentu = true };
+
+            i_KurierDPD._DaneWysylkiDPD w = (i_KurierDPD._DaneWysylkiDPD)Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 2/2026"), p, Srodowisko.ConnectionString);
+            Assert.True(w.Uslugi.COD);
+            Assert.Equal(123m, w.Uslugi.KwotaPobrania);
+            Assert.Equal("Sklep Beta s.c.", w.Odbiorca.Company);
+            Assert.Equal("PL", w.Odbiorca.CountryCode);
+            Assert.Equal("ZK 2/2026", w.NrReferencyjny1);
+
+            // Dokument innej kategorii jedzie bez pobrania.
+            w = (i_KurierDPD._DaneWysylkiDPD)Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 1/2026"), p, Srodowisko.ConnectionString);
+            Assert.False(w.Uslugi.COD);
+        }
+
+        [Fact]
+        public void Klienci_OgraniczenieDemoBlokujePrzy5Przesylkach()
+        {
+            using (SqlConnection cn = new SqlConnection(Srodowisko.ConnectionString))
+            {
+                cn.Open();
+                int ile = Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM [dbo].[__DPD_Przesylki]", cn).ExecuteScalar());
+                for (int i = ile; i < 5; i++)
+                {
+                    new SqlCommand("INSERT INTO [dbo].[__DPD_Przesylki]([sessionId],[packageId],[DataWysylki],[id_wysylajacego],[IlePaczek]) VALUES(1, 99000000, getdate(), 1, 1)", cn).ExecuteNonQuery();
+                }
+                try
+                {
+                    Ustawienia.Default.CzyDemo = true;
+                    Assert.True((bool)Wywolaj(new ctrlKlienci(), "OgraniczenieDemo"));
+                }
+                finally
+                {
+                    Ustawienia.Default.CzyDemo = false;
+                    new SqlCommand("DELETE FROM [dbo].[__DPD_Przesylki] WHERE [packageId]=99000000", cn).ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}

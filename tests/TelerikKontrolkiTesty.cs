@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using Xunit;
+using i_KurierDPD;
+using i_KurierDPD_GT;
+using Ustawienia = i_KurierDPD_GT.Properties.Settings;
+
+namespace Testy
+{
+    /// <summary>
+    /// Kontrolki Telerik (zastępcze) tak, jak je łączy program: polskie okna komunikatów i motywy
+    /// z okna głównego, lista identyfikacji DPD zasilana z bazy przez PomocneDropDownList.
+    /// </summary>
+    public class TelerikKontrolkiTesty
+    {
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static string[] Przyciski(MessageBoxButtons b)
+        {
+            using (Form f = RadMessageBox.UtworzOkno("?", "Komunikat", b, RadMessageIcon.Question))
+                return f.Controls.OfType<Button>().Select(p => p.Text).ToArray();
+        }
+
+        [Fact]
+        public void Glowny_UstawiaPolskiePrzyciskiKomunikatow()
+        {
+            using (new Glowny())
+            {
+                Assert.Equal(new[] { "Tak", "Nie" }, Przyciski(MessageBoxButtons.YesNo));
+                Assert.Equal(new[] { "Przerwij", "Ponów", "Ignoruj" }, Przyciski(MessageBoxButtons.AbortRetryIgnore));
+                Assert.Equal(new[] { "OK", "Anuluj" }, Przyciski(MessageBoxButtons.OKCancel));
+            }
+        }
+
+        [Fact]
+        public void Glowny_WybranyMotywPrzemalowujeOknoIJestZapisany()
+        {
+            Ustawienia.Default.AutoStart = false;
+            Ustawienia.Default.Thema = "Aqua";
+            try
+            {
+                using (Glowny g = new Glowny())
+                {
+                    g.Show();
+                    Application.DoEvents();
+                    System.Drawing.Color przed = g.BackColor;
+
+                    RadMenuComboItem motywy = Pole<RadMenuComboItem>(g, "radMenuCBThemy");
+                    motywy.ComboBoxElement.SelectedItem = motywy.Items.First(i => i.Text == "Desert");
+
+                    Assert.Equal("Desert", Ustawienia.Default.Thema);
+                    Assert.Equal("Desert", ThemeResolutionService.ApplicationThemeName);
+                    Assert.NotEqual(przed, g.BackColor);
+                    // Hidden, not closed: closing releases the host's COM objects, which Mono cannot do.
+                    g.Hide();
+                }
+            }
+            finally
+            {
+                ThemeResolutionService.ApplicationThemeName = "";
+            }
+        }
+
+        [Fact]
+        public void Identyfikacja_ZasilanaZBazy_UstawWybranyZnajdujeIdJakoTekst()
+        {
+            using (ctrIdentyfikacjaDPD c = new ctrIdentyfikacjaDPD())
+            {
+                c.IdUsera = 1;
+                c.UstawConnectionString = Srodowisko.ConnectionString;
+                c.ZasilListe();
+
+                RadDropDownList lista = Pole<RadDropDownList>(c, "radUzytkownicy");
+                RadListDataItem demo = Assert.Single(lista.Items);
+                Assert.Contains("(demo)", demo.Text);
+
+                lista.SelectedIndex = -1;
+                c.UstawWybrany = Convert.ToInt32(demo.Value);
+                Assert.Same(demo, lista.SelectedItem);
+                Assert.NotNull(c.DajIdentyfikacje);
+            }
+        }
+    }
+}
