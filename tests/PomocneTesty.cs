@@ -243,6 +243,8 @@ namespace Testy
                 dgv.Rows.Add("Niemcy");
                 okno.Controls.Add(dgv);
                 okno.Show();
+                // Mono tworzy BindingContext leniwie przy pierwszym odczycie listy komórki i przy tym kończy edycję.
+                Assert.NotNull(dgv.BindingContext);
 
                 dgv.CurrentCell = dgv[0, 0];
                 Assert.True(dgv.BeginEdit(true));

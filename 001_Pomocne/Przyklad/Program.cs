@@ -71,7 +71,9 @@ namespace Przyklad
             }
             catch (Exception ex)
             {
-                Console.WriteLine("   wyjątek {0}: {1}", ex.GetType().Name, ex.Message);
+                Console.WriteLine("   wyjątek {0}: {1}", ex.GetType().Name, ex.Message.Split('\n')[0]);
+                if (ex.StackTrace != null && ex.StackTrace.Contains("ReleaseComObject"))
+                    Console.WriteLine("   (Mono nie ma COM: Marshal.ReleaseComObject rzuca na zastępczym obiekcie gospodarza)");
             }
         }
 

@@ -3,6 +3,7 @@
 // Ustawienia (port, login, hasło, baza, połączenie z MariaDB) w ustawienia.json (ścieżka w argumencie albo obok programu).
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
@@ -90,10 +91,20 @@ namespace SqlServer
                     Tds.Wyslij(s, 4, o.M.ToArray(), pakiet);
                     return;
                 }
-                my = new MySqlConnection(u.MariaDB);
-                my.Open();
-                Wykonaj("SET SESSION sql_mode = 'MSSQL,STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_ENGINE_SUBSTITUTION'");
-                WczytajKatalog();
+                try
+                {
+                    my = new MySqlConnection(u.MariaDB);
+                    my.Open();
+                    Wykonaj("SET SESSION sql_mode = 'MSSQL,STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_ENGINE_SUBSTITUTION'");
+                    WczytajKatalog();
+                }
+                catch (MySqlException e)
+                {
+                    o.Blad(4060, $"Cannot open database \"{baza}\" requested by the login. {e.Message}", 20);
+                    o.Done(0xFD, 2, 0, 0);
+                    Tds.Wyslij(s, 4, o.M.ToArray(), pakiet);
+                    return;
+                }
                 Tds.LoginAck(o, l, u.Baza);
                 Tds.Wyslij(s, 4, o.M.ToArray(), pakiet);
 
@@ -102,25 +113,35 @@ namespace SqlServer
                     o = new Odpowiedz();
                     // RESETCONNECTION / RESETCONNECTIONSKIPTRAN z puli SqlClient: potwierdzenie ENVCHANGE 18.
                     if ((status & 0x18) != 0) o.ZDlugoscia(0xE3, x => { x.U8(18); x.U8(0); x.U8(0); });
-                    switch (typ)
+                    try
                     {
-                        case 0x01:
-                            Wykonaj(o, Przepisanie.Przepisz(Tds.Wsad(d), null, kat), 0xFD);
-                            o.Zakoncz();
-                            break;
-                        case 0x03:
-                            Rpc(o, d);
-                            break;
-                        case 0x06:
-                            o.Done(0xFD, 0x20, 0, 0);
-                            break;
-                        default:
-                            o.Blad(40000, $"Żądanie TDS typu 0x{typ:X2} nie jest obsługiwane.", 16);
-                            o.Done(0xFD, 2, 0, 0);
-                            break;
+                        switch (typ)
+                        {
+                            case 0x01:
+                                Wykonaj(o, Przepisanie.Przepisz(Tds.Wsad(d), null, kat), 0xFD);
+                                o.Zakoncz();
+                                break;
+                            case 0x03:
+                                Rpc(o, d);
+                                break;
+                            case 0x06:
+                                o.Done(0xFD, 0x20, 0, 0);
+                                break;
+                            default:
+                                o.Blad(40000, $"Żądanie TDS typu 0x{typ:X2} nie jest obsługiwane.", 16);
+                                o.Done(0xFD, 2, 0, 0);
+                                break;
+                        }
                     }
-                    if (Environment.GetEnvironmentVariable("TDS_DEBUG") != null) Console.Error.WriteLine($"<< {typ:X2} {status:X2} {d.Length}\n>> " + Convert.ToHexString(o.M.ToArray()));
+                    catch (Exception e) when (!(e is IOException))
+                    {
+                        Console.Error.WriteLine("Żądanie: " + e);
+                        o.Blad(50000, e.Message, (byte)(my.State == ConnectionState.Open ? 16 : 20));
+                        o.Done(0xFD, 2, 0, 0);
+                    }
                     Tds.Wyslij(s, 4, o.M.ToArray(), pakiet);
+                    // Zerwane połączenie z MariaDB kończy sesję (błąd klasy 20 wyrzuca je z puli SqlClient).
+                    if (my.State != ConnectionState.Open) return;
                 }
             }
             catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException)
@@ -139,25 +160,16 @@ namespace SqlServer
 
         void Rpc(Odpowiedz o, byte[] d)
         {
+            var (nazwa, id, par) = Tds.Rpc(d);
+            string goly = nazwa == null ? null : Goly(nazwa);
             bool ok;
-            try
+            if (id == 10 || string.Equals(goly, "sp_executesql", StringComparison.OrdinalIgnoreCase))
+                ok = ExecuteSql(o, par);
+            else if (goly != null)
+                ok = Procedura(o, goly, par);
+            else
             {
-                var (nazwa, id, par) = Tds.Rpc(d);
-                string goly = nazwa == null ? null : Goly(nazwa);
-                if (id == 10 || string.Equals(goly, "sp_executesql", StringComparison.OrdinalIgnoreCase))
-                    ok = ExecuteSql(o, par);
-                else if (goly != null)
-                    ok = Procedura(o, goly, par);
-                else
-                {
-                    o.Blad(2812, $"Procedura systemowa nr {id} nie jest obsługiwana.", 16);
-                    ok = false;
-                }
-            }
-            catch (Exception e) when (!(e is IOException))
-            {
-                Console.Error.WriteLine("RPC: " + e);
-                o.Blad(50000, e.Message, 16);
+                o.Blad(2812, $"Procedura systemowa nr {id} nie jest obsługiwana.", 16);
                 ok = false;
             }
             o.Done(0xFE, ok ? 0 : 2, 0, 0);
@@ -167,9 +179,7 @@ namespace SqlServer
         static string Goly(string nazwa)
         {
             string n = nazwa.Trim();
-            int k = n.LastIndexOf('.');
-            if (k >= 0 && !(n.EndsWith("]") && n.LastIndexOf('[') > k)) n = n.Substring(k + 1);
-            else if (k >= 0) n = n.Substring(n.LastIndexOf('['));
+            n = n.EndsWith("]") ? n.Substring(n.LastIndexOf('[')) : n.Substring(n.LastIndexOf('.') + 1);
             return n.Trim('[', ']', '"', '`');
         }
 
@@ -190,8 +200,8 @@ namespace SqlServer
                 else wartosci[n] = Przepisanie.Literal(p.Domyslny ? null : p.Wartosc);
             }
             polecenia.AddRange(Przepisanie.Przepisz(Convert.ToString(par[0].Wartosc), wartosci, kat));
-            if (!Wykonaj(o, polecenia, (byte)(Environment.GetEnvironmentVariable("TDS_V") == "2" ? 0xFD : 0xFF))) return false;
-            if (Environment.GetEnvironmentVariable("TDS_V") != "1") o.Status(0);
+            if (!Wykonaj(o, polecenia, 0xFF)) return false;
+            o.Status(0);
             return Wyjscia(o, wyjscia);
         }
 
@@ -287,7 +297,7 @@ namespace SqlServer
                 catch (MySqlException e)
                 {
                     Console.Error.WriteLine($"MariaDB {e.Number}: {e.Message}\n  {p.Sql}");
-                    o.Blad(Numery.TryGetValue(e.Number, out int n) ? n : 50000, e.Message, 16);
+                    o.Blad(Numery.TryGetValue(e.Number, out int n) ? n : 50000, e.Message, (byte)(my.State == ConnectionState.Open ? 16 : 20));
                     o.Done(done, 0x03, 0, 0);
                     return false;
                 }
@@ -323,11 +333,11 @@ namespace SqlServer
         {
             var schemat = r.GetColumnSchema();
             var typy = new Typ[r.FieldCount];
-            var kolumny = new List<(string, Typ, bool)>();
+            var kolumny = new List<(string, Typ)>();
             for (int i = 0; i < typy.Length; i++)
             {
                 typy[i] = TypDla(schemat[i], r.GetFieldType(i));
-                kolumny.Add((schemat[i].ColumnName, typy[i], schemat[i].AllowDBNull != false));
+                kolumny.Add((schemat[i].ColumnName, typy[i]));
             }
             o.Kolumny(kolumny);
             var w = new object[typy.Length];
@@ -358,7 +368,6 @@ namespace SqlServer
             if (t == typeof(double)) return Typ.Float(8);
             if (t == typeof(DateTime) || t == typeof(DateTimeOffset)) return Typ.DataCzas();
             if (t == typeof(byte[])) return Typ.Binarny(c.ColumnSize ?? 0);
-            if (t == typeof(Guid)) return new Typ { Kod = 0x24, Dl = 16 };
             return Typ.Tekst(c.ColumnSize ?? 0);
         }
 

@@ -16,7 +16,6 @@ namespace SqlServer
         public int Dl;
         public byte Prec, Skala;
         public byte[] Kol;
-        public byte XmlSchemat;
 
         public bool Plp => Kod == 0xF1 || (Dl == 0xFFFF && (Kod == 0xA5 || Kod == 0xA7 || Kod == 0xAD || Kod == 0xAF || Kod == 0xE7 || Kod == 0xEF));
         public bool Dlugi => Kod == 0x22 || Kod == 0x23 || Kod == 0x63;
@@ -115,12 +114,13 @@ namespace SqlServer
             b[ostatniDone] &= 0xFE;
         }
 
-        public void Kolumny(IList<(string Nazwa, Typ Typ, bool Null)> kol)
+        /// <summary>COLMETADATA; każda kolumna jako dopuszczająca NULL (SqlClient czyta typy INTN/BITN... bez NULL jako stałej długości).</summary>
+        public void Kolumny(IList<(string Nazwa, Typ Typ)> kol)
         {
             U8(0x81); U16(kol.Count);
             foreach (var k in kol)
             {
-                I32(0); U16(k.Null ? 1 : 0);
+                I32(0); U16(1);
                 Tds.PiszTyp(this, k.Typ);
                 BVar(k.Nazwa);
             }
@@ -306,26 +306,15 @@ namespace SqlServer
             return (nazwa, id, lista);
         }
 
-        static int DlStala(byte kod) => kod switch
-        {
-            0x1F => 0, 0x30 => 1, 0x32 => 1, 0x34 => 2, 0x38 => 4, 0x7F => 8, 0x3A => 4,
-            0x3B => 4, 0x3C => 8, 0x3D => 8, 0x3E => 8, 0x7A => 4, _ => -1
-        };
-
         static Typ CzytajTyp(Czytnik c)
         {
             var t = new Typ { Kod = c.U8() };
-            int st = DlStala(t.Kod);
-            if (st >= 0) { t.Dl = st; return t; }
             switch (t.Kod)
             {
-                case 0x24: case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:
                     t.Dl = c.U8(); break;
                 case 0x6A: case 0x6C:
                     t.Dl = c.U8(); t.Prec = c.U8(); t.Skala = c.U8(); break;
-                case 0x28: break;
-                case 0x29: case 0x2A: case 0x2B:
-                    t.Skala = c.U8(); break;
                 case 0xA5: case 0xAD:
                     t.Dl = c.U16(); break;
                 case 0xA7: case 0xAF: case 0xE7: case 0xEF:
@@ -335,8 +324,7 @@ namespace SqlServer
                 case 0x23: case 0x63:
                     t.Dl = c.I32(); t.Kol = c.Bajty(5); break;
                 case 0xF1:
-                    t.XmlSchemat = c.U8();
-                    if (t.XmlSchemat == 1) { c.BVar(); c.BVar(); c.UsVar(); }
+                    if (c.U8() == 1) { c.BVar(); c.BVar(); c.UsVar(); }
                     break;
                 default:
                     throw new NotSupportedException($"Typ TDS 0x{t.Kod:X2} nie jest obsługiwany.");
@@ -369,7 +357,7 @@ namespace SqlServer
             }
             else
             {
-                int n = DlStala(t.Kod) >= 0 ? t.Dl : c.U8();
+                int n = c.U8();
                 if (n == 0) return null;
                 b = c.Bajty(n);
             }
@@ -380,12 +368,12 @@ namespace SqlServer
         {
             switch (t.Kod)
             {
-                case 0x30: case 0x38: case 0x34: case 0x7F: case 0x26:
+                case 0x26:
                     return b.Length switch { 1 => (object)b[0], 2 => BitConverter.ToInt16(b, 0), 4 => BitConverter.ToInt32(b, 0), _ => BitConverter.ToInt64(b, 0) };
-                case 0x32: case 0x68: return b[0] != 0;
-                case 0x3B: case 0x3E: case 0x6D:
+                case 0x68: return b[0] != 0;
+                case 0x6D:
                     return b.Length == 4 ? (object)BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
-                case 0x3C: case 0x7A: case 0x6E:
+                case 0x6E:
                     return b.Length == 4 ? BitConverter.ToInt32(b, 0) / 10000m
                         : ((long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4)) / 10000m;
                 case 0x6A: case 0x6C:
@@ -394,21 +382,10 @@ namespace SqlServer
                     for (int i = 1; i < b.Length; i++) dane[(i - 1) / 4] |= b[i] << 8 * ((i - 1) % 4);
                     return new SqlDecimal(Math.Max(t.Prec, (byte)1), t.Skala, b[0] == 1, dane).Value;
                 }
-                case 0x3A: case 0x3D: case 0x6F:
+                case 0x6F:
                     if (b.Length == 4)
                         return Baza1900.AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
                     return Baza1900.AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
-                case 0x28: return Dzien(b, 0);
-                case 0x29: case 0x2A: case 0x2B:
-                {
-                    int dlCzasu = b.Length - (t.Kod == 0x29 ? 0 : 3) - (t.Kod == 0x2B ? 2 : 0);
-                    long ticks = 0;
-                    for (int i = 0; i < dlCzasu; i++) ticks |= (long)b[i] << 8 * i;
-                    for (int i = t.Skala; i < 7; i++) ticks *= 10;
-                    if (t.Kod == 0x29) return new TimeSpan(ticks);
-                    return Dzien(b, dlCzasu).AddTicks(ticks);
-                }
-                case 0x24: return new Guid(b);
                 case 0xA5: case 0xAD: case 0x22: return b;
                 default:
                     string s = t.Kodowanie().GetString(b);
@@ -416,24 +393,18 @@ namespace SqlServer
             }
         }
 
-        static DateTime Dzien(byte[] b, int p) => DateTime.MinValue.AddDays(b[p] | b[p + 1] << 8 | b[p + 2] << 16);
-
         /// <summary>TYPE_INFO typu odsyłanego w COLMETADATA i RETURNVALUE.</summary>
         public static void PiszTyp(Odpowiedz o, Typ t)
         {
             o.U8(t.Kod);
             switch (t.Kod)
             {
-                case 0x24: case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: o.U8(t.Dl); break;
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: o.U8(t.Dl); break;
                 case 0x6A: case 0x6C: o.U8(t.Dl); o.U8(t.Prec); o.U8(t.Skala); break;
-                case 0x29: case 0x2A: case 0x2B: o.U8(t.Skala); break;
                 case 0xA5: case 0xAD: o.U16(t.Dl); break;
                 case 0xA7: case 0xAF: case 0xE7: case 0xEF: o.U16(t.Dl); o.Bajty(t.Kol ?? Kolacja); break;
-                case 0x22: o.I32(t.Dl); break;
-                case 0x23: case 0x63: o.I32(t.Dl); o.Bajty(t.Kol ?? Kolacja); break;
                 case 0xF1: o.U8(0); break;
-                case 0x28: break;
-                default: if (DlStala(t.Kod) < 0) throw new NotSupportedException($"Typ TDS 0x{t.Kod:X2}"); break;
+                default: throw new NotSupportedException($"Typ TDS 0x{t.Kod:X2} nie jest obsługiwany.");
             }
         }
 
@@ -446,17 +417,17 @@ namespace SqlServer
             if (v != null)
                 switch (t.Kod)
                 {
-                    case 0x26: case 0x30: case 0x34: case 0x38: case 0x7F:
+                    case 0x26:
                     {
                         long x = v is bool q ? (q ? 1 : 0) : Convert.ToInt64(v is byte[] bb ? Encoding.UTF8.GetString(bb) : v, ci);
                         b = t.Dl switch { 1 => new[] { (byte)x }, 2 => BitConverter.GetBytes((short)x), 4 => BitConverter.GetBytes((int)x), _ => BitConverter.GetBytes(x) };
                         break;
                     }
-                    case 0x68: case 0x32:
+                    case 0x68:
                         b = new[] { (byte)(v is bool q2 ? (q2 ? 1 : 0) : Convert.ToInt64(v, ci) != 0 ? 1 : 0) }; break;
-                    case 0x6D: case 0x3B: case 0x3E:
+                    case 0x6D:
                         b = t.Dl == 4 ? BitConverter.GetBytes(Convert.ToSingle(v, ci)) : BitConverter.GetBytes(Convert.ToDouble(v, ci)); break;
-                    case 0x6E: case 0x3C: case 0x7A:
+                    case 0x6E:
                     {
                         long x = (long)decimal.Round(Convert.ToDecimal(v, ci) * 10000m);
                         b = t.Dl == 4 ? BitConverter.GetBytes((int)x) : Polacz(BitConverter.GetBytes((int)(x >> 32)), BitConverter.GetBytes((uint)x));
@@ -471,7 +442,7 @@ namespace SqlServer
                         for (int i = 1; i < b.Length; i++) b[i] = (byte)(dane[(i - 1) / 4] >> 8 * ((i - 1) % 4));
                         break;
                     }
-                    case 0x6F: case 0x3D: case 0x3A:
+                    case 0x6F:
                     {
                         DateTime d = v is DateTime dt ? dt : v is DateTimeOffset dto ? dto.DateTime : DateTime.Parse(Convert.ToString(v, ci), ci);
                         if (t.Dl == 4)
@@ -485,25 +456,7 @@ namespace SqlServer
                         }
                         break;
                     }
-                    case 0x28:
-                    {
-                        int dni = ((DateTime)v - DateTime.MinValue).Days;
-                        b = new[] { (byte)dni, (byte)(dni >> 8), (byte)(dni >> 16) };
-                        break;
-                    }
-                    case 0x2A:
-                    {
-                        var d = (DateTime)v;
-                        long czas = d.TimeOfDay.Ticks;
-                        for (int i = t.Skala; i < 7; i++) czas /= 10;
-                        int dlc = t.Skala <= 2 ? 3 : t.Skala <= 4 ? 4 : 5, dni = (d.Date - DateTime.MinValue).Days;
-                        b = new byte[dlc + 3];
-                        for (int i = 0; i < dlc; i++) b[i] = (byte)(czas >> 8 * i);
-                        b[dlc] = (byte)dni; b[dlc + 1] = (byte)(dni >> 8); b[dlc + 2] = (byte)(dni >> 16);
-                        break;
-                    }
-                    case 0x24: b = (v is Guid g ? g : Guid.Parse(Convert.ToString(v, ci))).ToByteArray(); break;
-                    case 0xA5: case 0xAD: case 0x22:
+                    case 0xA5: case 0xAD:
                         b = v as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(v, ci)); break;
                     default:
                     {
@@ -521,19 +474,12 @@ namespace SqlServer
                 if (b.Length > 0) { o.I32(b.Length); o.Bajty(b); }
                 o.I32(0);
             }
-            else if (t.Dlugi)
-            {
-                if (b == null) { o.U8(0); return; }
-                o.U8(16); o.Bajty(new byte[16]); o.Bajty(new byte[8]); o.I32(b.Length); o.Bajty(b);
-            }
             else if (t.Kod >= 0xA5)
             {
                 if (b == null) { o.U16(0xFFFF); return; }
                 if (t.Dl != 0xFFFF && b.Length > t.Dl) Array.Resize(ref b, t.Dl);
                 o.U16(b.Length); o.Bajty(b);
             }
-            else if (DlStala(t.Kod) >= 0)
-                o.Bajty(b ?? new byte[t.Dl]);
             else
             {
                 if (b == null) { o.U8(0); return; }

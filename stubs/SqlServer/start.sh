@@ -36,7 +36,7 @@ fi
 
 odpowiada() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }
 # Serwer uruchomiony wcześniej przez ten skrypt: zostaje, jeśli działa na tym samym pliku; inaczej jest zatrzymywany.
-if [ -f "$pidplik" ] && kill -0 "$(cat "$pidplik")" 2>/dev/null; then
+if [ -f "$pidplik" ] && grep -qs SqlServer.dll "/proc/$(cat "$pidplik")/cmdline"; then
   if [ "$pidplik" -nt "$dll" ] && odpowiada; then exit 0; fi
   kill "$(cat "$pidplik")"; sleep 1
 fi

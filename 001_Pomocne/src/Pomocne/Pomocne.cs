@@ -233,15 +233,22 @@ namespace Pomocne
             p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             p.StartInfo.Verb = "PrintTo";
             p.StartInfo.CreateNoWindow = true;
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                // Mono on Linux does not hand a document to the desktop's open command (Process.Start
-                // fails with "Access denied"), so there the file goes to xdg-open itself.
-                p.StartInfo.Arguments = "\"" + file + "\"";
-                p.StartInfo.FileName = "xdg-open";
-            }
+            UstawPowloke(p.StartInfo);
             p.Start();
             p.WaitForExit(4000);
+        }
+
+        /// <summary>
+        /// Mono on Linux does not hand a document to the desktop's open command (Process.Start fails
+        /// with "Access denied"), so there the file goes to xdg-open itself.
+        /// </summary>
+        private static void UstawPowloke(ProcessStartInfo si)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                si.Arguments = "\"" + si.FileName + "\"";
+                si.FileName = "xdg-open";
+            }
         }
 
         /// <summary>
@@ -256,13 +263,7 @@ namespace Pomocne
             p.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
             p.StartInfo.Verb = "Open";
             p.StartInfo.CreateNoWindow = true;
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                // Mono on Linux does not hand a document to the desktop's open command (Process.Start
-                // fails with "Access denied"), so there the file goes to xdg-open itself.
-                p.StartInfo.Arguments = "\"" + file + "\"";
-                p.StartInfo.FileName = "xdg-open";
-            }
+            UstawPowloke(p.StartInfo);
             p.Start();
         }
 

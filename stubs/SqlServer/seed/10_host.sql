@@ -254,16 +254,6 @@ CREATE OR REPLACE TABLE pw_Dane (
     PRIMARY KEY (pwd_IdPola, pwd_IdObiektu)
 );
 
--- The program reads the company's address once as adr__ewid (SQL Server names ignore case,
--- MariaDB's table names do not unless lower_case_table_names is set).
-DELIMITER //
-BEGIN NOT ATOMIC
-    IF @@lower_case_table_names = 0 THEN
-        CREATE OR REPLACE VIEW adr__ewid AS SELECT * FROM adr__Ewid;
-    END IF;
-END //
-DELIMITER ;
-
 -- ---------------------------------------------------------------- procedures
 DELIMITER //
 -- Next identifier(s) for a table: reserves ilosc ids and gives the first one in id.

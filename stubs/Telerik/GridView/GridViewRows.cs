@@ -36,7 +36,7 @@ namespace Telerik.WinControls.UI
 
         public GridViewRowInfo RowInfo { get; private set; }
         public GridViewDataColumn ColumnInfo { get; private set; }
-        public object Value { get { return RowInfo.Grid.Wartosc(komorka); } set { RowInfo.Grid.Ustaw(komorka, value); } }
+        public object Value { get { return komorka.Value; } set { komorka.Value = value; } }
         public bool ReadOnly { get { return komorka.ReadOnly; } set { komorka.ReadOnly = value; } }
         public bool IsCurrent { get { return komorka.DataGridView != null && komorka.DataGridView.CurrentCell == komorka; } }
         public bool IsSelected { get { return komorka.Selected; } set { komorka.Selected = value; } }
@@ -77,11 +77,9 @@ namespace Telerik.WinControls.UI
         /// <summary>Adds an unbound row; the values go to the columns in their order.</summary>
         public GridViewRowInfo Add(params object[] values)
         {
-            DataGridViewRow w = grid.Siatka.Rows[grid.Siatka.Rows.Add(values)];
-            grid.PoDodaniu(w);
-            return grid.Wiersz(w);
+            return grid.Wiersz(grid.Dodaj(values));
         }
-        public void Clear() { grid.Siatka.Rows.Clear(); }
+        public void Clear() { grid.Wyczysc(); }
         public void RemoveAt(int index) { this[index].Delete(); }
         public void Remove(GridViewRowInfo row) { row.Delete(); }
         public int IndexOf(GridViewRowInfo row) { return row.Index; }

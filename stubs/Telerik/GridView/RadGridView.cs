@@ -1,8 +1,8 @@
 // Stand-in for Telerik UI for WinForms: RadGridView, written from the project's callers.
 // The work is done by a Windows Forms DataGridView inside, always in unbound mode: the rows of a data source (DataTable,
 // DataView, BindingSource, list) are copied in, and edits, added and deleted rows are written back to it; a change of the
-// source reloads the rows. The new row sits at the bottom; a filter row and a search row above the table narrow the rows;
-// sorting by SortDescriptors or a header click; menus; the layout saved and loaded as XML.
+// source reloads the rows. The new row is a row of its own kept at the bottom; a filter row and a search row above the
+// table narrow the rows; sorting by SortDescriptors or a header click; menus; the layout saved and loaded as XML.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,10 +34,12 @@ namespace Telerik.WinControls.UI
         private readonly ConditionalWeakTable<DataGridViewRow, GridViewRowInfo> wiersze = new ConditionalWeakTable<DataGridViewRow, GridViewRowInfo>();
         private object zrodlo;
         private IList lista;
-        private bool readOnly, wiazanie, zapis;
+        private bool readOnly, wiazanie, zapis, zmieniony;
         private int init;
+        // nowy: the new row (always the last row); zDomyslnymi: it got its default values; poprzedni: the last current row.
         private DataGridViewRow nowy, zDomyslnymi, poprzedni;
         private GridViewRowInfo biezacyNowy;
+        private object przedEdycja;
 
         public RadGridView()
         {
@@ -46,13 +48,13 @@ namespace Telerik.WinControls.UI
             DataGridView d = Siatka;
             d.Dock = DockStyle.Fill;
             d.AutoGenerateColumns = false;
+            d.AllowUserToAddRows = false;
             d.BackgroundColor = SystemColors.Window;
             d.BorderStyle = BorderStyle.FixedSingle;
             d.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             d.MultiSelect = false;
             d.RowHeadersWidth = 41;
             lFiltr.TextAlign = lSzukaj.TextAlign = lZnalezione.TextAlign = ContentAlignment.MiddleLeft;
-            lSzukaj.AutoSize = lZnalezione.AutoSize = false;
             tSzukaj.Name = "SearchRow";
             tSzukaj.TextChanged += (s, e) => Filtruj();
             tSzukaj.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { NastepneZnalezione(); e.SuppressKeyPress = true; } };
@@ -71,19 +73,24 @@ namespace Telerik.WinControls.UI
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 Domyslne(d.Rows[e.RowIndex]);
-                if (d.Rows[e.RowIndex].IsNewRow) nowy = d.Rows[e.RowIndex];
                 GridViewCellCancelEventArgs a = new GridViewCellCancelEventArgs(Wiersz(d.Rows[e.RowIndex]), Kolumna(e.ColumnIndex));
                 CellBeginEdit?.Invoke(this, a);
                 e.Cancel = a.Cancel;
+                przedEdycja = d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             };
-            d.CellEndEdit += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellEndEdit?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
+            d.CellEndEdit += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                // A value the user changed in the new row makes it a row to add when it is left.
+                if (d.Rows[e.RowIndex] == nowy && !Equals(d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, przedEdycja)) zmieniony = true;
+                CellEndEdit?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex));
+            };
             d.CellValueChanged += (s, e) =>
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 if (Indeks(d.Rows[e.RowIndex]) >= 0) Zapisz(d.Rows[e.RowIndex], Kolumna(e.ColumnIndex));
                 CellValueChanged?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex));
             };
-            d.UserDeletedRow += (s, e) => UsunZeZrodla(e.Row);
             d.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellClick?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
             d.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellDoubleClick?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
             d.CurrentCellDirtyStateChanged += (s, e) =>
@@ -94,13 +101,16 @@ namespace Telerik.WinControls.UI
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             };
             d.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
-            Leave += (s, e) => Zatwierdz();
+            d.UserDeletingRow += (s, e) => e.Cancel = e.Row == nowy;
+            d.UserDeletedRow += (s, e) => UsunZeZrodla(e.Row);
+            d.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape && d.CurrentRow != null && d.CurrentRow == nowy && !d.IsCurrentCellInEditMode) WyczyscNowy(); };
+            Leave += (s, e) => { Siatka.EndEdit(); Zatwierdz(); };
             d.ColumnHeaderMouseClick += KlikNaglowka;
             d.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0) MenuKomorki(e.RowIndex, e.ColumnIndex); };
             d.RowPostPaint += (s, e) =>
             {
                 DataGridViewRow w = d.Rows[e.RowIndex];
-                if (!w.IsNewRow || w == d.CurrentRow || w.Cells.Cast<DataGridViewCell>().Any(c => Wartosc(c) != null && Wartosc(c) != DBNull.Value)) return;
+                if (w != nowy || w == d.CurrentRow || w.Cells.Cast<DataGridViewCell>().Any(c => c.Value != null && c.Value != DBNull.Value)) return;
                 Rectangle r = e.RowBounds;
                 if (d.RowHeadersVisible) { r.X += d.RowHeadersWidth; r.Width -= d.RowHeadersWidth; }
                 r.Inflate(0, -1);
@@ -110,7 +120,7 @@ namespace Telerik.WinControls.UI
             d.Paint += (s, e) =>
             {
                 if (Widocznych() > 0 || d.Columns.Count == 0) return;
-                int y = (d.ColumnHeadersVisible ? d.ColumnHeadersHeight : 0) + (d.NewRowIndex >= 0 ? d.Rows[d.NewRowIndex].Height : 0) + 8;
+                int y = (d.ColumnHeadersVisible ? d.ColumnHeadersHeight : 0) + (nowy != null ? nowy.Height : 0) + 8;
                 TextRenderer.DrawText(e.Graphics, RadGridLocalizationProvider.Tekst(RadGridStringId.NoDataText), d.Font, new Rectangle(0, y, d.ClientSize.Width, 20), SystemColors.GrayText, TextFormatFlags.HorizontalCenter);
             };
             EventHandler poloz = (s, e) => UstawFiltry();
@@ -119,7 +129,6 @@ namespace Telerik.WinControls.UI
             d.Scroll += (s, e) => UstawFiltry();
             d.SizeChanged += poloz;
             d.RowHeadersWidthChanged += poloz;
-            d.DataBindingComplete += (s, e) => UstawFiltry();
             Ustaw();
         }
 
@@ -155,7 +164,7 @@ namespace Telerik.WinControls.UI
         public GridViewDataColumn CurrentColumn { get { return Siatka.CurrentCell == null ? null : Kolumna(Siatka.CurrentCell.ColumnIndex); } }
 
         /// <summary>A DataTable, DataView, BindingSource or list; columns are matched to its fields by FieldName without regard to case.</summary>
-        public object DataSource { get { return zrodlo; } set { if (value == null) Siatka.Rows.Clear(); zrodlo = value; Powiaz(); } }
+        public object DataSource { get { return zrodlo; } set { if (value == null) Rows.Clear(); zrodlo = value; Powiaz(); } }
 
         [DefaultValue(false)] public bool ReadOnly { get { return readOnly; } set { readOnly = value; Ustaw(); } }
         public bool EnableFiltering { get { return MasterTemplate.EnableFiltering; } set { MasterTemplate.EnableFiltering = value; } }
@@ -190,9 +199,8 @@ namespace Telerik.WinControls.UI
             if (init > 0 || MasterTemplate == null) return;
             GridViewTemplate t = MasterTemplate;
             DataGridView d = Siatka;
-            bool ro = readOnly || !t.AllowEditRow, dodaj = !readOnly && t.AllowAddNewRow && (lista == null || lista is IBindingList && ((IBindingList)lista).AllowNew);
+            bool ro = readOnly || !t.AllowEditRow;
             if (d.ReadOnly != ro) d.ReadOnly = ro;
-            if (d.AllowUserToAddRows != dodaj) d.AllowUserToAddRows = dodaj;
             d.AllowUserToDeleteRows = !readOnly && t.AllowDeleteRow;
             DataGridViewSelectionMode tryb = t.SelectionMode == GridViewSelectionMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             if (d.SelectionMode != tryb) d.SelectionMode = tryb;
@@ -202,6 +210,7 @@ namespace Telerik.WinControls.UI
             d.AllowUserToResizeColumns = t.AllowColumnResize;
             d.AllowUserToResizeRows = t.AllowRowResize;
             d.AutoSizeColumnsMode = t.AutoSizeColumnsMode == GridViewAutoSizeColumnsMode.Fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            UstawNowy();
             bool filtr = panelFiltr.Visible, szukaj = panelSzukaj.Visible;
             panelFiltr.Visible = t.EnableFiltering;
             panelSzukaj.Visible = t.AllowSearchRow;
@@ -212,6 +221,39 @@ namespace Telerik.WinControls.UI
             lZnalezione.Bounds = new Rectangle(tSzukaj.Right + 8, 3, 200, 20);
             UstawFiltry();
             if (filtr != panelFiltr.Visible || szukaj != panelSzukaj.Visible) Filtruj();
+        }
+
+        // ---- the new row: a row of its own at the bottom, not among Rows; typed into and left, it is added ----
+        private void UstawNowy()
+        {
+            DataGridView d = Siatka;
+            IBindingList l = lista as IBindingList;
+            bool jest = !readOnly && MasterTemplate.AllowAddNewRow && d.Columns.Count > 0 && (zrodlo == null || l != null && l.AllowNew);
+            if (nowy != null && nowy.DataGridView != d) nowy = null;
+            if (jest && nowy == null) { d.Rows.Add(); nowy = d.Rows[d.Rows.Count - 1]; zmieniony = false; zDomyslnymi = null; }
+            else if (!jest && nowy != null) { DataGridViewRow w = nowy; nowy = null; d.Rows.Remove(w); }
+        }
+        private void WyczyscNowy()
+        {
+            if (nowy == null) return;
+            foreach (DataGridViewCell c in nowy.Cells) { c.Value = null; c.ReadOnly = false; }
+            zmieniony = false;
+            zDomyslnymi = null;
+        }
+        // The new row the user typed into becomes a data row (and an item of the data source) once it is left.
+        private void Zatwierdz()
+        {
+            DataGridViewRow w = nowy;
+            if (w == null || !zmieniony || w.DataGridView != Siatka) return;
+            GridViewRowCancelEventArgs a = new GridViewRowCancelEventArgs(Wiersz(w));
+            UserAddingRow?.Invoke(this, a);
+            if (a.Cancel) { WyczyscNowy(); return; }
+            nowy = null;
+            wiersze.Remove(w);
+            DodajDoZrodla(w);
+            UstawNowy();
+            UserAddedRow?.Invoke(this, new GridViewRowEventArgs(Wiersz(w)));
+            Sortuj();
         }
 
         // ---- binding ----
@@ -240,7 +282,6 @@ namespace Telerik.WinControls.UI
                 if (nowa != null) nowa.ListChanged += ZmianaZrodla;
             }
             finally { wiazanie = false; }
-            Ustaw();
             Wczytaj();
         }
 
@@ -248,19 +289,21 @@ namespace Telerik.WinControls.UI
         private void Wczytaj()
         {
             DataGridView d = Siatka;
-            if (lista == null || d.Columns.Count == 0) return;
-            int biezacy = d.CurrentRow == null || d.CurrentRow.IsNewRow ? 0 : d.CurrentRow.Index;
-            nowy = null;
+            if (lista == null || d.Columns.Count == 0) { Ustaw(); return; }
+            int biezacy = d.CurrentRow == null || d.CurrentRow == nowy ? 0 : d.CurrentRow.Index;
+            d.CurrentCell = null;
             d.Rows.Clear();
+            nowy = null;
             List<GridViewDataColumn> kolumny = Columns.ToList();
-            List<DataGridViewRow> wiersze = new List<DataGridViewRow>();
+            List<DataGridViewRow> w = new List<DataGridViewRow>();
             foreach (object e in lista)
             {
-                DataGridViewRow w = new DataGridViewRow { Tag = e };
-                w.CreateCells(d, kolumny.Select(k => k.Pole == null ? null : k.Pole.GetValue(e)).ToArray());
-                wiersze.Add(w);
+                DataGridViewRow r = new DataGridViewRow { Tag = e };
+                r.CreateCells(d, kolumny.Select(k => k.Pole == null ? null : k.Pole.GetValue(e)).ToArray());
+                w.Add(r);
             }
-            d.Rows.AddRange(wiersze.ToArray());
+            d.Rows.AddRange(w.ToArray());
+            Ustaw();
             Filtruj();
             Sortuj();
             // As after binding, a row is current and selected (the one that was current before a reload).
@@ -278,9 +321,10 @@ namespace Telerik.WinControls.UI
         {
             if (w.Tag == null || k == null || k.Pole == null || k.Pole.IsReadOnly) return;
             object v = w.Cells[k.Kolumna.Index].Value;
+            bool z = zapis;
             zapis = true;
             try { k.Pole.SetValue(w.Tag, v == null && w.Tag is DataRowView ? DBNull.Value : v); }
-            finally { zapis = false; }
+            finally { zapis = z; }
         }
         // A row added by the user becomes a new item of the source.
         private void DodajDoZrodla(DataGridViewRow w)
@@ -293,7 +337,6 @@ namespace Telerik.WinControls.UI
                 object e = l.AddNew();
                 w.Tag = e;
                 foreach (GridViewDataColumn k in Columns) Zapisz(w, k);
-                zapis = true;
                 (e as IEditableObject)?.EndEdit();
             }
             finally { zapis = false; }
@@ -328,6 +371,7 @@ namespace Telerik.WinControls.UI
         {
             if (init > 0) return;
             if (kolekcja && zrodlo != null) Powiaz();
+            else if (kolekcja) Ustaw();
             else UstawFiltry();
         }
 
@@ -335,63 +379,35 @@ namespace Telerik.WinControls.UI
         internal GridViewRowInfo Wiersz(DataGridViewRow w)
         {
             if (w == null) return null;
-            return wiersze.GetValue(w, r => r.IsNewRow ? new GridViewNewRowInfo(this, r) : new GridViewDataRowInfo(this, r));
+            return wiersze.GetValue(w, r => r == nowy ? new GridViewNewRowInfo(this, r) : new GridViewDataRowInfo(this, r));
         }
-        // The new row the user edits turns into a data row at the first change; until it is left it is still "new" (RowIndex -1).
-        private DataGridViewRow Dodawany { get { return nowy != null && nowy.DataGridView == Siatka && !nowy.IsNewRow ? nowy : null; } }
-        private void Zatwierdz()
+        internal int Indeks(DataGridViewRow w) { return w == null || w == nowy || w.DataGridView != Siatka ? -1 : w.Index; }
+        internal int IleWierszy() { return Siatka.Rows.Count - (nowy != null ? 1 : 0); }
+        private int Widocznych() { return Siatka.Rows.GetRowCount(DataGridViewElementStates.Visible) - (nowy != null ? 1 : 0); }
+        internal DataGridViewRow Dodaj(object[] wartosci)
         {
-            DataGridViewRow w = Dodawany;
-            if (w == null) return;
-            nowy = null;
-            GridViewRowCancelEventArgs a = new GridViewRowCancelEventArgs(Wiersz(w));
-            UserAddingRow?.Invoke(this, a);
-            if (a.Cancel) { BeginInvoke(new MethodInvoker(() => { if (w.DataGridView == Siatka) Siatka.Rows.Remove(w); })); return; }
-            DodajDoZrodla(w);
-            UserAddedRow?.Invoke(this, new GridViewRowEventArgs(Wiersz(w)));
-            if (IsHandleCreated && MasterTemplate.SortDescriptors.Count > 0) BeginInvoke(new MethodInvoker(Sortuj));
-        }
-        internal int Indeks(DataGridViewRow w)
-        {
-            return w == null || w.IsNewRow || w == Dodawany || w.DataGridView == null ? -1 : w.Index;
-        }
-        internal int IleWierszy()
-        {
-            return Siatka.Rows.Count - (Siatka.NewRowIndex >= 0 ? 1 : 0) - (Dodawany != null ? 1 : 0);
-        }
-        private int Widocznych()
-        {
-            int n = Siatka.Rows.GetRowCount(DataGridViewElementStates.Visible);
-            if (Siatka.NewRowIndex >= 0) n--;
-            return Dodawany != null && Dodawany.Visible ? n - 1 : n;
-        }
-        internal void PoDodaniu(DataGridViewRow w)
-        {
+            int i = IleWierszy();
+            Siatka.Rows.Insert(i, wartosci);
+            DataGridViewRow w = Siatka.Rows[i];
             if (Filtrowanie) w.Visible = Pasuje(w);
             Sortuj();
+            return w;
+        }
+        internal void Wyczysc()
+        {
+            Siatka.CurrentCell = null;
+            Siatka.Rows.Clear();
+            nowy = null;
+            UstawNowy();
         }
         private GridViewDataColumn Kolumna(int indeks) { return Siatka.Columns[indeks].Tag as GridViewDataColumn; }
         private GridViewCellEventArgs ArgumentyKomorki(int wiersz, int kolumna) { return new GridViewCellEventArgs(Wiersz(Siatka.Rows[wiersz]), Kolumna(kolumna)); }
 
-        // What was put into the new row, since a DataGridView may give back only its default values for that row.
-        private readonly Dictionary<DataGridViewCell, object> noweWartosci = new Dictionary<DataGridViewCell, object>();
-        internal object Wartosc(DataGridViewCell c)
-        {
-            object v = c.Value, z;
-            return (v == null || v == DBNull.Value) && c.OwningRow.IsNewRow && noweWartosci.TryGetValue(c, out z) ? z : v;
-        }
-        internal void Ustaw(DataGridViewCell c, object v)
-        {
-            c.Value = v;
-            if (c.OwningRow.IsNewRow) noweWartosci[c] = v;
-        }
-
         // The new row asks for its default values once, when the user enters it; CurrentRow is that row meanwhile.
         private void Domyslne(DataGridViewRow w)
         {
-            if (w == null || !w.IsNewRow || w == zDomyslnymi) return;
+            if (w == null || w != nowy || w == zDomyslnymi) return;
             zDomyslnymi = w;
-            noweWartosci.Clear();
             if (DefaultValuesNeeded == null) return;
             biezacyNowy = Wiersz(w);
             try { DefaultValuesNeeded(this, new GridViewRowEventArgs(biezacyNowy)); }
@@ -401,13 +417,13 @@ namespace Telerik.WinControls.UI
         private void BiezacaZmiana()
         {
             DataGridViewRow w = Siatka.CurrentRow;
-            if (w != Dodawany) Zatwierdz();
-            // Asked once entering the row is done (a DataGridView takes values into its new row only then).
-            if (w != null && w.IsNewRow && IsHandleCreated) BeginInvoke(new MethodInvoker(() => { if (w == Siatka.CurrentRow) Domyslne(w); }));
             if (w == poprzedni) return;
-            GridViewRowInfo stary = poprzedni == null || poprzedni.DataGridView == null ? null : Wiersz(poprzedni);
+            DataGridViewRow stary = poprzedni;
             poprzedni = w;
-            CurrentRowChanged?.Invoke(this, new CurrentRowChangedEventArgs(stary, Wiersz(w)));
+            // Leaving the new row adds it when it was typed into, else clears what its defaults put in.
+            if (stary != null && stary == nowy) { if (zmieniony) Zatwierdz(); else WyczyscNowy(); }
+            Domyslne(w);
+            CurrentRowChanged?.Invoke(this, new CurrentRowChangedEventArgs(stary == null || stary.DataGridView != Siatka ? null : Wiersz(stary), Wiersz(w)));
         }
 
         // ---- formatting and parsing ----
@@ -415,7 +431,6 @@ namespace Telerik.WinControls.UI
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             GridViewDataColumn k = Kolumna(e.ColumnIndex);
-            if (e.Value == null && Siatka.Rows[e.RowIndex].IsNewRow) e.Value = Wartosc(Siatka.Rows[e.RowIndex].Cells[e.ColumnIndex]);
             if (k != null && k.FormatString.Length > 0 && e.Value != null && e.Value != DBNull.Value && !(k is GridViewCheckBoxColumn))
             {
                 string f = k.FormatString.Contains("{") ? k.FormatString : "{0:" + k.FormatString + "}";
@@ -472,8 +487,8 @@ namespace Telerik.WinControls.UI
             DataGridView d = Siatka;
             string sz = Szukane;
             d.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            List<DataGridViewRow> w = d.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
-            if (d.CurrentRow != null && !d.CurrentRow.IsNewRow && !Pasuje(d.CurrentRow)) d.CurrentCell = null;
+            List<DataGridViewRow> w = d.Rows.Cast<DataGridViewRow>().Where(r => r != nowy).ToList();
+            if (d.CurrentRow != null && d.CurrentRow != nowy && !Pasuje(d.CurrentRow)) d.CurrentCell = null;
             foreach (DataGridViewRow r in w) { bool v = Pasuje(r); if (r.Visible != v) r.Visible = v; }
             lZnalezione.Text = sz.Length == 0 ? "" : string.Format(RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowMatches), Widocznych());
             d.Invalidate();
@@ -525,17 +540,20 @@ namespace Telerik.WinControls.UI
                 SortDescriptor o = MasterTemplate.Opis(k);
                 k.Kolumna.HeaderCell.SortGlyphDirection = o == null ? SortOrder.None : o.Direction == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
             }
-            if (s.Count > 0 && d.Rows.Count > 1 && !d.IsCurrentCellInEditMode && Dodawany == null)
-                d.Sort(new Porownanie(s));
+            if (s.Count > 0 && d.Rows.Count > 1 && !d.IsCurrentCellInEditMode && !(zmieniony && d.CurrentRow == nowy))
+                d.Sort(new Porownanie(s, nowy));
         }
 
         private class Porownanie : System.Collections.IComparer
         {
             private readonly List<KeyValuePair<GridViewDataColumn, SortDescriptor>> s;
-            public Porownanie(List<KeyValuePair<GridViewDataColumn, SortDescriptor>> s) { this.s = s; }
+            private readonly DataGridViewRow nowy;
+            public Porownanie(List<KeyValuePair<GridViewDataColumn, SortDescriptor>> s, DataGridViewRow nowy) { this.s = s; this.nowy = nowy; }
             public int Compare(object x, object y)
             {
                 DataGridViewRow a = (DataGridViewRow)x, b = (DataGridViewRow)y;
+                // The new row stays at the bottom.
+                if (a == nowy || b == nowy) return a == b ? 0 : a == nowy ? 1 : -1;
                 foreach (KeyValuePair<GridViewDataColumn, SortDescriptor> p in s)
                 {
                     int i = p.Key.Kolumna.Index, r = Porownaj(a.Cells[i].Value, b.Cells[i].Value);
@@ -604,7 +622,7 @@ namespace Telerik.WinControls.UI
             if (c.Visible) Siatka.CurrentCell = c;
             menu.Items.Clear();
             Pozycja(RadGridStringId.CopyMenuItem, () => Clipboard.SetText(Convert.ToString(c.FormattedValue) ?? ""));
-            if (Siatka.AllowUserToDeleteRows && !Siatka.Rows[wiersz].IsNewRow)
+            if (Siatka.AllowUserToDeleteRows && Siatka.Rows[wiersz] != nowy)
                 Pozycja(RadGridStringId.DeleteRowMenuItem, () => UsunWiersz(Siatka.Rows[wiersz]));
             menu.Show(Cursor.Position);
         }

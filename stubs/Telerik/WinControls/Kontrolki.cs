@@ -29,7 +29,6 @@ namespace Telerik.WinControls.UI
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
         public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
     }
 
     public class RadCheckBox : CheckBox, ISupportInitialize
@@ -90,7 +89,7 @@ namespace Telerik.WinControls.UI
         {
             if (cofanie) return;
             string nowy = Text;
-            if (nowy == poprzedni) return;
+            if (nowy == poprzedni) { base.OnTextChanged(e); return; }
             TextChangingEventArgs a = new TextChangingEventArgs(poprzedni, nowy);
             if (TextChanging != null) TextChanging(this, a);
             if (a.Cancel)
@@ -116,7 +115,6 @@ namespace Telerik.WinControls.UI
         public RootRadElement RootElement { get; private set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
     }
 
     public class RadPanel : Panel, ISupportInitialize
@@ -276,7 +274,6 @@ namespace Telerik.WinControls.UI
 
     public class RadPageViewPage : TabPage
     {
-        public SizeF ItemSize { get; set; }
     }
 }
 

@@ -18,7 +18,6 @@ namespace Telerik.WinControls.UI
         public RadListDataItem(string text, object value) { Text = text; Value = value; }
         public string Text { get; set; }
         public object Value { get; set; }
-        public object Tag { get; set; }
         public override string ToString() { return Text; }
     }
 
@@ -27,8 +26,6 @@ namespace Telerik.WinControls.UI
         private readonly ComboBox pole;
         internal RadListDataItemCollection(ComboBox pole) { this.pole = pole; }
 
-        public void Add(string text) { Add(new RadListDataItem(text)); }
-        public void AddRange(IEnumerable<RadListDataItem> items) { foreach (RadListDataItem i in items) Add(i); }
         protected override void InsertItem(int index, RadListDataItem item) { base.InsertItem(index, item); pole.Items.Insert(index, item); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); pole.Items.RemoveAt(index); }
         protected override void SetItem(int index, RadListDataItem item) { base.SetItem(index, item); pole.Items[index] = item; }
@@ -82,7 +79,7 @@ namespace Telerik.WinControls.UI
             Items.Clear();
             if (lista == null) return;
             foreach (object o in lista)
-                Items.Add(new RadListDataItem(Convert.ToString(Pobierz(o, poleTekstu)), Pobierz(o, poleWartosci)) { Tag = o });
+                Items.Add(new RadListDataItem(Convert.ToString(Pobierz(o, poleTekstu)), Pobierz(o, poleWartosci)));
             if (Items.Count > 0) SelectedIndex = 0;
         }
 

@@ -21,7 +21,6 @@ namespace Telerik.WinControls.UI
     public class RadMenuItem : RadItem
     {
         public RadMenuItem() : base(new ToolStripMenuItem()) { Items = new RadItemCollection(((ToolStripMenuItem)Narzedzie).DropDownItems); }
-        public RadMenuItem(string text) : this() { Text = text; }
         public RadItemCollection Items { get; private set; }
     }
 

@@ -47,9 +47,7 @@ namespace Telerik.WinControls
     {
         public static DialogResult Show(string text) { return Show(null, text, "", MessageBoxButtons.OK, RadMessageIcon.None); }
         public static DialogResult Show(string text, string caption) { return Show(null, text, caption, MessageBoxButtons.OK, RadMessageIcon.None); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return Show(null, text, caption, buttons, RadMessageIcon.None); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon) { return Show(null, text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window parent, string text) { return Show(parent, text, "", MessageBoxButtons.OK, RadMessageIcon.None); }
         public static DialogResult Show(IWin32Window parent, string text, string caption) { return Show(parent, text, caption, MessageBoxButtons.OK, RadMessageIcon.None); }
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons) { return Show(parent, text, caption, buttons, RadMessageIcon.None); }
 

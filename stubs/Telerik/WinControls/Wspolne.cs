@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 [assembly: InternalsVisibleTo("Testy")]
-[assembly: InternalsVisibleTo("Telerik.WinControls.GridView")]
 
 namespace Telerik.WinControls
 {
@@ -45,16 +44,11 @@ namespace Telerik.WinControls
 
         public virtual string Text { get { return Narzedzie.Text; } set { Narzedzie.Text = value; } }
         public string Name { get { return Narzedzie.Name; } set { Narzedzie.Name = value; } }
-        public bool Enabled { get { return Narzedzie.Enabled; } set { Narzedzie.Enabled = value; } }
-        public bool Visible { get { return Narzedzie.Available; } set { Narzedzie.Available = value; } }
-        public Image Image { get { return Narzedzie.Image; } set { Narzedzie.Image = value; } }
         public string AccessibleName { get { return Narzedzie.AccessibleName; } set { Narzedzie.AccessibleName = value; } }
         public string AccessibleDescription { get { return Narzedzie.AccessibleDescription; } set { Narzedzie.AccessibleDescription = value; } }
-        public object Tag { get; set; }
 
         public event EventHandler Click;
         protected virtual void OnClick(EventArgs e) { if (Click != null) Click(this, e); }
-        public void PerformClick() { Narzedzie.PerformClick(); }
     }
 
     /// <summary>Items of a menu, drop-down button or status bar; kept in step with the tool strip items.</summary>

@@ -2,13 +2,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void findPostalCodeV1CompletedEventHandler(object sender, findPostalCodeV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class findPostalCodeV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal findPostalCodeV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -17,13 +13,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void generatePackagesNumbersV1CompletedEventHandler(object sender, generatePackagesNumbersV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class generatePackagesNumbersV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal generatePackagesNumbersV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -32,13 +24,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void generatePackagesNumbersV2CompletedEventHandler(object sender, generatePackagesNumbersV2CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class generatePackagesNumbersV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal generatePackagesNumbersV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -47,13 +35,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void generateSpedLabelsV1CompletedEventHandler(object sender, generateSpedLabelsV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class generateSpedLabelsV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal generateSpedLabelsV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -62,13 +46,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void generateSpedLabelsV2CompletedEventHandler(object sender, generateSpedLabelsV2CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class generateSpedLabelsV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal generateSpedLabelsV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -77,13 +57,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void appendParcelsToPackageV1CompletedEventHandler(object sender, appendParcelsToPackageV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class appendParcelsToPackageV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal appendParcelsToPackageV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -92,13 +68,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void packagesPickupCallV1CompletedEventHandler(object sender, packagesPickupCallV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class packagesPickupCallV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal packagesPickupCallV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -107,13 +79,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void packagesPickupCallV2CompletedEventHandler(object sender, packagesPickupCallV2CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class packagesPickupCallV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal packagesPickupCallV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -122,13 +90,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void packagesPickupCallV3CompletedEventHandler(object sender, packagesPickupCallV3CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class packagesPickupCallV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal packagesPickupCallV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -137,13 +101,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void getCourierOrderAvailabilityV1CompletedEventHandler(object sender, getCourierOrderAvailabilityV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class getCourierOrderAvailabilityV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal getCourierOrderAvailabilityV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -152,13 +112,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void generateProtocolV1CompletedEventHandler(object sender, generateProtocolV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class generateProtocolV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal generateProtocolV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -167,13 +123,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void generateProtocolsWithDestinationsV1CompletedEventHandler(object sender, generateProtocolsWithDestinationsV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class generateProtocolsWithDestinationsV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal generateProtocolsWithDestinationsV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
@@ -182,13 +134,9 @@ namespace i_KurierDPD.pl.com.dpd.dpdservices {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
     public delegate void importDeliveryBusinessEventV1CompletedEventHandler(object sender, importDeliveryBusinessEventV1CompletedEventArgs e);
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class importDeliveryBusinessEventV1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         internal importDeliveryBusinessEventV1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 

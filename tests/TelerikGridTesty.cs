@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+using i_KurierDPD;
+using i_KurierDPD_GT;
+using Ustawienia = i_KurierDPD_GT.Properties.Settings;
+
+namespace Testy
+{
+    /// <summary>
+    /// Grid (zastępczy RadGridView) tak, jak go łączy program: lista klientów w układzie GV_Klienci_Default
+    /// (PomocneGridView), wiersz filtra i wyszukiwania, zapis/wczytanie układu; paczki z nowym wierszem na dole.
+    /// </summary>
+    public class TelerikGridTesty
+    {
+        public TelerikGridTesty()
+        {
+            Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
+            // Mono's Settings.Save writes settings left at their default as empty texts; a run after one that saved reads those.
+            Ustawienia.Default.GV_Klienci_Default = (string)Ustawienia.Default.Properties["GV_Klienci_Default"].DefaultValue;
+        }
+
+        private static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Kliknij(object o, string nazwa)
+        {
+            o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        private static ctrlKlienci Klienci(string uklad)
+        {
+            Ustawienia.Default.GV_Klienci_Ustawienia = uklad;
+            ctrlKlienci c = new ctrlKlienci();
+            c.ZasilGrida();
+            return c;
+        }
+
+        private static TextBox Wpis(RadGridView g, string nazwa)
+        {
+            return (TextBox)g.Controls.Find(nazwa, true).Single();
+        }
+
+        [Fact]
+        public void Klienci_UkladDomyslny_FiltrIWyszukiwanieZawezajaWiersze()
+        {
+            using (ctrlKlienci c = Klienci(""))
+            {
+                RadGridView g = Pole<RadGridView>(c, "gvDane");
+                Assert.Equal(4, g.RowCount);
+                Assert.Equal("Miejscowość", g.Columns["Miejscowosc"].HeaderText);
+                Assert.False(g.Columns["kh_id"].IsVisible);
+                Assert.Equal("Kraków", g.SelectedRows.Single().Cells["Miejscowosc"].Value);
+
+                Pole<RadCheckBox>(c, "radCBFiltr").Checked = true;
+                Wpis(g, "Filter_Miejscowosc").Text = "kra";
+                Assert.Equal("ALFA", g.ChildRows.Single().Cells["kh_Symbol"].Value);
+
+                Pole<RadCheckBox>(c, "radCBFiltr").Checked = false;
+                Pole<RadCheckBox>(c, "radCBWyszukiwanie").Checked = true;
+                Wpis(g, "SearchRow").Text = "gmbh";
+                Assert.Equal("GAMMA-DE", g.ChildRows.Single().Cells["kh_Symbol"].Value);
+                Assert.Equal(4, g.RowCount);
+            }
+        }
+
+        [Fact]
+        public void Klienci_UkladZapisanyWracaPoDomyslnym()
+        {
+            using (ctrlKlienci c = Klienci(""))
+            {
+                RadGridView g = Pole<RadGridView>(c, "gvDane");
+                g.Columns["Telefon"].IsVisible = false;
+                Kliknij(c, "radMenuItemUstawieniaZapisz_Click");
+
+                Kliknij(c, "radMenuItemUstawieniaDomyslne_Click");
+                Assert.True(g.Columns["Telefon"].IsVisible);
+
+                Kliknij(c, "radMenuItemUstawieniaWczytaj_Click");
+                Assert.False(g.Columns["Telefon"].IsVisible);
+                Assert.Equal("Nazwa pełna", g.Columns["NazwaPelna"].HeaderText);
+                Assert.Equal(4, g.RowCount);
+            }
+        }
+
+        [Fact]
+        public void Klienci_UszkodzonyUkladZostawiaGridIDane()
+        {
+            using (ctrlKlienci c = Klienci("<RadGridView><MasterTemplate"))
+            {
+                RadGridView g = Pole<RadGridView>(c, "gvDane");
+                Assert.Equal(4, g.RowCount);
+                Assert.Equal("Alfa Hurtownia Sp. z o.o.", g.Rows[0].Cells["NazwaPelna"].Value);
+            }
+        }
+
+        [Fact]
+        public void Paczki_NowyWierszNaDoleZDomyslnymiWracaPrzezZwrocPaczki()
+        {
+            i_KurierDPD.Properties.Settings.Default.Paczki_AutoDodawanie_Checked = true;
+            using (Form f = new Form())
+            {
+                ctrPaczkiDPD c = new ctrPaczkiDPD { Dock = DockStyle.Fill };
+                f.Controls.Add(c);
+                f.Show();
+                c.WyswietlPaczki(new List<_Paczka> { new _Paczka("Części", 2.5m) });
+                DataGridView d = c.Controls.OfType<RadGridView>().Single().Controls.OfType<DataGridView>().Single();
+
+                // The user clicks the new row at the bottom, types the contents and leaves the row.
+                d.CurrentCell = d.Rows[d.Rows.Count - 1].Cells["Zawartość"];
+                d.BeginEdit(true);
+                d.EditingControl.Text = "Dokumenty";
+                d.NotifyCurrentCellDirty(true);
+                d.EndEdit();
+                d.CurrentCell = d.Rows[0].Cells["Zawartość"];
+
+                List<_Paczka> p = c.ZwrocPaczki();
+                Assert.Equal(new[] { "Części", "Dokumenty" }, p.Select(z => z.Zawartosc));
+                Assert.Equal(i_KurierDPD.Properties.Settings.Default.Paczka_Waga_Wartosc, p[1].Waga);
+                Assert.Equal(3, d.Rows.Count);
+            }
+        }
+    }
+}
