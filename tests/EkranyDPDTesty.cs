@@ -39,8 +39,8 @@ namespace Testy
             return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        /// <summary>Wywołuje obsługę zdarzenia kontrolki, zamykając okna modalne, które się przy tym otworzą; zwraca ich tytuły.</summary>
-        static List<string> Wywolaj(object o, string metoda, params object[] argumenty)
+        /// <summary>Wykonuje akcję, zamykając okna modalne, które się przy tym otworzą; zwraca ich tytuły i teksty.</summary>
+        static List<string> Okna(Action akcja)
         {
             List<string> okna = new List<string>();
             using (Timer t = new Timer { Interval = 200 })
@@ -49,14 +49,20 @@ namespace Testy
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        okna.Add(f.Text);
+                        okna.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(k => k.Text)));
                         f.DialogResult = DialogResult.Cancel;
                     }
                 };
                 t.Start();
-                o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty);
+                akcja();
             }
             return okna;
+        }
+
+        /// <summary>Wywołuje obsługę zdarzenia kontrolki (jak kontrolka przy kliknięciu czy edycji); zwraca okna, które przy tym wyskoczyły.</summary>
+        static List<string> Wywolaj(object o, string metoda, params object[] argumenty)
+        {
+            return Okna(() => o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty));
         }
 
         DataTable Sql(string sql, params object[] wartosci)
@@ -82,7 +88,9 @@ namespace Testy
             d.Uslugi.KodUslugi = "STD";
             d.Paczki.Add(new _Paczka("Książki", 2m));
             d.Paczki.Add(new _Paczka("Płyty", 1m));
-            Assert.True(d.Wyslij(cs));
+            bool wyslano = false;
+            Assert.Empty(Okna(() => wyslano = d.Wyslij(cs)));
+            Assert.True(wyslano);
             return Sql("SELECT parcelId FROM __DPD_Paczki WHERE packageId=@p0 ORDER BY parcelId", d.packageId).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToList();
         }
 
@@ -174,7 +182,7 @@ namespace Testy
             c.ZasilGrida(cs);
             GridViewRowInfo w = grid.Rows.Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod);
             w.Cells["Nazwa"].Value = "Testland 2";
-            Wywolaj(c, "radGridKraje_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["Nazwa"]));
+            Assert.Empty(Wywolaj(c, "radGridKraje_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["Nazwa"])));
 
             try
             {

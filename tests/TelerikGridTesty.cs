@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Xunit;
 using i_KurierDPD;
@@ -58,12 +59,13 @@ namespace Testy
                 Assert.False(g.Columns["kh_id"].IsVisible);
                 Assert.Equal("Kraków", g.SelectedRows.Single().Cells["Miejscowosc"].Value);
 
-                Pole<RadCheckBox>(c, "radCBFiltr").Checked = true;
+                // Switched as a click switches them (through the check state).
+                Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.On;
                 Wpis(g, "Filter_Miejscowosc").Text = "kra";
                 Assert.Equal("ALFA", g.ChildRows.Single().Cells["kh_Symbol"].Value);
 
-                Pole<RadCheckBox>(c, "radCBFiltr").Checked = false;
-                Pole<RadCheckBox>(c, "radCBWyszukiwanie").Checked = true;
+                Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.Off;
+                Pole<RadCheckBox>(c, "radCBWyszukiwanie").ToggleState = ToggleState.On;
                 Wpis(g, "SearchRow").Text = "gmbh";
                 Assert.Equal("GAMMA-DE", g.ChildRows.Single().Cells["kh_Symbol"].Value);
                 Assert.Equal(4, g.RowCount);

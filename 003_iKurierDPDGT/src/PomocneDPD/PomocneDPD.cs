@@ -19,7 +19,7 @@ namespace PomocneDPD
                 // HAVING makes the query return a row only while the count is below 5. No row
                 // means the cap has been reached.
                 string sSql = "SELECT count(*) AS Ile " +
-                              "FROM [dbo].[__GLS_Przesylki] " +
+                              "FROM [dbo].[__DPD_Przesylki] " +
                               "HAVING COUNT(*)<5";
 
                 try

@@ -172,6 +172,7 @@ namespace i_KurierDPD_GT
             // 
             // radDataOd
             // 
+            this.radDataOd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.radDataOd.Location = new System.Drawing.Point(486, 4);
             this.radDataOd.Name = "radDataOd";
             this.radDataOd.Size = new System.Drawing.Size(100, 20);
@@ -187,6 +188,7 @@ namespace i_KurierDPD_GT
             // 
             // radDataDo
             // 
+            this.radDataDo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.radDataDo.Location = new System.Drawing.Point(616, 4);
             this.radDataDo.Name = "radDataDo";
             this.radDataDo.Size = new System.Drawing.Size(100, 20);
@@ -199,6 +201,7 @@ namespace i_KurierDPD_GT
             this.radCBPamietajDaty.Size = new System.Drawing.Size(60, 18);
             this.radCBPamietajDaty.TabIndex = 52;
             this.radCBPamietajDaty.Text = "Pamiętaj";
+            this.radCBPamietajDaty.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCBPamietajDaty_ToggleStateChanged);
             // 
             // gvDane
             // 

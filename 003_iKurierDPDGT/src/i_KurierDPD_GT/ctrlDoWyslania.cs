@@ -26,9 +26,10 @@ namespace i_KurierDPD_GT
             InitializeComponent();
 
             // Daty z ustawień tylko gdy mają być pamiętane; inaczej ostatni tydzień.
-            radCBPamietajDaty.Checked = Settings.Default.GV_DoWysylki_PamietanieDaty;
-            radDataOd.Value = radCBPamietajDaty.Checked ? Settings.Default.GV_DoWysylki_DataOd : DateTime.Today.AddDays(-7);
-            radDataDo.Value = radCBPamietajDaty.Checked ? Settings.Default.GV_DoWysylki_DataDo : DateTime.Today;
+            bool bPamietaj = Settings.Default.GV_DoWysylki_PamietanieDaty;
+            radDataOd.Value = bPamietaj ? Settings.Default.GV_DoWysylki_DataOd : DateTime.Today.AddDays(-7);
+            radDataDo.Value = bPamietaj ? Settings.Default.GV_DoWysylki_DataDo : DateTime.Today;
+            radCBPamietajDaty.Checked = bPamietaj;
         }
 
         private void radBtnFiltrZ_Click(object sender, EventArgs e)
@@ -53,15 +54,6 @@ namespace i_KurierDPD_GT
         {
             ctrIdentyfikacjaDPD1.IdUsera = id_usera;
             string sConStr = DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia);
-
-            // Zakres dat zapisywany tylko gdy ma być pamiętany.
-            Settings.Default.GV_DoWysylki_PamietanieDaty = radCBPamietajDaty.Checked;
-            if (radCBPamietajDaty.Checked)
-            {
-                Settings.Default.GV_DoWysylki_DataOd = radDataOd.Value.Date;
-                Settings.Default.GV_DoWysylki_DataDo = radDataDo.Value.Date;
-            }
-            Settings.Default.Save();
 
             try
             {
@@ -94,6 +86,14 @@ namespace i_KurierDPD_GT
             {
                 MessageBox.Show(string.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace), "ZasilGrida()");
             }
+
+            // Zakres dat zapisywany, gdy ma być pamiętany.
+            if (radCBPamietajDaty.Checked)
+            {
+                Settings.Default.GV_DoWysylki_DataOd = radDataOd.Value.Date;
+                Settings.Default.GV_DoWysylki_DataDo = radDataDo.Value.Date;
+                Settings.Default.Save();
+            }
         }
 
         private void radMenuItemUstawieniaZapisz_Click(object sender, EventArgs e)
@@ -115,6 +115,14 @@ namespace i_KurierDPD_GT
         private void radCBFiltr_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
             gvDane.EnableFiltering = radCBFiltr.Checked;
+        }
+
+        private void radCBPamietajDaty_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        {
+            Settings.Default.GV_DoWysylki_PamietanieDaty = radCBPamietajDaty.Checked;
+            Settings.Default.GV_DoWysylki_DataOd = radDataOd.Value.Date;
+            Settings.Default.GV_DoWysylki_DataDo = radDataDo.Value.Date;
+            Settings.Default.Save();
         }
 
         private void radCBWyszukiwanie_ToggleStateChanged(object sender, StateChangedEventArgs args)

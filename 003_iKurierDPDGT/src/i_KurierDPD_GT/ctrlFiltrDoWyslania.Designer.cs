@@ -56,7 +56,7 @@ namespace i_KurierDPD_GT
             // 
             // radLabel1
             // 
-            this.radLabel1.Location = new System.Drawing.Point(5, 3);
+            this.radLabel1.Location = new System.Drawing.Point(5, 2);
             this.radLabel1.Name = "radLabel1";
             this.radLabel1.Size = new System.Drawing.Size(200, 18);
             this.radLabel1.TabIndex = 0;
@@ -65,14 +65,14 @@ namespace i_KurierDPD_GT
             // radTyp
             // 
             this.radTyp.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radTyp.Location = new System.Drawing.Point(5, 20);
+            this.radTyp.Location = new System.Drawing.Point(5, 19);
             this.radTyp.Name = "radTyp";
             this.radTyp.Size = new System.Drawing.Size(250, 20);
             this.radTyp.TabIndex = 1;
             // 
             // radLabel2
             // 
-            this.radLabel2.Location = new System.Drawing.Point(5, 45);
+            this.radLabel2.Location = new System.Drawing.Point(5, 42);
             this.radLabel2.Name = "radLabel2";
             this.radLabel2.Size = new System.Drawing.Size(200, 18);
             this.radLabel2.TabIndex = 2;
@@ -81,14 +81,14 @@ namespace i_KurierDPD_GT
             // radKategoria
             // 
             this.radKategoria.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radKategoria.Location = new System.Drawing.Point(5, 62);
+            this.radKategoria.Location = new System.Drawing.Point(5, 59);
             this.radKategoria.Name = "radKategoria";
             this.radKategoria.Size = new System.Drawing.Size(250, 20);
             this.radKategoria.TabIndex = 3;
             // 
             // radLabel3
             // 
-            this.radLabel3.Location = new System.Drawing.Point(5, 87);
+            this.radLabel3.Location = new System.Drawing.Point(5, 82);
             this.radLabel3.Name = "radLabel3";
             this.radLabel3.Size = new System.Drawing.Size(200, 18);
             this.radLabel3.TabIndex = 4;
@@ -97,14 +97,14 @@ namespace i_KurierDPD_GT
             // radFlaga
             // 
             this.radFlaga.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radFlaga.Location = new System.Drawing.Point(5, 104);
+            this.radFlaga.Location = new System.Drawing.Point(5, 99);
             this.radFlaga.Name = "radFlaga";
             this.radFlaga.Size = new System.Drawing.Size(250, 20);
             this.radFlaga.TabIndex = 5;
             // 
             // radLabel4
             // 
-            this.radLabel4.Location = new System.Drawing.Point(5, 129);
+            this.radLabel4.Location = new System.Drawing.Point(5, 122);
             this.radLabel4.Name = "radLabel4";
             this.radLabel4.Size = new System.Drawing.Size(200, 18);
             this.radLabel4.TabIndex = 6;
@@ -113,14 +113,14 @@ namespace i_KurierDPD_GT
             // radMagazyn
             // 
             this.radMagazyn.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radMagazyn.Location = new System.Drawing.Point(5, 146);
+            this.radMagazyn.Location = new System.Drawing.Point(5, 139);
             this.radMagazyn.Name = "radMagazyn";
             this.radMagazyn.Size = new System.Drawing.Size(250, 20);
             this.radMagazyn.TabIndex = 7;
             // 
             // radLabel5
             // 
-            this.radLabel5.Location = new System.Drawing.Point(5, 171);
+            this.radLabel5.Location = new System.Drawing.Point(5, 162);
             this.radLabel5.Name = "radLabel5";
             this.radLabel5.Size = new System.Drawing.Size(200, 18);
             this.radLabel5.TabIndex = 8;
@@ -128,14 +128,14 @@ namespace i_KurierDPD_GT
             // 
             // radTwSymbol
             // 
-            this.radTwSymbol.Location = new System.Drawing.Point(5, 188);
+            this.radTwSymbol.Location = new System.Drawing.Point(5, 179);
             this.radTwSymbol.Name = "radTwSymbol";
             this.radTwSymbol.Size = new System.Drawing.Size(250, 20);
             this.radTwSymbol.TabIndex = 9;
             // 
             // radLabel6
             // 
-            this.radLabel6.Location = new System.Drawing.Point(5, 213);
+            this.radLabel6.Location = new System.Drawing.Point(5, 202);
             this.radLabel6.Name = "radLabel6";
             this.radLabel6.Size = new System.Drawing.Size(200, 18);
             this.radLabel6.TabIndex = 10;
@@ -143,7 +143,7 @@ namespace i_KurierDPD_GT
             // 
             // radTwNazwa
             // 
-            this.radTwNazwa.Location = new System.Drawing.Point(5, 230);
+            this.radTwNazwa.Location = new System.Drawing.Point(5, 219);
             this.radTwNazwa.Name = "radTwNazwa";
             this.radTwNazwa.Size = new System.Drawing.Size(250, 20);
             this.radTwNazwa.TabIndex = 11;

@@ -156,9 +156,14 @@ namespace Telerik.WinControls.UI
             get { return biezacyNowy ?? Wiersz(Siatka.CurrentRow); }
             set
             {
-                DataGridViewColumn k = Siatka.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn k = Siatka.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                 if (value == null) Siatka.CurrentCell = null;
-                else if (k != null) Siatka.CurrentCell = value.Wiersz.Cells[k.Index];
+                else if (k != null)
+                {
+                    Siatka.CurrentCell = value.Wiersz.Cells[k.Index];
+                    // Made current, the row is also the one selected (a DataGridView without a window yet selects none).
+                    if (!value.Wiersz.Selected) { Siatka.ClearSelection(); value.Wiersz.Selected = true; }
+                }
             }
         }
         public GridViewDataColumn CurrentColumn { get { return Siatka.CurrentCell == null ? null : Kolumna(Siatka.CurrentCell.ColumnIndex); } }
