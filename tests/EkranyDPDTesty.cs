@@ -123,13 +123,14 @@ namespace Testy
         public void Przesylki_drukuja_wybrane_paczki_i_oznaczaja_je_jako_wydrukowane()
         {
             List<long> paczki = Wyslana();
-            string dziennik = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("ISYS_DRUK_LOG", dziennik);
+            List<byte[]> etykiety = paczki.Select(p => DB_DPD.PobierzEtykiete(cs, p)).ToList();
+            string dziennik = Environment.GetEnvironmentVariable("ISYS_DRUK_LOG") ?? "/tmp/isys-druk.log";
             UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety = 2;
 
             Assert.Empty(Wywolaj(Strona(paczki), "radDrukuj_Click", null, EventArgs.Empty));
 
-            Assert.Equal(4, File.ReadAllLines(dziennik).Count(l => l.EndsWith(".pdf")));
+            // Każda etykieta oddana do druku dwa razy (pliki w dzienniku zastępczego xdg-open).
+            Assert.Equal(4, File.ReadAllLines(dziennik).Count(l => File.Exists(l) && etykiety.Any(e => e.SequenceEqual(File.ReadAllBytes(l)))));
             Assert.All(paczki, p => Assert.True(Convert.ToBoolean(Sql("SELECT Wydrukowano FROM __DPD_Paczki WHERE parcelId=@p0", p).Rows[0][0])));
         }
 
@@ -195,6 +196,8 @@ namespace Testy
         [Fact]
         public void Ustawienia_zapisuja_ilosc_kopii_etykiety()
         {
+            // Zapis obejmuje wszystkie ustawienia: bez ustawień tej klasy testów, tylko z ilością kopii.
+            UstawieniaBiblioteki.Default.Reload();
             int bylo = UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety;
             using (UstawieniaDPD u = new UstawieniaDPD())
             {

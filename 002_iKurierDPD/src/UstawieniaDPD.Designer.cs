@@ -76,247 +76,168 @@ namespace i_KurierDPD
             ((ISupportInitialize)(this.radAnuluj)).BeginInit();
             ((ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
-            this.radPageView1.Controls.Add(this.radPageOgolne);
-            this.radPageView1.Controls.Add(this.radPagePaczka);
-            this.radPageView1.Controls.Add(this.radPageUslugi);
-            this.radPageView1.Location = new Point(10, 10);
+            this.radPageView1.Controls.AddRange(new Control[] {
+            this.radPageOgolne,
+            this.radPagePaczka,
+            this.radPageUslugi});
+            this.radPageView1.Bounds = new Rectangle(10, 10, 520, 330);
             this.radPageView1.Name = "radPageView1";
             this.radPageView1.SelectedPage = this.radPageOgolne;
-            this.radPageView1.Size = new Size(520, 330);
-            this.radPageView1.TabIndex = 0;
-            this.radPageOgolne.Controls.Add(this.radLabel1);
-            this.radPageOgolne.Controls.Add(this.radAdresUslugi);
-            this.radPageOgolne.Controls.Add(this.radGroupEtykieta);
-            this.radPageOgolne.Controls.Add(this.radGroupProtokol);
-            this.radPageOgolne.Controls.Add(this.radLabel2);
-            this.radPageOgolne.Controls.Add(this.radIleKopii);
-            this.radPageOgolne.Controls.Add(this.radPytajOWydruk);
-            this.radPageOgolne.Controls.Add(this.radDrukujBezPytania);
-            this.radPageOgolne.Controls.Add(this.radInformujONumerze);
-            this.radPageOgolne.Controls.Add(this.radNazwaWysylajacego);
+            this.radPageOgolne.Controls.AddRange(new Control[] {
+            this.radLabel1,
+            this.radAdresUslugi,
+            this.radGroupEtykieta,
+            this.radGroupProtokol,
+            this.radLabel2,
+            this.radIleKopii,
+            this.radPytajOWydruk,
+            this.radDrukujBezPytania,
+            this.radInformujONumerze,
+            this.radNazwaWysylajacego});
             this.radPageOgolne.Name = "radPageOgolne";
-            this.radPageOgolne.TabIndex = 0;
             this.radPageOgolne.Text = "Ogólne";
-            this.radPagePaczka.Controls.Add(this.radAutoDodawanie);
-            this.radPagePaczka.Controls.Add(this.radLabel3);
-            this.radPagePaczka.Controls.Add(this.radZawartosc);
-            this.radPagePaczka.Controls.Add(this.radLabel4);
-            this.radPagePaczka.Controls.Add(this.radWaga);
-            this.radPagePaczka.Controls.Add(this.radWymiary);
-            this.radPagePaczka.Controls.Add(this.radLabel5);
-            this.radPagePaczka.Controls.Add(this.radX);
-            this.radPagePaczka.Controls.Add(this.radLabel6);
-            this.radPagePaczka.Controls.Add(this.radY);
-            this.radPagePaczka.Controls.Add(this.radLabel7);
-            this.radPagePaczka.Controls.Add(this.radZ);
+            this.radPagePaczka.Controls.AddRange(new Control[] {
+            this.radAutoDodawanie,
+            this.radLabel3,
+            this.radZawartosc,
+            this.radLabel4,
+            this.radWaga,
+            this.radWymiary,
+            this.radLabel5,
+            this.radX,
+            this.radLabel6,
+            this.radY,
+            this.radLabel7,
+            this.radZ});
             this.radPagePaczka.Name = "radPagePaczka";
-            this.radPagePaczka.TabIndex = 1;
             this.radPagePaczka.Text = "Paczka";
-            this.radPageUslugi.Controls.Add(this.radUslugiCOD);
-            this.radPageUslugi.Controls.Add(this.radUslugiROD);
-            this.radPageUslugi.Controls.Add(this.radUslugiCUD);
-            this.radPageUslugi.Controls.Add(this.radUslugiDOX);
-            this.radPageUslugi.Controls.Add(this.radUslugiDoRakWlasnych);
-            this.radPageUslugi.Controls.Add(this.radUslugiAdresPrywatny);
-            this.radPageUslugi.Controls.Add(this.radUslugiOdbiorWlasny);
-            this.radPageUslugi.Controls.Add(this.radUslugiWartosciowa);
-            this.radPageUslugi.Controls.Add(this.radLabel8);
-            this.radPageUslugi.Controls.Add(this.radWartoscDeklarowana);
+            this.radPageUslugi.Controls.AddRange(new Control[] {
+            this.radUslugiCOD,
+            this.radUslugiROD,
+            this.radUslugiCUD,
+            this.radUslugiDOX,
+            this.radUslugiDoRakWlasnych,
+            this.radUslugiAdresPrywatny,
+            this.radUslugiOdbiorWlasny,
+            this.radUslugiWartosciowa,
+            this.radLabel8,
+            this.radWartoscDeklarowana});
             this.radPageUslugi.Name = "radPageUslugi";
-            this.radPageUslugi.TabIndex = 2;
             this.radPageUslugi.Text = "Usługi";
-            this.radLabel1.Location = new Point(10, 12);
-            this.radLabel1.Name = "radLabel1";
-            this.radLabel1.Size = new Size(110, 18);
+            this.radLabel1.Bounds = new Rectangle(10, 12, 110, 18);
             this.radLabel1.Text = "Adres usługi DPD:";
-            this.radAdresUslugi.Location = new Point(125, 10);
+            this.radAdresUslugi.Bounds = new Rectangle(125, 10, 370, 20);
             this.radAdresUslugi.Name = "radAdresUslugi";
-            this.radAdresUslugi.Size = new Size(370, 20);
-            this.radAdresUslugi.TabIndex = 0;
-            this.radGroupEtykieta.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupEtykieta.Controls.Add(this.radEtykietaA4);
-            this.radGroupEtykieta.Controls.Add(this.radEtykietaDrukarka);
+            this.radGroupEtykieta.Controls.AddRange(new Control[] {
+            this.radEtykietaA4,
+            this.radEtykietaDrukarka});
             this.radGroupEtykieta.HeaderText = "Format etykiety";
-            this.radGroupEtykieta.Location = new Point(10, 40);
+            this.radGroupEtykieta.Bounds = new Rectangle(10, 40, 235, 75);
             this.radGroupEtykieta.Name = "radGroupEtykieta";
-            this.radGroupEtykieta.Size = new Size(235, 75);
-            this.radGroupEtykieta.TabIndex = 1;
             this.radGroupEtykieta.Text = "Format etykiety";
-            this.radEtykietaA4.Location = new Point(10, 22);
+            this.radEtykietaA4.Bounds = new Rectangle(10, 22, 200, 18);
             this.radEtykietaA4.Name = "radEtykietaA4";
-            this.radEtykietaA4.Size = new Size(200, 18);
-            this.radEtykietaA4.TabIndex = 0;
             this.radEtykietaA4.Text = "A4";
-            this.radEtykietaDrukarka.Location = new Point(10, 46);
+            this.radEtykietaDrukarka.Bounds = new Rectangle(10, 46, 200, 18);
             this.radEtykietaDrukarka.Name = "radEtykietaDrukarka";
-            this.radEtykietaDrukarka.Size = new Size(200, 18);
-            this.radEtykietaDrukarka.TabIndex = 1;
             this.radEtykietaDrukarka.Text = "Drukarka etykiet";
-            this.radGroupProtokol.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupProtokol.Controls.Add(this.radProtokolA4);
-            this.radGroupProtokol.Controls.Add(this.radProtokolDrukarka);
+            this.radGroupProtokol.Controls.AddRange(new Control[] {
+            this.radProtokolA4,
+            this.radProtokolDrukarka});
             this.radGroupProtokol.HeaderText = "Format protokołu odbioru";
-            this.radGroupProtokol.Location = new Point(260, 40);
+            this.radGroupProtokol.Bounds = new Rectangle(260, 40, 235, 75);
             this.radGroupProtokol.Name = "radGroupProtokol";
-            this.radGroupProtokol.Size = new Size(235, 75);
-            this.radGroupProtokol.TabIndex = 2;
             this.radGroupProtokol.Text = "Format protokołu odbioru";
-            this.radProtokolA4.Location = new Point(10, 22);
+            this.radProtokolA4.Bounds = new Rectangle(10, 22, 200, 18);
             this.radProtokolA4.Name = "radProtokolA4";
-            this.radProtokolA4.Size = new Size(200, 18);
-            this.radProtokolA4.TabIndex = 0;
             this.radProtokolA4.Text = "A4";
-            this.radProtokolDrukarka.Location = new Point(10, 46);
+            this.radProtokolDrukarka.Bounds = new Rectangle(10, 46, 200, 18);
             this.radProtokolDrukarka.Name = "radProtokolDrukarka";
-            this.radProtokolDrukarka.Size = new Size(200, 18);
-            this.radProtokolDrukarka.TabIndex = 1;
             this.radProtokolDrukarka.Text = "Drukarka etykiet";
-            this.radLabel2.Location = new Point(10, 127);
-            this.radLabel2.Name = "radLabel2";
-            this.radLabel2.Size = new Size(110, 18);
+            this.radLabel2.Bounds = new Rectangle(10, 127, 110, 18);
             this.radLabel2.Text = "Ilość kopii etykiety:";
-            this.radIleKopii.Location = new Point(125, 125);
+            this.radIleKopii.Bounds = new Rectangle(125, 125, 60, 20);
             this.radIleKopii.Name = "radIleKopii";
-            this.radIleKopii.Size = new Size(60, 20);
-            this.radIleKopii.TabIndex = 3;
-            this.radPytajOWydruk.Location = new Point(10, 160);
+            this.radPytajOWydruk.Bounds = new Rectangle(10, 160, 400, 18);
             this.radPytajOWydruk.Name = "radPytajOWydruk";
-            this.radPytajOWydruk.Size = new Size(400, 18);
-            this.radPytajOWydruk.TabIndex = 4;
             this.radPytajOWydruk.Text = "Drukuj etykiety po zapisie przesyłki (z pytaniem)";
-            this.radDrukujBezPytania.Location = new Point(10, 186);
+            this.radDrukujBezPytania.Bounds = new Rectangle(10, 186, 400, 18);
             this.radDrukujBezPytania.Name = "radDrukujBezPytania";
-            this.radDrukujBezPytania.Size = new Size(400, 18);
-            this.radDrukujBezPytania.TabIndex = 5;
             this.radDrukujBezPytania.Text = "Drukuj etykiety po zapisie bez pytania";
-            this.radInformujONumerze.Location = new Point(10, 212);
+            this.radInformujONumerze.Bounds = new Rectangle(10, 212, 400, 18);
             this.radInformujONumerze.Name = "radInformujONumerze";
-            this.radInformujONumerze.Size = new Size(400, 18);
-            this.radInformujONumerze.TabIndex = 6;
             this.radInformujONumerze.Text = "Informuj o numerze przesyłki po zapisie";
-            this.radNazwaWysylajacego.Location = new Point(10, 238);
+            this.radNazwaWysylajacego.Bounds = new Rectangle(10, 238, 400, 18);
             this.radNazwaWysylajacego.Name = "radNazwaWysylajacego";
-            this.radNazwaWysylajacego.Size = new Size(400, 18);
-            this.radNazwaWysylajacego.TabIndex = 7;
             this.radNazwaWysylajacego.Text = "Dodaj nazwę wysyłającego jako nadawcę";
-            this.radAutoDodawanie.Location = new Point(10, 12);
+            this.radAutoDodawanie.Bounds = new Rectangle(10, 12, 400, 18);
             this.radAutoDodawanie.Name = "radAutoDodawanie";
-            this.radAutoDodawanie.Size = new Size(400, 18);
-            this.radAutoDodawanie.TabIndex = 0;
             this.radAutoDodawanie.Text = "Wypełniaj nową paczkę wartościami domyślnymi";
-            this.radLabel3.Location = new Point(10, 42);
-            this.radLabel3.Name = "radLabel3";
-            this.radLabel3.Size = new Size(90, 18);
+            this.radLabel3.Bounds = new Rectangle(10, 42, 90, 18);
             this.radLabel3.Text = "Zawartość:";
-            this.radZawartosc.Location = new Point(105, 40);
+            this.radZawartosc.Bounds = new Rectangle(105, 40, 250, 20);
             this.radZawartosc.Name = "radZawartosc";
-            this.radZawartosc.Size = new Size(250, 20);
-            this.radZawartosc.TabIndex = 1;
-            this.radLabel4.Location = new Point(10, 68);
-            this.radLabel4.Name = "radLabel4";
-            this.radLabel4.Size = new Size(90, 18);
+            this.radLabel4.Bounds = new Rectangle(10, 68, 90, 18);
             this.radLabel4.Text = "Waga [kg]:";
-            this.radWaga.Location = new Point(105, 66);
+            this.radWaga.Bounds = new Rectangle(105, 66, 80, 20);
             this.radWaga.Name = "radWaga";
-            this.radWaga.Size = new Size(80, 20);
-            this.radWaga.TabIndex = 2;
-            this.radWymiary.Location = new Point(10, 96);
+            this.radWymiary.Bounds = new Rectangle(10, 96, 200, 18);
             this.radWymiary.Name = "radWymiary";
-            this.radWymiary.Size = new Size(200, 18);
-            this.radWymiary.TabIndex = 3;
             this.radWymiary.Text = "Podawaj wymiary";
-            this.radLabel5.Location = new Point(10, 124);
-            this.radLabel5.Name = "radLabel5";
-            this.radLabel5.Size = new Size(90, 18);
+            this.radLabel5.Bounds = new Rectangle(10, 124, 90, 18);
             this.radLabel5.Text = "X [cm]:";
-            this.radX.Location = new Point(105, 122);
+            this.radX.Bounds = new Rectangle(105, 122, 80, 20);
             this.radX.Name = "radX";
-            this.radX.Size = new Size(80, 20);
-            this.radX.TabIndex = 4;
-            this.radLabel6.Location = new Point(10, 150);
-            this.radLabel6.Name = "radLabel6";
-            this.radLabel6.Size = new Size(90, 18);
+            this.radLabel6.Bounds = new Rectangle(10, 150, 90, 18);
             this.radLabel6.Text = "Y [cm]:";
-            this.radY.Location = new Point(105, 148);
+            this.radY.Bounds = new Rectangle(105, 148, 80, 20);
             this.radY.Name = "radY";
-            this.radY.Size = new Size(80, 20);
-            this.radY.TabIndex = 5;
-            this.radLabel7.Location = new Point(10, 176);
-            this.radLabel7.Name = "radLabel7";
-            this.radLabel7.Size = new Size(90, 18);
+            this.radLabel7.Bounds = new Rectangle(10, 176, 90, 18);
             this.radLabel7.Text = "Z [cm]:";
-            this.radZ.Location = new Point(105, 174);
+            this.radZ.Bounds = new Rectangle(105, 174, 80, 20);
             this.radZ.Name = "radZ";
-            this.radZ.Size = new Size(80, 20);
-            this.radZ.TabIndex = 6;
-            this.radUslugiCOD.Location = new Point(10, 12);
+            this.radUslugiCOD.Bounds = new Rectangle(10, 12, 220, 18);
             this.radUslugiCOD.Name = "radUslugiCOD";
-            this.radUslugiCOD.Size = new Size(220, 18);
-            this.radUslugiCOD.TabIndex = 0;
             this.radUslugiCOD.Text = "Pobranie (COD)";
-            this.radUslugiROD.Location = new Point(10, 38);
+            this.radUslugiROD.Bounds = new Rectangle(10, 38, 220, 18);
             this.radUslugiROD.Name = "radUslugiROD";
-            this.radUslugiROD.Size = new Size(220, 18);
-            this.radUslugiROD.TabIndex = 1;
             this.radUslugiROD.Text = "Dokumenty zwrotne (ROD)";
-            this.radUslugiCUD.Location = new Point(10, 64);
+            this.radUslugiCUD.Bounds = new Rectangle(10, 64, 220, 18);
             this.radUslugiCUD.Name = "radUslugiCUD";
-            this.radUslugiCUD.Size = new Size(220, 18);
-            this.radUslugiCUD.TabIndex = 2;
             this.radUslugiCUD.Text = "Przesyłka zwrotna (CUD)";
-            this.radUslugiDOX.Location = new Point(10, 90);
+            this.radUslugiDOX.Bounds = new Rectangle(10, 90, 220, 18);
             this.radUslugiDOX.Name = "radUslugiDOX";
-            this.radUslugiDOX.Size = new Size(220, 18);
-            this.radUslugiDOX.TabIndex = 3;
             this.radUslugiDOX.Text = "Dokumenty (DOX)";
-            this.radUslugiDoRakWlasnych.Location = new Point(250, 12);
+            this.radUslugiDoRakWlasnych.Bounds = new Rectangle(250, 12, 220, 18);
             this.radUslugiDoRakWlasnych.Name = "radUslugiDoRakWlasnych";
-            this.radUslugiDoRakWlasnych.Size = new Size(220, 18);
-            this.radUslugiDoRakWlasnych.TabIndex = 4;
             this.radUslugiDoRakWlasnych.Text = "Doręczenie do rąk własnych";
-            this.radUslugiAdresPrywatny.Location = new Point(250, 38);
+            this.radUslugiAdresPrywatny.Bounds = new Rectangle(250, 38, 220, 18);
             this.radUslugiAdresPrywatny.Name = "radUslugiAdresPrywatny";
-            this.radUslugiAdresPrywatny.Size = new Size(220, 18);
-            this.radUslugiAdresPrywatny.TabIndex = 5;
             this.radUslugiAdresPrywatny.Text = "Adres prywatny";
-            this.radUslugiOdbiorWlasny.Location = new Point(250, 64);
+            this.radUslugiOdbiorWlasny.Bounds = new Rectangle(250, 64, 220, 18);
             this.radUslugiOdbiorWlasny.Name = "radUslugiOdbiorWlasny";
-            this.radUslugiOdbiorWlasny.Size = new Size(220, 18);
-            this.radUslugiOdbiorWlasny.TabIndex = 6;
             this.radUslugiOdbiorWlasny.Text = "Odbiór własny";
-            this.radUslugiWartosciowa.Location = new Point(10, 126);
+            this.radUslugiWartosciowa.Bounds = new Rectangle(10, 126, 220, 18);
             this.radUslugiWartosciowa.Name = "radUslugiWartosciowa";
-            this.radUslugiWartosciowa.Size = new Size(220, 18);
-            this.radUslugiWartosciowa.TabIndex = 7;
             this.radUslugiWartosciowa.Text = "Przesyłka wartościowa";
-            this.radLabel8.Location = new Point(10, 154);
-            this.radLabel8.Name = "radLabel8";
-            this.radLabel8.Size = new Size(125, 18);
+            this.radLabel8.Bounds = new Rectangle(10, 154, 125, 18);
             this.radLabel8.Text = "Wartość deklarowana:";
-            this.radWartoscDeklarowana.Location = new Point(140, 152);
+            this.radWartoscDeklarowana.Bounds = new Rectangle(140, 152, 100, 20);
             this.radWartoscDeklarowana.Name = "radWartoscDeklarowana";
-            this.radWartoscDeklarowana.Size = new Size(100, 20);
-            this.radWartoscDeklarowana.TabIndex = 8;
-            this.pictureBoxLogo.Location = new Point(10, 348);
+            this.pictureBoxLogo.Bounds = new Rectangle(10, 348, 100, 30);
             this.pictureBoxLogo.Name = "pictureBoxLogo";
             this.pictureBoxLogo.Image = global::i_KurierDPD.Properties.Resources.dpd_logo;
             this.pictureBoxLogo.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBoxLogo.TabStop = false;
-            this.pictureBoxLogo.Size = new Size(100, 30);
-            this.pictureBoxLogo.TabIndex = 1;
-            this.radZapisz.Location = new Point(320, 350);
+            this.radZapisz.Bounds = new Rectangle(320, 350, 100, 24);
             this.radZapisz.Name = "radZapisz";
-            this.radZapisz.Size = new Size(100, 24);
-            this.radZapisz.TabIndex = 2;
             this.radZapisz.Text = "Zapisz";
-            this.radZapisz.Click += new System.EventHandler(this.radZapisz_Click);
-            this.radAnuluj.Location = new Point(430, 350);
+            this.radZapisz.Click += this.radZapisz_Click;
+            this.radAnuluj.Bounds = new Rectangle(430, 350, 100, 24);
             this.radAnuluj.Name = "radAnuluj";
             this.radAnuluj.DialogResult = DialogResult.Cancel;
-            this.radAnuluj.Size = new Size(100, 24);
-            this.radAnuluj.TabIndex = 3;
             this.radAnuluj.Text = "Anuluj";
-            this.radAnuluj.Click += new System.EventHandler(this.radAnuluj_Click);
+            this.radAnuluj.Click += this.radAnuluj_Click;
             // 
             // UstawieniaDPD
             // 
@@ -324,17 +245,18 @@ namespace i_KurierDPD
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.radAnuluj;
             this.ClientSize = new Size(540, 385);
-            this.Controls.Add(this.radPageView1);
-            this.Controls.Add(this.pictureBoxLogo);
-            this.Controls.Add(this.radZapisz);
-            this.Controls.Add(this.radAnuluj);
+            this.Controls.AddRange(new Control[] {
+            this.radPageView1,
+            this.pictureBoxLogo,
+            this.radZapisz,
+            this.radAnuluj});
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "UstawieniaDPD";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Ustawienia DPD";
-            this.Load += new System.EventHandler(this.UstawieniaDPD_Load);
+            this.Load += this.UstawieniaDPD_Load;
             ((ISupportInitialize)(this.radAnuluj)).EndInit();
             ((ISupportInitialize)(this.radZapisz)).EndInit();
             ((ISupportInitialize)(this.radGroupProtokol)).EndInit();

@@ -112,398 +112,254 @@ namespace i_KurierDPD
             ((ISupportInitialize)(this.radAnuluj)).BeginInit();
             ((ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
-            this.pictureBoxLogo.Location = new Point(10, 8);
+            this.pictureBoxLogo.Bounds = new Rectangle(10, 8, 100, 40);
             this.pictureBoxLogo.Name = "pictureBoxLogo";
             this.pictureBoxLogo.Image = global::i_KurierDPD.Properties.Resources.dpd_logo;
             this.pictureBoxLogo.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBoxLogo.TabStop = false;
-            this.pictureBoxLogo.Size = new Size(100, 40);
-            this.pictureBoxLogo.TabIndex = 0;
-            this.radLabelIdentyfikacja.Location = new Point(420, 20);
-            this.radLabelIdentyfikacja.Name = "radLabelIdentyfikacja";
-            this.radLabelIdentyfikacja.Size = new Size(110, 18);
+            this.radLabelIdentyfikacja.Bounds = new Rectangle(420, 20, 110, 18);
             this.radLabelIdentyfikacja.Text = "Identyfikacja DPD:";
-            this.ctrIdentyfikacjaDPD1.Location = new Point(535, 18);
+            this.ctrIdentyfikacjaDPD1.Bounds = new Rectangle(535, 18, 255, 20);
             this.ctrIdentyfikacjaDPD1.Name = "ctrIdentyfikacjaDPD1";
             this.ctrIdentyfikacjaDPD1.IdUsera = -1;
-            this.ctrIdentyfikacjaDPD1.Size = new Size(255, 20);
-            this.ctrIdentyfikacjaDPD1.TabIndex = 1;
-            this.radGroupNadawca.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupNadawca.Controls.Add(this.radLabel1);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaFirma);
-            this.radGroupNadawca.Controls.Add(this.radLabel2);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaOsoba);
-            this.radGroupNadawca.Controls.Add(this.radLabel3);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaAdres);
-            this.radGroupNadawca.Controls.Add(this.radLabel4);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaKod);
-            this.radGroupNadawca.Controls.Add(this.radLabel5);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaMiasto);
-            this.radGroupNadawca.Controls.Add(this.radLabel6);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaKraj);
-            this.radGroupNadawca.Controls.Add(this.radLabel7);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaTelefon);
-            this.radGroupNadawca.Controls.Add(this.radLabel8);
-            this.radGroupNadawca.Controls.Add(this.radNadawcaEmail);
+            this.radGroupNadawca.Controls.AddRange(new Control[] {
+            this.radLabel1,
+            this.radNadawcaFirma,
+            this.radLabel2,
+            this.radNadawcaOsoba,
+            this.radLabel3,
+            this.radNadawcaAdres,
+            this.radLabel4,
+            this.radNadawcaKod,
+            this.radLabel5,
+            this.radNadawcaMiasto,
+            this.radLabel6,
+            this.radNadawcaKraj,
+            this.radLabel7,
+            this.radNadawcaTelefon,
+            this.radLabel8,
+            this.radNadawcaEmail});
             this.radGroupNadawca.HeaderText = "Nadawca";
-            this.radGroupNadawca.Location = new Point(10, 55);
+            this.radGroupNadawca.Bounds = new Rectangle(10, 55, 385, 240);
             this.radGroupNadawca.Name = "radGroupNadawca";
-            this.radGroupNadawca.Size = new Size(385, 240);
-            this.radGroupNadawca.TabIndex = 2;
             this.radGroupNadawca.Text = "Nadawca";
-            this.radLabel1.Location = new Point(10, 26);
-            this.radLabel1.Name = "radLabel1";
-            this.radLabel1.Size = new Size(105, 18);
+            this.radLabel1.Bounds = new Rectangle(10, 26, 105, 18);
             this.radLabel1.Text = "Firma:";
-            this.radNadawcaFirma.Location = new Point(115, 25);
+            this.radNadawcaFirma.Bounds = new Rectangle(115, 25, 260, 20);
             this.radNadawcaFirma.Name = "radNadawcaFirma";
-            this.radNadawcaFirma.Size = new Size(260, 20);
-            this.radNadawcaFirma.TabIndex = 0;
-            this.radLabel2.Location = new Point(10, 52);
-            this.radLabel2.Name = "radLabel2";
-            this.radLabel2.Size = new Size(105, 18);
+            this.radLabel2.Bounds = new Rectangle(10, 52, 105, 18);
             this.radLabel2.Text = "Osoba kontaktowa:";
-            this.radNadawcaOsoba.Location = new Point(115, 51);
+            this.radNadawcaOsoba.Bounds = new Rectangle(115, 51, 260, 20);
             this.radNadawcaOsoba.Name = "radNadawcaOsoba";
-            this.radNadawcaOsoba.Size = new Size(260, 20);
-            this.radNadawcaOsoba.TabIndex = 1;
-            this.radLabel3.Location = new Point(10, 78);
-            this.radLabel3.Name = "radLabel3";
-            this.radLabel3.Size = new Size(105, 18);
+            this.radLabel3.Bounds = new Rectangle(10, 78, 105, 18);
             this.radLabel3.Text = "Adres:";
-            this.radNadawcaAdres.Location = new Point(115, 77);
+            this.radNadawcaAdres.Bounds = new Rectangle(115, 77, 260, 20);
             this.radNadawcaAdres.Name = "radNadawcaAdres";
-            this.radNadawcaAdres.Size = new Size(260, 20);
-            this.radNadawcaAdres.TabIndex = 2;
-            this.radLabel4.Location = new Point(10, 104);
-            this.radLabel4.Name = "radLabel4";
-            this.radLabel4.Size = new Size(105, 18);
+            this.radLabel4.Bounds = new Rectangle(10, 104, 105, 18);
             this.radLabel4.Text = "Kod pocztowy:";
-            this.radNadawcaKod.Location = new Point(115, 103);
+            this.radNadawcaKod.Bounds = new Rectangle(115, 103, 260, 20);
             this.radNadawcaKod.Name = "radNadawcaKod";
-            this.radNadawcaKod.Size = new Size(260, 20);
-            this.radNadawcaKod.TabIndex = 3;
-            this.radLabel5.Location = new Point(10, 130);
-            this.radLabel5.Name = "radLabel5";
-            this.radLabel5.Size = new Size(105, 18);
+            this.radLabel5.Bounds = new Rectangle(10, 130, 105, 18);
             this.radLabel5.Text = "Miejscowość:";
-            this.radNadawcaMiasto.Location = new Point(115, 129);
+            this.radNadawcaMiasto.Bounds = new Rectangle(115, 129, 260, 20);
             this.radNadawcaMiasto.Name = "radNadawcaMiasto";
-            this.radNadawcaMiasto.Size = new Size(260, 20);
-            this.radNadawcaMiasto.TabIndex = 4;
-            this.radLabel6.Location = new Point(10, 156);
-            this.radLabel6.Name = "radLabel6";
-            this.radLabel6.Size = new Size(105, 18);
+            this.radLabel6.Bounds = new Rectangle(10, 156, 105, 18);
             this.radLabel6.Text = "Kraj:";
-            this.radNadawcaKraj.Location = new Point(115, 155);
+            this.radNadawcaKraj.Bounds = new Rectangle(115, 155, 260, 20);
             this.radNadawcaKraj.Name = "radNadawcaKraj";
             this.radNadawcaKraj.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radNadawcaKraj.Size = new Size(260, 20);
-            this.radNadawcaKraj.TabIndex = 5;
-            this.radLabel7.Location = new Point(10, 182);
-            this.radLabel7.Name = "radLabel7";
-            this.radLabel7.Size = new Size(105, 18);
+            this.radLabel7.Bounds = new Rectangle(10, 182, 105, 18);
             this.radLabel7.Text = "Telefon:";
-            this.radNadawcaTelefon.Location = new Point(115, 181);
+            this.radNadawcaTelefon.Bounds = new Rectangle(115, 181, 260, 20);
             this.radNadawcaTelefon.Name = "radNadawcaTelefon";
-            this.radNadawcaTelefon.Size = new Size(260, 20);
-            this.radNadawcaTelefon.TabIndex = 6;
-            this.radLabel8.Location = new Point(10, 208);
-            this.radLabel8.Name = "radLabel8";
-            this.radLabel8.Size = new Size(105, 18);
+            this.radLabel8.Bounds = new Rectangle(10, 208, 105, 18);
             this.radLabel8.Text = "E-mail:";
-            this.radNadawcaEmail.Location = new Point(115, 207);
+            this.radNadawcaEmail.Bounds = new Rectangle(115, 207, 260, 20);
             this.radNadawcaEmail.Name = "radNadawcaEmail";
-            this.radNadawcaEmail.Size = new Size(260, 20);
-            this.radNadawcaEmail.TabIndex = 7;
-            this.radGroupOdbiorca.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupOdbiorca.Controls.Add(this.radLabel9);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaFirma);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel10);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaOsoba);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel11);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaAdres);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel12);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaKod);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel13);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaMiasto);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel14);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaKraj);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel15);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaTelefon);
-            this.radGroupOdbiorca.Controls.Add(this.radLabel16);
-            this.radGroupOdbiorca.Controls.Add(this.radOdbiorcaEmail);
+            this.radGroupOdbiorca.Controls.AddRange(new Control[] {
+            this.radLabel9,
+            this.radOdbiorcaFirma,
+            this.radLabel10,
+            this.radOdbiorcaOsoba,
+            this.radLabel11,
+            this.radOdbiorcaAdres,
+            this.radLabel12,
+            this.radOdbiorcaKod,
+            this.radLabel13,
+            this.radOdbiorcaMiasto,
+            this.radLabel14,
+            this.radOdbiorcaKraj,
+            this.radLabel15,
+            this.radOdbiorcaTelefon,
+            this.radLabel16,
+            this.radOdbiorcaEmail});
             this.radGroupOdbiorca.HeaderText = "Odbiorca";
-            this.radGroupOdbiorca.Location = new Point(405, 55);
+            this.radGroupOdbiorca.Bounds = new Rectangle(405, 55, 385, 240);
             this.radGroupOdbiorca.Name = "radGroupOdbiorca";
-            this.radGroupOdbiorca.Size = new Size(385, 240);
-            this.radGroupOdbiorca.TabIndex = 3;
             this.radGroupOdbiorca.Text = "Odbiorca";
-            this.radLabel9.Location = new Point(10, 26);
-            this.radLabel9.Name = "radLabel9";
-            this.radLabel9.Size = new Size(105, 18);
+            this.radLabel9.Bounds = new Rectangle(10, 26, 105, 18);
             this.radLabel9.Text = "Firma:";
-            this.radOdbiorcaFirma.Location = new Point(115, 25);
+            this.radOdbiorcaFirma.Bounds = new Rectangle(115, 25, 260, 20);
             this.radOdbiorcaFirma.Name = "radOdbiorcaFirma";
-            this.radOdbiorcaFirma.Size = new Size(260, 20);
-            this.radOdbiorcaFirma.TabIndex = 0;
-            this.radLabel10.Location = new Point(10, 52);
-            this.radLabel10.Name = "radLabel10";
-            this.radLabel10.Size = new Size(105, 18);
+            this.radLabel10.Bounds = new Rectangle(10, 52, 105, 18);
             this.radLabel10.Text = "Osoba kontaktowa:";
-            this.radOdbiorcaOsoba.Location = new Point(115, 51);
+            this.radOdbiorcaOsoba.Bounds = new Rectangle(115, 51, 260, 20);
             this.radOdbiorcaOsoba.Name = "radOdbiorcaOsoba";
-            this.radOdbiorcaOsoba.Size = new Size(260, 20);
-            this.radOdbiorcaOsoba.TabIndex = 1;
-            this.radLabel11.Location = new Point(10, 78);
-            this.radLabel11.Name = "radLabel11";
-            this.radLabel11.Size = new Size(105, 18);
+            this.radLabel11.Bounds = new Rectangle(10, 78, 105, 18);
             this.radLabel11.Text = "Adres:";
-            this.radOdbiorcaAdres.Location = new Point(115, 77);
+            this.radOdbiorcaAdres.Bounds = new Rectangle(115, 77, 260, 20);
             this.radOdbiorcaAdres.Name = "radOdbiorcaAdres";
-            this.radOdbiorcaAdres.Size = new Size(260, 20);
-            this.radOdbiorcaAdres.TabIndex = 2;
-            this.radLabel12.Location = new Point(10, 104);
-            this.radLabel12.Name = "radLabel12";
-            this.radLabel12.Size = new Size(105, 18);
+            this.radLabel12.Bounds = new Rectangle(10, 104, 105, 18);
             this.radLabel12.Text = "Kod pocztowy:";
-            this.radOdbiorcaKod.Location = new Point(115, 103);
+            this.radOdbiorcaKod.Bounds = new Rectangle(115, 103, 260, 20);
             this.radOdbiorcaKod.Name = "radOdbiorcaKod";
-            this.radOdbiorcaKod.Size = new Size(260, 20);
-            this.radOdbiorcaKod.TabIndex = 3;
-            this.radLabel13.Location = new Point(10, 130);
-            this.radLabel13.Name = "radLabel13";
-            this.radLabel13.Size = new Size(105, 18);
+            this.radLabel13.Bounds = new Rectangle(10, 130, 105, 18);
             this.radLabel13.Text = "Miejscowość:";
-            this.radOdbiorcaMiasto.Location = new Point(115, 129);
+            this.radOdbiorcaMiasto.Bounds = new Rectangle(115, 129, 260, 20);
             this.radOdbiorcaMiasto.Name = "radOdbiorcaMiasto";
-            this.radOdbiorcaMiasto.Size = new Size(260, 20);
-            this.radOdbiorcaMiasto.TabIndex = 4;
-            this.radLabel14.Location = new Point(10, 156);
-            this.radLabel14.Name = "radLabel14";
-            this.radLabel14.Size = new Size(105, 18);
+            this.radLabel14.Bounds = new Rectangle(10, 156, 105, 18);
             this.radLabel14.Text = "Kraj:";
-            this.radOdbiorcaKraj.Location = new Point(115, 155);
+            this.radOdbiorcaKraj.Bounds = new Rectangle(115, 155, 260, 20);
             this.radOdbiorcaKraj.Name = "radOdbiorcaKraj";
             this.radOdbiorcaKraj.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radOdbiorcaKraj.Size = new Size(260, 20);
-            this.radOdbiorcaKraj.TabIndex = 5;
-            this.radLabel15.Location = new Point(10, 182);
-            this.radLabel15.Name = "radLabel15";
-            this.radLabel15.Size = new Size(105, 18);
+            this.radLabel15.Bounds = new Rectangle(10, 182, 105, 18);
             this.radLabel15.Text = "Telefon:";
-            this.radOdbiorcaTelefon.Location = new Point(115, 181);
+            this.radOdbiorcaTelefon.Bounds = new Rectangle(115, 181, 260, 20);
             this.radOdbiorcaTelefon.Name = "radOdbiorcaTelefon";
-            this.radOdbiorcaTelefon.Size = new Size(260, 20);
-            this.radOdbiorcaTelefon.TabIndex = 6;
-            this.radLabel16.Location = new Point(10, 208);
-            this.radLabel16.Name = "radLabel16";
-            this.radLabel16.Size = new Size(105, 18);
+            this.radLabel16.Bounds = new Rectangle(10, 208, 105, 18);
             this.radLabel16.Text = "E-mail:";
-            this.radOdbiorcaEmail.Location = new Point(115, 207);
+            this.radOdbiorcaEmail.Bounds = new Rectangle(115, 207, 260, 20);
             this.radOdbiorcaEmail.Name = "radOdbiorcaEmail";
-            this.radOdbiorcaEmail.Size = new Size(260, 20);
-            this.radOdbiorcaEmail.TabIndex = 7;
-            this.radGroupUslugi.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupUslugi.Controls.Add(this.radKrajowa);
-            this.radGroupUslugi.Controls.Add(this.radZagraniczna);
-            this.radGroupUslugi.Controls.Add(this.radLabel17);
-            this.radGroupUslugi.Controls.Add(this.radKodUslugi);
-            this.radGroupUslugi.Controls.Add(this.radCOD);
-            this.radGroupUslugi.Controls.Add(this.radLabel18);
-            this.radGroupUslugi.Controls.Add(this.radKwotaPobrania);
-            this.radGroupUslugi.Controls.Add(this.radPrzesylkaWartosciowa);
-            this.radGroupUslugi.Controls.Add(this.radWartoscDeklarowana);
-            this.radGroupUslugi.Controls.Add(this.radWaluta);
-            this.radGroupUslugi.Controls.Add(this.radROD);
-            this.radGroupUslugi.Controls.Add(this.radCUD);
-            this.radGroupUslugi.Controls.Add(this.radDoRakWlasnych);
-            this.radGroupUslugi.Controls.Add(this.radAdresPrywatny);
-            this.radGroupUslugi.Controls.Add(this.radOdbiorWlasny);
+            this.radGroupUslugi.Controls.AddRange(new Control[] {
+            this.radKrajowa,
+            this.radZagraniczna,
+            this.radLabel17,
+            this.radKodUslugi,
+            this.radCOD,
+            this.radLabel18,
+            this.radKwotaPobrania,
+            this.radPrzesylkaWartosciowa,
+            this.radWartoscDeklarowana,
+            this.radWaluta,
+            this.radROD,
+            this.radCUD,
+            this.radDoRakWlasnych,
+            this.radAdresPrywatny,
+            this.radOdbiorWlasny});
             this.radGroupUslugi.HeaderText = "Usługi";
-            this.radGroupUslugi.Location = new Point(10, 300);
+            this.radGroupUslugi.Bounds = new Rectangle(10, 300, 385, 215);
             this.radGroupUslugi.Name = "radGroupUslugi";
-            this.radGroupUslugi.Size = new Size(385, 215);
-            this.radGroupUslugi.TabIndex = 4;
             this.radGroupUslugi.Text = "Usługi";
-            this.radKrajowa.Location = new Point(10, 22);
+            this.radKrajowa.Bounds = new Rectangle(10, 22, 110, 18);
             this.radKrajowa.Name = "radKrajowa";
-            this.radKrajowa.Size = new Size(110, 18);
-            this.radKrajowa.TabIndex = 0;
             this.radKrajowa.Text = "Krajowa";
-            this.radZagraniczna.Location = new Point(125, 22);
+            this.radZagraniczna.Bounds = new Rectangle(125, 22, 110, 18);
             this.radZagraniczna.Name = "radZagraniczna";
-            this.radZagraniczna.Size = new Size(110, 18);
-            this.radZagraniczna.TabIndex = 1;
             this.radZagraniczna.Text = "Zagraniczna";
-            this.radLabel17.Location = new Point(10, 49);
-            this.radLabel17.Name = "radLabel17";
-            this.radLabel17.Size = new Size(95, 18);
+            this.radLabel17.Bounds = new Rectangle(10, 49, 95, 18);
             this.radLabel17.Text = "Rodzaj usługi:";
-            this.radKodUslugi.Location = new Point(115, 48);
+            this.radKodUslugi.Bounds = new Rectangle(115, 48, 260, 20);
             this.radKodUslugi.Name = "radKodUslugi";
             this.radKodUslugi.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radKodUslugi.Size = new Size(260, 20);
-            this.radKodUslugi.TabIndex = 2;
-            this.radCOD.Location = new Point(10, 78);
+            this.radCOD.Bounds = new Rectangle(10, 78, 140, 18);
             this.radCOD.Name = "radCOD";
-            this.radCOD.Size = new Size(140, 18);
-            this.radCOD.TabIndex = 3;
             this.radCOD.Text = "Pobranie (COD)";
-            this.radLabel18.Location = new Point(160, 79);
-            this.radLabel18.Name = "radLabel18";
-            this.radLabel18.Size = new Size(50, 18);
+            this.radLabel18.Bounds = new Rectangle(160, 79, 50, 18);
             this.radLabel18.Text = "Kwota:";
-            this.radKwotaPobrania.Location = new Point(215, 77);
+            this.radKwotaPobrania.Bounds = new Rectangle(215, 77, 100, 20);
             this.radKwotaPobrania.Name = "radKwotaPobrania";
-            this.radKwotaPobrania.Size = new Size(100, 20);
-            this.radKwotaPobrania.TabIndex = 4;
-            this.radPrzesylkaWartosciowa.Location = new Point(10, 104);
+            this.radPrzesylkaWartosciowa.Bounds = new Rectangle(10, 104, 150, 18);
             this.radPrzesylkaWartosciowa.Name = "radPrzesylkaWartosciowa";
-            this.radPrzesylkaWartosciowa.Size = new Size(150, 18);
-            this.radPrzesylkaWartosciowa.TabIndex = 5;
             this.radPrzesylkaWartosciowa.Text = "Przesyłka wartościowa";
-            this.radWartoscDeklarowana.Location = new Point(215, 103);
+            this.radWartoscDeklarowana.Bounds = new Rectangle(215, 103, 100, 20);
             this.radWartoscDeklarowana.Name = "radWartoscDeklarowana";
-            this.radWartoscDeklarowana.Size = new Size(100, 20);
-            this.radWartoscDeklarowana.TabIndex = 6;
-            this.radWaluta.Location = new Point(320, 103);
+            this.radWaluta.Bounds = new Rectangle(320, 103, 55, 20);
             this.radWaluta.Name = "radWaluta";
             this.radWaluta.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.radWaluta.Size = new Size(55, 20);
-            this.radWaluta.TabIndex = 7;
-            this.radROD.Location = new Point(10, 132);
+            this.radROD.Bounds = new Rectangle(10, 132, 180, 18);
             this.radROD.Name = "radROD";
-            this.radROD.Size = new Size(180, 18);
-            this.radROD.TabIndex = 8;
             this.radROD.Text = "Dokumenty zwrotne (ROD)";
-            this.radCUD.Location = new Point(195, 132);
+            this.radCUD.Bounds = new Rectangle(195, 132, 180, 18);
             this.radCUD.Name = "radCUD";
-            this.radCUD.Size = new Size(180, 18);
-            this.radCUD.TabIndex = 9;
             this.radCUD.Text = "Przesyłka zwrotna (CUD)";
-            this.radDoRakWlasnych.Location = new Point(10, 158);
+            this.radDoRakWlasnych.Bounds = new Rectangle(10, 158, 180, 18);
             this.radDoRakWlasnych.Name = "radDoRakWlasnych";
-            this.radDoRakWlasnych.Size = new Size(180, 18);
-            this.radDoRakWlasnych.TabIndex = 10;
             this.radDoRakWlasnych.Text = "Doręczenie do rąk własnych";
-            this.radAdresPrywatny.Location = new Point(195, 158);
+            this.radAdresPrywatny.Bounds = new Rectangle(195, 158, 180, 18);
             this.radAdresPrywatny.Name = "radAdresPrywatny";
-            this.radAdresPrywatny.Size = new Size(180, 18);
-            this.radAdresPrywatny.TabIndex = 11;
             this.radAdresPrywatny.Text = "Adres prywatny";
-            this.radOdbiorWlasny.Location = new Point(10, 184);
+            this.radOdbiorWlasny.Bounds = new Rectangle(10, 184, 180, 18);
             this.radOdbiorWlasny.Name = "radOdbiorWlasny";
-            this.radOdbiorWlasny.Size = new Size(180, 18);
-            this.radOdbiorWlasny.TabIndex = 12;
             this.radOdbiorWlasny.Text = "Odbiór własny";
-            this.radGroupPlatnik.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupPlatnik.Controls.Add(this.radPlatnikNadawca);
-            this.radGroupPlatnik.Controls.Add(this.radPlatnikOdbiorca);
-            this.radGroupPlatnik.Controls.Add(this.radPlatnikInny);
-            this.radGroupPlatnik.Controls.Add(this.radLabel19);
-            this.radGroupPlatnik.Controls.Add(this.radPlatnikFID);
-            this.radGroupPlatnik.Controls.Add(this.radLabel20);
-            this.radGroupPlatnik.Controls.Add(this.radPlatnikKod);
+            this.radGroupPlatnik.Controls.AddRange(new Control[] {
+            this.radPlatnikNadawca,
+            this.radPlatnikOdbiorca,
+            this.radPlatnikInny,
+            this.radLabel19,
+            this.radPlatnikFID,
+            this.radLabel20,
+            this.radPlatnikKod});
             this.radGroupPlatnik.HeaderText = "Płatnik";
-            this.radGroupPlatnik.Location = new Point(405, 300);
+            this.radGroupPlatnik.Bounds = new Rectangle(405, 300, 385, 105);
             this.radGroupPlatnik.Name = "radGroupPlatnik";
-            this.radGroupPlatnik.Size = new Size(385, 105);
-            this.radGroupPlatnik.TabIndex = 5;
             this.radGroupPlatnik.Text = "Płatnik";
-            this.radPlatnikNadawca.Location = new Point(10, 22);
+            this.radPlatnikNadawca.Bounds = new Rectangle(10, 22, 100, 18);
             this.radPlatnikNadawca.Name = "radPlatnikNadawca";
-            this.radPlatnikNadawca.Size = new Size(100, 18);
-            this.radPlatnikNadawca.TabIndex = 0;
             this.radPlatnikNadawca.Text = "Nadawca";
-            this.radPlatnikOdbiorca.Location = new Point(125, 22);
+            this.radPlatnikOdbiorca.Bounds = new Rectangle(125, 22, 100, 18);
             this.radPlatnikOdbiorca.Name = "radPlatnikOdbiorca";
-            this.radPlatnikOdbiorca.Size = new Size(100, 18);
-            this.radPlatnikOdbiorca.TabIndex = 1;
             this.radPlatnikOdbiorca.Text = "Odbiorca";
-            this.radPlatnikInny.Location = new Point(240, 22);
+            this.radPlatnikInny.Bounds = new Rectangle(240, 22, 100, 18);
             this.radPlatnikInny.Name = "radPlatnikInny";
-            this.radPlatnikInny.Size = new Size(100, 18);
-            this.radPlatnikInny.TabIndex = 2;
             this.radPlatnikInny.Text = "Inny";
-            this.radLabel19.Location = new Point(10, 50);
-            this.radLabel19.Name = "radLabel19";
-            this.radLabel19.Size = new Size(105, 18);
+            this.radLabel19.Bounds = new Rectangle(10, 50, 105, 18);
             this.radLabel19.Text = "FID płatnika:";
-            this.radPlatnikFID.Location = new Point(115, 49);
+            this.radPlatnikFID.Bounds = new Rectangle(115, 49, 260, 20);
             this.radPlatnikFID.Name = "radPlatnikFID";
-            this.radPlatnikFID.Size = new Size(260, 20);
-            this.radPlatnikFID.TabIndex = 3;
-            this.radLabel20.Location = new Point(10, 76);
-            this.radLabel20.Name = "radLabel20";
-            this.radLabel20.Size = new Size(105, 18);
+            this.radLabel20.Bounds = new Rectangle(10, 76, 105, 18);
             this.radLabel20.Text = "Kod pocztowy:";
-            this.radPlatnikKod.Location = new Point(115, 75);
+            this.radPlatnikKod.Bounds = new Rectangle(115, 75, 260, 20);
             this.radPlatnikKod.Name = "radPlatnikKod";
-            this.radPlatnikKod.Size = new Size(260, 20);
-            this.radPlatnikKod.TabIndex = 4;
-            this.radGroupReferencje.AccessibleRole = AccessibleRole.Grouping;
-            this.radGroupReferencje.Controls.Add(this.radLabel21);
-            this.radGroupReferencje.Controls.Add(this.radReferencja1);
-            this.radGroupReferencje.Controls.Add(this.radLabel22);
-            this.radGroupReferencje.Controls.Add(this.radReferencja2);
-            this.radGroupReferencje.Controls.Add(this.radLabel23);
-            this.radGroupReferencje.Controls.Add(this.radReferencja3);
+            this.radGroupReferencje.Controls.AddRange(new Control[] {
+            this.radLabel21,
+            this.radReferencja1,
+            this.radLabel22,
+            this.radReferencja2,
+            this.radLabel23,
+            this.radReferencja3});
             this.radGroupReferencje.HeaderText = "Numery referencyjne";
-            this.radGroupReferencje.Location = new Point(405, 410);
+            this.radGroupReferencje.Bounds = new Rectangle(405, 410, 385, 105);
             this.radGroupReferencje.Name = "radGroupReferencje";
-            this.radGroupReferencje.Size = new Size(385, 105);
-            this.radGroupReferencje.TabIndex = 6;
             this.radGroupReferencje.Text = "Numery referencyjne";
-            this.radLabel21.Location = new Point(10, 24);
-            this.radLabel21.Name = "radLabel21";
-            this.radLabel21.Size = new Size(105, 18);
+            this.radLabel21.Bounds = new Rectangle(10, 24, 105, 18);
             this.radLabel21.Text = "Referencja 1:";
-            this.radReferencja1.Location = new Point(115, 23);
+            this.radReferencja1.Bounds = new Rectangle(115, 23, 260, 20);
             this.radReferencja1.Name = "radReferencja1";
-            this.radReferencja1.Size = new Size(260, 20);
-            this.radReferencja1.TabIndex = 0;
-            this.radLabel22.Location = new Point(10, 50);
-            this.radLabel22.Name = "radLabel22";
-            this.radLabel22.Size = new Size(105, 18);
+            this.radLabel22.Bounds = new Rectangle(10, 50, 105, 18);
             this.radLabel22.Text = "Referencja 2:";
-            this.radReferencja2.Location = new Point(115, 49);
+            this.radReferencja2.Bounds = new Rectangle(115, 49, 260, 20);
             this.radReferencja2.Name = "radReferencja2";
-            this.radReferencja2.Size = new Size(260, 20);
-            this.radReferencja2.TabIndex = 1;
-            this.radLabel23.Location = new Point(10, 76);
-            this.radLabel23.Name = "radLabel23";
-            this.radLabel23.Size = new Size(105, 18);
+            this.radLabel23.Bounds = new Rectangle(10, 76, 105, 18);
             this.radLabel23.Text = "Referencja 3:";
-            this.radReferencja3.Location = new Point(115, 75);
+            this.radReferencja3.Bounds = new Rectangle(115, 75, 260, 20);
             this.radReferencja3.Name = "radReferencja3";
-            this.radReferencja3.Size = new Size(260, 20);
-            this.radReferencja3.TabIndex = 2;
-            this.radGroupPaczki.AccessibleRole = AccessibleRole.Grouping;
             this.radGroupPaczki.Controls.Add(this.ctrPaczkiDPD1);
             this.radGroupPaczki.HeaderText = "Paczki";
-            this.radGroupPaczki.Location = new Point(10, 520);
+            this.radGroupPaczki.Bounds = new Rectangle(10, 520, 780, 150);
             this.radGroupPaczki.Name = "radGroupPaczki";
             this.radGroupPaczki.Padding = new Padding(2, 18, 2, 2);
-            this.radGroupPaczki.Size = new Size(780, 150);
-            this.radGroupPaczki.TabIndex = 7;
             this.radGroupPaczki.Text = "Paczki";
             this.ctrPaczkiDPD1.Name = "ctrPaczkiDPD1";
             this.ctrPaczkiDPD1.Dock = DockStyle.Fill;
-            this.ctrPaczkiDPD1.TabIndex = 0;
-            this.radWyslij.Location = new Point(580, 680);
+            this.radWyslij.Bounds = new Rectangle(580, 680, 100, 24);
             this.radWyslij.Name = "radWyslij";
-            this.radWyslij.Size = new Size(100, 24);
-            this.radWyslij.TabIndex = 8;
             this.radWyslij.Text = "Wyślij";
-            this.radWyslij.Click += new System.EventHandler(this.radWyslij_Click);
-            this.radAnuluj.Location = new Point(690, 680);
+            this.radWyslij.Click += this.radWyslij_Click;
+            this.radAnuluj.Bounds = new Rectangle(690, 680, 100, 24);
             this.radAnuluj.Name = "radAnuluj";
             this.radAnuluj.DialogResult = DialogResult.Cancel;
-            this.radAnuluj.Size = new Size(100, 24);
-            this.radAnuluj.TabIndex = 9;
             this.radAnuluj.Text = "Anuluj";
-            this.radAnuluj.Click += new System.EventHandler(this.radAnuluj_Click);
+            this.radAnuluj.Click += this.radAnuluj_Click;
             // 
             // WysylkaDPD
             // 
@@ -511,24 +367,25 @@ namespace i_KurierDPD
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.radAnuluj;
             this.ClientSize = new Size(800, 715);
-            this.Controls.Add(this.pictureBoxLogo);
-            this.Controls.Add(this.radLabelIdentyfikacja);
-            this.Controls.Add(this.ctrIdentyfikacjaDPD1);
-            this.Controls.Add(this.radGroupNadawca);
-            this.Controls.Add(this.radGroupOdbiorca);
-            this.Controls.Add(this.radGroupUslugi);
-            this.Controls.Add(this.radGroupPlatnik);
-            this.Controls.Add(this.radGroupReferencje);
-            this.Controls.Add(this.radGroupPaczki);
-            this.Controls.Add(this.radWyslij);
-            this.Controls.Add(this.radAnuluj);
+            this.Controls.AddRange(new Control[] {
+            this.pictureBoxLogo,
+            this.radLabelIdentyfikacja,
+            this.ctrIdentyfikacjaDPD1,
+            this.radGroupNadawca,
+            this.radGroupOdbiorca,
+            this.radGroupUslugi,
+            this.radGroupPlatnik,
+            this.radGroupReferencje,
+            this.radGroupPaczki,
+            this.radWyslij,
+            this.radAnuluj});
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "WysylkaDPD";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Przesyłka DPD";
-            this.Load += new System.EventHandler(this.WysylkaDPD_Load);
+            this.Load += this.WysylkaDPD_Load;
             ((ISupportInitialize)(this.radAnuluj)).EndInit();
             ((ISupportInitialize)(this.radWyslij)).EndInit();
             ((ISupportInitialize)(this.radGroupPaczki)).EndInit();

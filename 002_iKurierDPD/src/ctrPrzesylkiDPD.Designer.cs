@@ -53,65 +53,51 @@ namespace i_KurierDPD
             ((ISupportInitialize)(this.radGridPrzesylki)).BeginInit();
             ((ISupportInitialize)(this.radGridPrzesylki.MasterTemplate)).BeginInit();
             this.SuspendLayout();
-            this.radPanel1.Controls.Add(this.radOdswiez);
-            this.radPanel1.Controls.Add(this.radPokaz);
-            this.radPanel1.Controls.Add(this.radDrukuj);
-            this.radPanel1.Controls.Add(this.radDDPobierz);
-            this.radPanel1.Controls.Add(this.radProtokol);
-            this.radPanel1.Controls.Add(this.radLabel1);
-            this.radPanel1.Controls.Add(this.ctrIdentyfikacjaDPD1);
+            this.radPanel1.Controls.AddRange(new Control[] {
+            this.radOdswiez,
+            this.radPokaz,
+            this.radDrukuj,
+            this.radDDPobierz,
+            this.radProtokol,
+            this.radLabel1,
+            this.ctrIdentyfikacjaDPD1});
             this.radPanel1.Name = "radPanel1";
             this.radPanel1.Dock = DockStyle.Top;
             this.radPanel1.Size = new Size(900, 32);
-            this.radPanel1.TabIndex = 0;
-            this.radOdswiez.Location = new Point(4, 4);
+            this.radOdswiez.Bounds = new Rectangle(4, 4, 23, 23);
             this.radOdswiez.Name = "radOdswiez";
             this.radOdswiez.Image = global::i_KurierDPD.Properties.Resources.refresh_icon;
             this.radOdswiez.ImageAlignment = ContentAlignment.MiddleCenter;
-            this.radOdswiez.Size = new Size(23, 23);
-            this.radOdswiez.TabIndex = 0;
-            this.radOdswiez.Click += new System.EventHandler(this.radOdswiez_Click);
-            this.radPokaz.Location = new Point(32, 4);
+            this.radOdswiez.Click += this.radOdswiez_Click;
+            this.radPokaz.Bounds = new Rectangle(32, 4, 110, 23);
             this.radPokaz.Name = "radPokaz";
-            this.radPokaz.Size = new Size(110, 23);
-            this.radPokaz.TabIndex = 1;
             this.radPokaz.Text = "Pokaż etykietę";
-            this.radPokaz.Click += new System.EventHandler(this.radPokaz_Click);
-            this.radDrukuj.Location = new Point(146, 4);
+            this.radPokaz.Click += this.radPokaz_Click;
+            this.radDrukuj.Bounds = new Rectangle(146, 4, 110, 23);
             this.radDrukuj.Name = "radDrukuj";
-            this.radDrukuj.Size = new Size(110, 23);
-            this.radDrukuj.TabIndex = 2;
             this.radDrukuj.Text = "Drukuj etykiety";
-            this.radDrukuj.Click += new System.EventHandler(this.radDrukuj_Click);
-            this.radDDPobierz.Location = new Point(260, 4);
+            this.radDrukuj.Click += this.radDrukuj_Click;
+            this.radDDPobierz.Bounds = new Rectangle(260, 4, 150, 23);
             this.radDDPobierz.Name = "radDDPobierz";
             this.radDDPobierz.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.radMenuItemPobierzPaczka,
             this.radMenuItemPobierzList});
-            this.radDDPobierz.Size = new Size(150, 23);
-            this.radDDPobierz.TabIndex = 3;
             this.radDDPobierz.Text = "Pobierz etykietę z DPD";
-            this.radProtokol.Location = new Point(414, 4);
+            this.radProtokol.Bounds = new Rectangle(414, 4, 120, 23);
             this.radProtokol.Name = "radProtokol";
-            this.radProtokol.Size = new Size(120, 23);
-            this.radProtokol.TabIndex = 4;
             this.radProtokol.Text = "Protokół odbioru";
-            this.radProtokol.Click += new System.EventHandler(this.radProtokol_Click);
-            this.radLabel1.Location = new Point(545, 7);
-            this.radLabel1.Name = "radLabel1";
-            this.radLabel1.Size = new Size(80, 18);
+            this.radProtokol.Click += this.radProtokol_Click;
+            this.radLabel1.Bounds = new Rectangle(545, 7, 80, 18);
             this.radLabel1.Text = "Identyfikacja:";
-            this.ctrIdentyfikacjaDPD1.Location = new Point(630, 5);
+            this.ctrIdentyfikacjaDPD1.Bounds = new Rectangle(630, 5, 250, 20);
             this.ctrIdentyfikacjaDPD1.Name = "ctrIdentyfikacjaDPD1";
             this.ctrIdentyfikacjaDPD1.IdUsera = -1;
-            this.ctrIdentyfikacjaDPD1.Size = new Size(250, 20);
-            this.ctrIdentyfikacjaDPD1.TabIndex = 5;
             this.radMenuItemPobierzPaczka.Name = "radMenuItemPobierzPaczka";
             this.radMenuItemPobierzPaczka.Text = "wg numeru paczki";
-            this.radMenuItemPobierzPaczka.Click += new System.EventHandler(this.radMenuItemPobierzPaczka_Click);
+            this.radMenuItemPobierzPaczka.Click += this.radMenuItemPobierzPaczka_Click;
             this.radMenuItemPobierzList.Name = "radMenuItemPobierzList";
             this.radMenuItemPobierzList.Text = "wg listu przewozowego";
-            this.radMenuItemPobierzList.Click += new System.EventHandler(this.radMenuItemPobierzList_Click);
+            this.radMenuItemPobierzList.Click += this.radMenuItemPobierzList_Click;
             kolumnapackageId.FieldName = "packageId";
             kolumnapackageId.HeaderText = "Przesyłka";
             kolumnapackageId.Name = "packageId";
@@ -186,14 +172,14 @@ namespace i_KurierDPD
             this.radGridPrzesylki.ReadOnly = true;
             this.radGridPrzesylki.ShowGroupPanel = false;
             this.radGridPrzesylki.Size = new Size(900, 400);
-            this.radGridPrzesylki.TabIndex = 1;
             // 
             // ctrPrzesylkiDPD
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.radGridPrzesylki);
-            this.Controls.Add(this.radPanel1);
+            this.Controls.AddRange(new Control[] {
+            this.radGridPrzesylki,
+            this.radPanel1});
             this.Name = "ctrPrzesylkiDPD";
             this.Size = new Size(900, 432);
             ((ISupportInitialize)(this.radGridPrzesylki.MasterTemplate)).EndInit();

@@ -59,7 +59,7 @@ namespace i_KurierDPD
             kolumnalogin,
             kolumnapassword,
             kolumnamasterFID});
-            this.radGridUzytkownicy.Location = new Point(0, 0);
+            this.radGridUzytkownicy.Bounds = new Rectangle(0, 0, 409, 255);
             this.radGridUzytkownicy.Name = "radGridUzytkownicy";
             this.radGridUzytkownicy.Dock = DockStyle.Fill;
             this.radGridUzytkownicy.MasterTemplate.AddNewRowPosition = SystemRowPosition.Bottom;
@@ -67,16 +67,15 @@ namespace i_KurierDPD
             this.radGridUzytkownicy.MasterTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
             this.radGridUzytkownicy.MasterTemplate.EnableGrouping = false;
             this.radGridUzytkownicy.ShowGroupPanel = false;
-            this.radGridUzytkownicy.Size = new Size(409, 255);
-            this.radGridUzytkownicy.TabIndex = 0;
-            this.radGridUzytkownicy.CellEndEdit += new GridViewCellEventHandler(this.radGridUzytkownicy_CellEndEdit);
-            this.radGridUzytkownicy.UserAddedRow += new GridViewRowEventHandler(this.radGridUzytkownicy_UserAddedRow);
+            this.radGridUzytkownicy.CellEndEdit += this.radGridUzytkownicy_CellEndEdit;
+            this.radGridUzytkownicy.UserAddedRow += this.radGridUzytkownicy_UserAddedRow;
             // 
             // ctrUzytkownicyDPD
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.radGridUzytkownicy);
+            this.Controls.AddRange(new Control[] {
+            this.radGridUzytkownicy});
             this.Name = "ctrUzytkownicyDPD";
             this.Size = new Size(409, 255);
             ((ISupportInitialize)(this.radGridUzytkownicy.MasterTemplate)).EndInit();

@@ -6,7 +6,8 @@
 //  - SELECT TOP n / TOP (n) -> ... LIMIT n; ISNULL( -> IFNULL(; a + 'x' + b (łańcuch z napisem) -> CONCAT(a, 'x', b);
 //  - DECLARE @v typ [= w] -> SET @v = NULL / w (zmienne sesji MariaDB); SET NOCOUNT ON itp. pomijane;
 //  - EXEC proc a, @v OUTPUT / EXEC proc @p = a / goła nazwa procedury -> CALL `proc`(...) w kolejności parametrów
-//    procedury MariaDB (nazwy bez '@'), brakujące jako NULL; funkcja MariaDB -> SELECT `f`(...).
+//    procedury MariaDB (nazwy bez '@'), brakujące jako NULL; dla funkcji MariaDB (procedura z RETURN):
+//    EXEC @r = f ... -> SET @r = `f`(...), samo EXEC f -> DO `f`(...).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

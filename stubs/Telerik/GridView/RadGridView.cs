@@ -48,7 +48,8 @@ namespace Telerik.WinControls.UI
             DataGridView d = Siatka;
             d.Dock = DockStyle.Fill;
             d.AutoGenerateColumns = false;
-            d.AllowUserToAddRows = false;
+            // The new row and deleting rows are done by the grid itself (see UstawNowy, KeyDown).
+            d.AllowUserToAddRows = d.AllowUserToDeleteRows = false;
             d.BackgroundColor = SystemColors.Window;
             d.BorderStyle = BorderStyle.FixedSingle;
             d.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -101,9 +102,13 @@ namespace Telerik.WinControls.UI
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             };
             d.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
-            d.UserDeletingRow += (s, e) => e.Cancel = e.Row == nowy;
-            d.UserDeletedRow += (s, e) => UsunZeZrodla(e.Row);
-            d.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape && d.CurrentRow != null && d.CurrentRow == nowy && !d.IsCurrentCellInEditMode) WyczyscNowy(); };
+            d.KeyDown += (s, e) =>
+            {
+                if (d.IsCurrentCellInEditMode) return;
+                if (e.KeyCode == Keys.Escape && d.CurrentRow != null && d.CurrentRow == nowy) WyczyscNowy();
+                // Delete removes the selected rows (and their items of the data source) when the grid allows it.
+                if (e.KeyCode == Keys.Delete && MoznaUsuwac) foreach (GridViewRowInfo w in SelectedRows) UsunWiersz(w.Wiersz);
+            };
             Leave += (s, e) => { Siatka.EndEdit(); Zatwierdz(); };
             d.ColumnHeaderMouseClick += KlikNaglowka;
             d.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0) MenuKomorki(e.RowIndex, e.ColumnIndex); };
@@ -206,7 +211,6 @@ namespace Telerik.WinControls.UI
             DataGridView d = Siatka;
             bool ro = readOnly || !t.AllowEditRow;
             if (d.ReadOnly != ro) d.ReadOnly = ro;
-            d.AllowUserToDeleteRows = !readOnly && t.AllowDeleteRow;
             DataGridViewSelectionMode tryb = t.SelectionMode == GridViewSelectionMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             if (d.SelectionMode != tryb) d.SelectionMode = tryb;
             d.MultiSelect = t.MultiSelect;
@@ -241,7 +245,7 @@ namespace Telerik.WinControls.UI
         private void WyczyscNowy()
         {
             if (nowy == null) return;
-            foreach (DataGridViewCell c in nowy.Cells) { c.Value = null; c.ReadOnly = false; }
+            foreach (DataGridViewCell c in nowy.Cells) c.Value = null;
             zmieniony = false;
             zDomyslnymi = null;
         }
@@ -405,6 +409,7 @@ namespace Telerik.WinControls.UI
             nowy = null;
             UstawNowy();
         }
+        private bool MoznaUsuwac { get { return !readOnly && MasterTemplate.AllowDeleteRow; } }
         private GridViewDataColumn Kolumna(int indeks) { return Siatka.Columns[indeks].Tag as GridViewDataColumn; }
         private GridViewCellEventArgs ArgumentyKomorki(int wiersz, int kolumna) { return new GridViewCellEventArgs(Wiersz(Siatka.Rows[wiersz]), Kolumna(kolumna)); }
 
@@ -627,7 +632,7 @@ namespace Telerik.WinControls.UI
             if (c.Visible) Siatka.CurrentCell = c;
             menu.Items.Clear();
             Pozycja(RadGridStringId.CopyMenuItem, () => Clipboard.SetText(Convert.ToString(c.FormattedValue) ?? ""));
-            if (Siatka.AllowUserToDeleteRows && Siatka.Rows[wiersz] != nowy)
+            if (MoznaUsuwac && Siatka.Rows[wiersz] != nowy)
                 Pozycja(RadGridStringId.DeleteRowMenuItem, () => UsunWiersz(Siatka.Rows[wiersz]));
             menu.Show(Cursor.Position);
         }

@@ -105,8 +105,6 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public delegate void TextChangingEventHandler(object sender, TextChangingEventArgs e);
-
     public class RadLabel : Label, ISupportInitialize
     {
         private string motyw = "";

@@ -13,6 +13,8 @@ namespace Telerik.WinControls
     public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
     public enum RadDropDownStyle { DropDown, DropDownList }
 
+    public delegate void TextChangingEventHandler(object sender, TextChangingEventArgs e);
+
     /// <summary>Raised before a text box takes a new text; Cancel keeps the old one.</summary>
     public class TextChangingEventArgs : CancelEventArgs
     {
