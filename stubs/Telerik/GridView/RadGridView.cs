@@ -500,6 +500,8 @@ namespace Telerik.WinControls.UI
             List<DataGridViewRow> w = d.Rows.Cast<DataGridViewRow>().Where(r => r != nowy).ToList();
             if (d.CurrentRow != null && d.CurrentRow != nowy && !Pasuje(d.CurrentRow)) d.CurrentCell = null;
             foreach (DataGridViewRow r in w) { bool v = Pasuje(r); if (r.Visible != v) r.Visible = v; }
+            // A current row hidden by the filter gives way to the first row left.
+            if (d.CurrentCell == null) { DataGridViewRow r = w.FirstOrDefault(x => x.Visible); if (r != null) CurrentRow = Wiersz(r); }
             lZnalezione.Text = sz.Length == 0 ? "" : string.Format(RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowMatches), Widocznych());
             d.Invalidate();
         }

@@ -44,9 +44,15 @@ namespace Telerik.WinControls.UI
         public ToggleState ToggleState { get { return (ToggleState)(int)CheckState; } set { CheckState = (CheckState)(int)value; } }
         public event StateChangedEventHandler ToggleStateChanged;
 
-        protected override void OnCheckStateChanged(EventArgs e)
+        // Mono's CheckBox raises only CheckedChanged when Checked is set in code, so both lead here, once per change.
+        private ToggleState zgloszony = ToggleState.Off;
+        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); Zglos(); }
+        protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); Zglos(); }
+
+        private void Zglos()
         {
-            base.OnCheckStateChanged(e);
+            if (ToggleState == zgloszony) return;
+            zgloszony = ToggleState;
             if (ToggleStateChanged != null) ToggleStateChanged(this, new StateChangedEventArgs(ToggleState));
         }
     }
