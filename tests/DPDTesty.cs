@@ -47,26 +47,6 @@ namespace Testy
             return d;
         }
 
-        /// <summary>Wykonuje akcję, zamykając każde okno modalne, które się w niej otworzy; zwraca tytuły i teksty tych okien.</summary>
-        static List<string> Komunikaty(Action akcja)
-        {
-            List<string> teksty = new List<string>();
-            using (Timer t = new Timer { Interval = 200 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        teksty.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
-                        f.DialogResult = DialogResult.OK;
-                    }
-                };
-                t.Start();
-                akcja();
-            }
-            return teksty;
-        }
-
         static string TekstPdf(byte[] pdf)
         {
             Assert.NotNull(pdf);
@@ -105,7 +85,7 @@ namespace Testy
             _DaneWysylkiDPD d = Przesylka("80-001");
             bool wynik = false;
 
-            List<string> komunikaty = Komunikaty(() => wynik = d.Wyslij(cs));
+            List<string> komunikaty = Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs));
 
             Assert.Empty(komunikaty);
             Assert.True(wynik);
@@ -125,7 +105,7 @@ namespace Testy
             _DaneWysylkiDPD d = Przesylka("80-01");
             bool wynik = true;
 
-            List<string> komunikaty = Komunikaty(() => wynik = d.Wyslij(cs));
+            List<string> komunikaty = Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs));
 
             Assert.False(wynik);
             Assert.Contains("receiver.postalCode", Assert.Single(komunikaty));
@@ -138,14 +118,14 @@ namespace Testy
         public void PobierzEtykiety_i_PobierzPotwierdzenie_daja_PDF_z_listami_paczek()
         {
             _DaneWysylkiDPD d = Przesylka("80-001");
-            Komunikaty(() => d.Wyslij(cs));
+            Srodowisko.Okna(DialogResult.OK, () => d.Wyslij(cs));
             int ilePrzesylek;
             List<Tuple<long, string>> paczki = Zapisane(d.packageId, d.NrReferencyjny1, out ilePrzesylek);
             List<long> ids = paczki.Select(p => p.Item1).ToList();
             byte[] etykiety = null, potwierdzenie = null;
             long idPotwierdzenia = 0;
 
-            List<string> komunikaty = Komunikaty(() =>
+            List<string> komunikaty = Srodowisko.Okna(DialogResult.OK, () =>
             {
                 etykiety = DPD_InOut.PobierzEtykiety(d.Identyfikacja, ids, "K");
                 potwierdzenie = DPD_InOut.PobierzPotwierdzenie(d.Identyfikacja, ids, ref idPotwierdzenia, "K");

@@ -34,35 +34,10 @@ namespace Testy
             UstawieniaBiblioteki.Default.Reload();
         }
 
-        static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        /// <summary>Wykonuje akcję, zamykając okna modalne, które się przy tym otworzą; zwraca ich tytuły i teksty.</summary>
-        static List<string> Okna(Action akcja)
-        {
-            List<string> okna = new List<string>();
-            using (Timer t = new Timer { Interval = 200 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        okna.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(k => k.Text)));
-                        f.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                t.Start();
-                akcja();
-            }
-            return okna;
-        }
-
         /// <summary>Wywołuje obsługę zdarzenia kontrolki (jak kontrolka przy kliknięciu czy edycji); zwraca okna, które przy tym wyskoczyły.</summary>
         static List<string> Wywolaj(object o, string metoda, params object[] argumenty)
         {
-            return Okna(() => o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty));
+            return Srodowisko.Okna(() => Srodowisko.Wywolaj(o, metoda, argumenty));
         }
 
         DataTable Sql(string sql, params object[] wartosci)
@@ -89,7 +64,7 @@ namespace Testy
             d.Paczki.Add(new _Paczka("Książki", 2m));
             d.Paczki.Add(new _Paczka("Płyty", 1m));
             bool wyslano = false;
-            Assert.Empty(Okna(() => wyslano = d.Wyslij(cs)));
+            Assert.Empty(Srodowisko.Okna(() => wyslano = d.Wyslij(cs)));
             Assert.True(wyslano);
             return Sql("SELECT parcelId FROM __DPD_Paczki WHERE packageId=@p0 ORDER BY parcelId", d.packageId).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToList();
         }
@@ -99,7 +74,7 @@ namespace Testy
         {
             ctrPrzesylkiDPD strona = new ctrPrzesylkiDPD();
             strona.Wyswietl(cs, 1);
-            RadGridView grid = Pole<RadGridView>(strona, "radGridPrzesylki");
+            RadGridView grid = Srodowisko.Pole<RadGridView>(strona, "radGridPrzesylki");
             grid.ClearSelection();
             foreach (GridViewRowInfo r in grid.Rows)
                 r.IsSelected = paczki.Contains(Convert.ToInt64(r.Cells["parcelId"].Value));
@@ -111,7 +86,7 @@ namespace Testy
         {
             List<long> paczki = Wyslana();
 
-            RadGridView grid = Pole<RadGridView>(Strona(paczki), "radGridPrzesylki");
+            RadGridView grid = Srodowisko.Pole<RadGridView>(Strona(paczki), "radGridPrzesylki");
 
             List<GridViewRowInfo> wiersze = grid.Rows.Where(r => paczki.Contains(Convert.ToInt64(r.Cells["parcelId"].Value))).ToList();
             Assert.Equal(2, wiersze.Count);
@@ -153,7 +128,7 @@ namespace Testy
             ctrUzytkownicyDPD c = new ctrUzytkownicyDPD();
             c.UstawConnectionString = cs;
             c.ZasilGrida();
-            RadGridView grid = Pole<RadGridView>(c, "radGridUzytkownicy");
+            RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridUzytkownicy");
             ((DataTable)grid.DataSource).Rows.Add(null, 2, login, "haslo", 1234);
             Wywolaj(c, "radGridUzytkownicy_UserAddedRow", grid, new GridViewRowEventArgs(grid.Rows[grid.RowCount - 1]));
 
@@ -176,7 +151,7 @@ namespace Testy
             string kod = "T" + new Random().Next(1000, 9999);
             ctrKrajeDPD c = new ctrKrajeDPD();
             c.ZasilGrida(cs);
-            RadGridView grid = Pole<RadGridView>(c, "radGridKraje");
+            RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridKraje");
             ((DataTable)grid.DataSource).Rows.Add(null, kod, "Testowo", "Testland", true);
             Wywolaj(c, "radGridKraje_UserAddedRow", grid, new GridViewRowEventArgs(grid.Rows[grid.RowCount - 1]));
 
@@ -202,7 +177,7 @@ namespace Testy
             using (UstawieniaDPD u = new UstawieniaDPD())
             {
                 Wywolaj(u, "UstawieniaDPD_Load", u, EventArgs.Empty);
-                Pole<RadTextBox>(u, "radIleKopii").Text = (bylo + 2).ToString();
+                Srodowisko.Pole<RadTextBox>(u, "radIleKopii").Text = (bylo + 2).ToString();
                 Assert.Empty(Wywolaj(u, "radZapisz_Click", u, EventArgs.Empty));
                 Assert.Equal(DialogResult.OK, u.DialogResult);
             }
@@ -220,17 +195,17 @@ namespace Testy
             using (WysylkaDPD w = new WysylkaDPD(cs) { id_usera = 1, _Wysylka = d })
             {
                 Wywolaj(w, "WysylkaDPD_Load", w, EventArgs.Empty);
-                Assert.Equal(d.Nadawca.Company, Pole<RadTextBox>(w, "radNadawcaFirma").Text);
-                Pole<RadTextBox>(w, "radOdbiorcaFirma").Text = "Odbiorca GmbH";
-                Pole<RadTextBox>(w, "radOdbiorcaKod").Text = "10115";
-                Pole<RadDropDownList>(w, "radOdbiorcaKraj").SelectedValue = "DE";
-                Pole<RadRadioButton>(w, "radZagraniczna").IsChecked = true;
-                Pole<RadDropDownList>(w, "radKodUslugi").SelectedValue = "TIME1200";
-                Pole<RadCheckBox>(w, "radCOD").Checked = true;
-                Pole<RadTextBox>(w, "radKwotaPobrania").Text = 123.5m.ToString();
-                Pole<RadRadioButton>(w, "radPlatnikInny").IsChecked = true;
-                Pole<RadTextBox>(w, "radPlatnikFID").Text = "7777";
-                Pole<RadTextBox>(w, "radReferencja2").Text = "FS 1/2026";
+                Assert.Equal(d.Nadawca.Company, Srodowisko.Pole<RadTextBox>(w, "radNadawcaFirma").Text);
+                Srodowisko.Pole<RadTextBox>(w, "radOdbiorcaFirma").Text = "Odbiorca GmbH";
+                Srodowisko.Pole<RadTextBox>(w, "radOdbiorcaKod").Text = "10115";
+                Srodowisko.Pole<RadDropDownList>(w, "radOdbiorcaKraj").SelectedValue = "DE";
+                Srodowisko.Pole<RadRadioButton>(w, "radZagraniczna").IsChecked = true;
+                Srodowisko.Pole<RadDropDownList>(w, "radKodUslugi").SelectedValue = "TIME1200";
+                Srodowisko.Pole<RadCheckBox>(w, "radCOD").Checked = true;
+                Srodowisko.Pole<RadTextBox>(w, "radKwotaPobrania").Text = 123.5m.ToString();
+                Srodowisko.Pole<RadRadioButton>(w, "radPlatnikInny").IsChecked = true;
+                Srodowisko.Pole<RadTextBox>(w, "radPlatnikFID").Text = "7777";
+                Srodowisko.Pole<RadTextBox>(w, "radReferencja2").Text = "FS 1/2026";
 
                 Assert.Empty(Wywolaj(w, "radWyslij_Click", w, EventArgs.Empty));
 

@@ -20,16 +20,6 @@ namespace Testy
             Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
         }
 
-        private static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static object Wywolaj(object o, string nazwa, params object[] args)
-        {
-            return o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
         private static ctrlDoWyslania DokumentyStyczen()
         {
             Ustawienia.Default.Filtr_Typ = 11;
@@ -49,7 +39,7 @@ namespace Testy
 
         private static GridViewRowInfo Wiersz(ctrlDoWyslania c, string nr)
         {
-            return Pole<RadGridView>(c, "gvDane").Rows.First(r => Convert.ToString(r.Cells["dok_NrPelny"].Value) == nr);
+            return Srodowisko.Pole<RadGridView>(c, "gvDane").Rows.First(r => Convert.ToString(r.Cells["dok_NrPelny"].Value) == nr);
         }
 
         [Fact]
@@ -58,8 +48,8 @@ namespace Testy
             Ustawienia.Default.AutoStart = false;
             using (Parametry f = new Parametry(Srodowisko.ConnectionString))
             {
-                Pole<RadCheckBox>(f, "radCBAutoStart").Checked = true;
-                Wywolaj(f, "radZapisz_Click", null, EventArgs.Empty);
+                Srodowisko.Pole<RadCheckBox>(f, "radCBAutoStart").Checked = true;
+                Srodowisko.Wywolaj(f, "radZapisz_Click", null, EventArgs.Empty);
             }
             Assert.True(Ustawienia.Default.AutoStart);
         }
@@ -70,29 +60,29 @@ namespace Testy
             Ustawienia.Default.ParametryPaczki = "";
             using (ParametryDlaPrzesylki f = new ParametryDlaPrzesylki(Srodowisko.ConnectionString, true))
             {
-                Pole<RadRadioButton>(f, "radAdresDostawy").IsChecked = true;
-                Pole<RadRadioButton>(f, "radTelefonPW").IsChecked = true;
-                Pole<RadTextBox>(f, "radTelefonPole").Text = "Telefon odbiorcy";
-                Pole<RadRadioButton>(f, "radPobranieKategoria").IsChecked = true;
-                RadDropDownList kat = Pole<RadDropDownList>(f, "radPobranieKategoriaId");
+                Srodowisko.Pole<RadRadioButton>(f, "radAdresDostawy").IsChecked = true;
+                Srodowisko.Pole<RadRadioButton>(f, "radTelefonPW").IsChecked = true;
+                Srodowisko.Pole<RadTextBox>(f, "radTelefonPole").Text = "Telefon odbiorcy";
+                Srodowisko.Pole<RadRadioButton>(f, "radPobranieKategoria").IsChecked = true;
+                RadDropDownList kat = Srodowisko.Pole<RadDropDownList>(f, "radPobranieKategoriaId");
                 kat.SelectedItem = kat.Items.First(z => Convert.ToInt32(z.Value) == 3);
-                Pole<RadCheckBox>(f, "radAkcjaFlaga").Checked = true;
-                Pole<RadCheckBox>(f, "radPaczkaDziel").Checked = true;
-                Pole<ctrlFiltrDoWyslania>(f, "ctrlFiltrDoWyslania1").IdKategorii = 2;
-                Wywolaj(f, "radZapisz_Click", null, EventArgs.Empty);
+                Srodowisko.Pole<RadCheckBox>(f, "radAkcjaFlaga").Checked = true;
+                Srodowisko.Pole<RadCheckBox>(f, "radPaczkaDziel").Checked = true;
+                Srodowisko.Pole<ctrlFiltrDoWyslania>(f, "ctrlFiltrDoWyslania1").IdKategorii = 2;
+                Srodowisko.Wywolaj(f, "radZapisz_Click", null, EventArgs.Empty);
             }
             Assert.Equal(2, Ustawienia.Default.Filtr_KategoriaID);
 
             using (ParametryDlaPrzesylki f = new ParametryDlaPrzesylki(Srodowisko.ConnectionString, true))
             {
-                Assert.True(Pole<RadRadioButton>(f, "radAdresDostawy").IsChecked);
-                Assert.Equal("Telefon odbiorcy", Pole<RadTextBox>(f, "radTelefonPole").Text);
-                Assert.True(Pole<RadTextBox>(f, "radTelefonPole").Enabled);
-                Assert.Equal(3, Convert.ToInt32(Pole<RadDropDownList>(f, "radPobranieKategoriaId").SelectedItem.Value));
-                Assert.True(Pole<RadCheckBox>(f, "radAkcjaFlaga").Checked);
-                Assert.False(Pole<RadRadioButton>(f, "radAkcjaBrak").IsChecked);
-                Assert.True(Pole<RadCheckBox>(f, "radPaczkaDziel").Checked);
-                Assert.Equal(2, Pole<ctrlFiltrDoWyslania>(f, "ctrlFiltrDoWyslania1").IdKategorii);
+                Assert.True(Srodowisko.Pole<RadRadioButton>(f, "radAdresDostawy").IsChecked);
+                Assert.Equal("Telefon odbiorcy", Srodowisko.Pole<RadTextBox>(f, "radTelefonPole").Text);
+                Assert.True(Srodowisko.Pole<RadTextBox>(f, "radTelefonPole").Enabled);
+                Assert.Equal(3, Convert.ToInt32(Srodowisko.Pole<RadDropDownList>(f, "radPobranieKategoriaId").SelectedItem.Value));
+                Assert.True(Srodowisko.Pole<RadCheckBox>(f, "radAkcjaFlaga").Checked);
+                Assert.False(Srodowisko.Pole<RadRadioButton>(f, "radAkcjaBrak").IsChecked);
+                Assert.True(Srodowisko.Pole<RadCheckBox>(f, "radPaczkaDziel").Checked);
+                Assert.Equal(2, Srodowisko.Pole<ctrlFiltrDoWyslania>(f, "ctrlFiltrDoWyslania1").IdKategorii);
             }
         }
 
@@ -100,7 +90,7 @@ namespace Testy
         public void DoWysylki_ListaDokumentowWgFiltra()
         {
             ctrlDoWyslania c = DokumentyStyczen();
-            string[] nr = Pole<RadGridView>(c, "gvDane").Rows.Select(r => Convert.ToString(r.Cells["dok_NrPelny"].Value)).ToArray();
+            string[] nr = Srodowisko.Pole<RadGridView>(c, "gvDane").Rows.Select(r => Convert.ToString(r.Cells["dok_NrPelny"].Value)).ToArray();
 
             Assert.Contains("ZK 1/2026", nr);
             Assert.Contains("ZK 4/2026", nr);
@@ -115,7 +105,7 @@ namespace Testy
             ctrlDoWyslania c = DokumentyStyczen();
             ParametryPrzesylki p = new ParametryPrzesylki { pobranieKategoria = true, pobranieKategoriaId = 3, kwotaPobraniaKwotaDoZaplaty = true, ref1NrDokumentu = true };
 
-            i_KurierDPD._DaneWysylkiDPD w = (i_KurierDPD._DaneWysylkiDPD)Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 2/2026"), p, Srodowisko.ConnectionString);
+            i_KurierDPD._DaneWysylkiDPD w = (i_KurierDPD._DaneWysylkiDPD)Srodowisko.Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 2/2026"), p, Srodowisko.ConnectionString);
             Assert.True(w.Uslugi.COD);
             Assert.Equal(123m, w.Uslugi.KwotaPobrania);
             Assert.Equal("Sklep Beta s.c.", w.Odbiorca.Company);
@@ -123,7 +113,7 @@ namespace Testy
             Assert.Equal("ZK 2/2026", w.NrReferencyjny1);
 
             // Dokument innej kategorii jedzie bez pobrania.
-            w = (i_KurierDPD._DaneWysylkiDPD)Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 1/2026"), p, Srodowisko.ConnectionString);
+            w = (i_KurierDPD._DaneWysylkiDPD)Srodowisko.Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 1/2026"), p, Srodowisko.ConnectionString);
             Assert.False(w.Uslugi.COD);
         }
 
@@ -141,7 +131,7 @@ namespace Testy
                 try
                 {
                     Ustawienia.Default.CzyDemo = true;
-                    Assert.True((bool)Wywolaj(new ctrlKlienci(), "OgraniczenieDemo"));
+                    Assert.True((bool)Srodowisko.Wywolaj(new ctrlKlienci(), "OgraniczenieDemo"));
                 }
                 finally
                 {

@@ -25,16 +25,6 @@ namespace Testy
             Ustawienia.Default.GV_Klienci_Default = (string)Ustawienia.Default.Properties["GV_Klienci_Default"].DefaultValue;
         }
 
-        private static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Kliknij(object o, string nazwa)
-        {
-            o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         private static ctrlKlienci Klienci(string uklad)
         {
             Ustawienia.Default.GV_Klienci_Ustawienia = uklad;
@@ -53,19 +43,19 @@ namespace Testy
         {
             using (ctrlKlienci c = Klienci(""))
             {
-                RadGridView g = Pole<RadGridView>(c, "gvDane");
+                RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
                 Assert.Equal(4, g.RowCount);
                 Assert.Equal("Miejscowość", g.Columns["Miejscowosc"].HeaderText);
                 Assert.False(g.Columns["kh_id"].IsVisible);
                 Assert.Equal("Kraków", g.SelectedRows.Single().Cells["Miejscowosc"].Value);
 
                 // Switched as a click switches them (through the check state).
-                Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.On;
+                Srodowisko.Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.On;
                 Wpis(g, "Filter_Miejscowosc").Text = "kra";
                 Assert.Equal("ALFA", g.ChildRows.Single().Cells["kh_Symbol"].Value);
 
-                Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.Off;
-                Pole<RadCheckBox>(c, "radCBWyszukiwanie").ToggleState = ToggleState.On;
+                Srodowisko.Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.Off;
+                Srodowisko.Pole<RadCheckBox>(c, "radCBWyszukiwanie").ToggleState = ToggleState.On;
                 Wpis(g, "SearchRow").Text = "gmbh";
                 Assert.Equal("GAMMA-DE", g.ChildRows.Single().Cells["kh_Symbol"].Value);
                 Assert.Equal(4, g.RowCount);
@@ -77,14 +67,14 @@ namespace Testy
         {
             using (ctrlKlienci c = Klienci(""))
             {
-                RadGridView g = Pole<RadGridView>(c, "gvDane");
+                RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
                 g.Columns["Telefon"].IsVisible = false;
-                Kliknij(c, "radMenuItemUstawieniaZapisz_Click");
+                Srodowisko.Wywolaj(c, "radMenuItemUstawieniaZapisz_Click", null, EventArgs.Empty);
 
-                Kliknij(c, "radMenuItemUstawieniaDomyslne_Click");
+                Srodowisko.Wywolaj(c, "radMenuItemUstawieniaDomyslne_Click", null, EventArgs.Empty);
                 Assert.True(g.Columns["Telefon"].IsVisible);
 
-                Kliknij(c, "radMenuItemUstawieniaWczytaj_Click");
+                Srodowisko.Wywolaj(c, "radMenuItemUstawieniaWczytaj_Click", null, EventArgs.Empty);
                 Assert.False(g.Columns["Telefon"].IsVisible);
                 Assert.Equal("Nazwa pełna", g.Columns["NazwaPelna"].HeaderText);
                 Assert.Equal(4, g.RowCount);
@@ -96,7 +86,7 @@ namespace Testy
         {
             using (ctrlKlienci c = Klienci("<RadGridView><MasterTemplate"))
             {
-                RadGridView g = Pole<RadGridView>(c, "gvDane");
+                RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
                 Assert.Equal(4, g.RowCount);
                 Assert.Equal("Alfa Hurtownia Sp. z o.o.", g.Rows[0].Cells["NazwaPelna"].Value);
             }

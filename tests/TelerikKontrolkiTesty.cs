@@ -17,11 +17,6 @@ namespace Testy
     /// </summary>
     public class TelerikKontrolkiTesty
     {
-        private static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         private static string[] Przyciski(MessageBoxButtons b)
         {
             using (Form f = RadMessageBox.UtworzOkno("?", "Komunikat", b, RadMessageIcon.Question))
@@ -52,7 +47,7 @@ namespace Testy
                     Application.DoEvents();
                     System.Drawing.Color przed = g.BackColor;
 
-                    RadMenuComboItem motywy = Pole<RadMenuComboItem>(g, "radMenuCBThemy");
+                    RadMenuComboItem motywy = Srodowisko.Pole<RadMenuComboItem>(g, "radMenuCBThemy");
                     motywy.ComboBoxElement.SelectedItem = motywy.Items.First(i => i.Text == "Desert");
 
                     Assert.Equal("Desert", Ustawienia.Default.Thema);
@@ -77,7 +72,7 @@ namespace Testy
                 c.UstawConnectionString = Srodowisko.ConnectionString;
                 c.ZasilListe();
 
-                RadDropDownList lista = Pole<RadDropDownList>(c, "radUzytkownicy");
+                RadDropDownList lista = Srodowisko.Pole<RadDropDownList>(c, "radUzytkownicy");
                 RadListDataItem demo = Assert.Single(lista.Items);
                 Assert.Contains("(demo)", demo.Text);
 
