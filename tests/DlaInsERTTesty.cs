@@ -52,6 +52,29 @@ namespace Testy
         }
 
         [Fact]
+        public void Sfera_UruchamiaHostaZOperatorem_StatusZNazwaOperatora()
+        {
+            Ustawienia.Default.Sfera = true;
+            Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
+            Ustawienia.Default.LogonUser = DlaInsERT.Pomocne.Szyfruj("2|Magazyn|magazyn");
+            Glowny g = new Glowny();
+            RadLabelElement status = Srodowisko.Pole<RadLabelElement>(g, "radLabelStatus");
+            List<string> teksty = new List<string>();
+            status.Narzedzie.TextChanged += (s, e) => teksty.Add(status.Text);
+            try
+            {
+                Polacz(g);
+            }
+            finally
+            {
+                Ustawienia.Default.Sfera = false;
+            }
+            Assert.Contains("Serwer: 127.0.0.1,1433, Baza: DEMO, Użytkownik: Magazyn", teksty);
+            // Licencja odmawia, więc host jest zamykany, a status wraca do braku połączenia.
+            Assert.Equal("Brak połączenia", status.Text);
+        }
+
+        [Fact]
         public void Licencja_KluczNieWydanyPrzezDystrybutora_Odrzucony()
         {
             string nazwa = Ustawienia.Default.Nazwa, wersja = Ustawienia.Default.Wersja;
