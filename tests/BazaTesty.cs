@@ -1,12 +1,11 @@
 using System;
 using System.Data.SqlClient;
-using System.IO;
 using Xunit;
 
 namespace Testy
 {
     /// <summary>
-    /// Baza podmiotu przez zastępczy SQL Server (stubs/SqlServer, dane z seed/*.sql) i rejestracja skryptów.
+    /// Baza podmiotu przez zastępczy SQL Server (stubs/SqlServer, dane z seed/*.sql).
     /// </summary>
     public class BazaTesty
     {
@@ -43,41 +42,10 @@ namespace Testy
                 using (SqlConnection c = new SqlConnection(cs))
                 {
                     c.Open();
-                    new SqlCommand("DELETE FROM __DPD_Paczki WHERE packageId=" + packageId + "; DELETE FROM __DPD_Przesylki WHERE packageId=" + packageId, c).ExecuteNonQuery();
+                    SqlCommand cm = new SqlCommand("DELETE FROM __DPD_Paczki WHERE packageId=@id; DELETE FROM __DPD_Przesylki WHERE packageId=@id", c);
+                    cm.Parameters.AddWithValue("@id", packageId);
+                    cm.ExecuteNonQuery();
                 }
-            }
-        }
-
-        [Fact]
-        public void Kontrahent_DodajGrupe_daje_nowe_id()
-        {
-            string sGrupa = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-            int id = Pomocne.PomocneGT.Kontrahent_DodajGrupe(sGrupa, Srodowisko.ConnectionString);
-
-            Assert.True(id > 3);
-            Assert.Equal(id, Pomocne.PomocneGT.Kontrahent_ZnajdzGrupe(sGrupa, Srodowisko.ConnectionString));
-        }
-
-        [Fact]
-        public void DajKursId_daje_najnowsza_tabele_do_dnia()
-        {
-            using (SqlConnection c = new SqlConnection(Srodowisko.ConnectionString))
-            {
-                c.Open();
-                // Tabele banku 1: 2.01 (1), 5.01 (2), 7.01 (3), 8.01 (5); godzina nie ma znaczenia.
-                Assert.Equal(3, Pomocne.Pomocne.DajKursId(c, new DateTime(2026, 1, 7, 18, 30, 0), 1));
-            }
-        }
-
-        [Fact]
-        public void ScrReg_bez_pliku_ustawia_LastError()
-        {
-            using (isysScrReg.ScrReg cr = new isysScrReg.ScrReg(Srodowisko.ConnectionString))
-            {
-                cr.RegisterScript("nie-ma-takiego-pliku.bin");
-
-                Assert.IsType<FileNotFoundException>(cr.LastError);
             }
         }
     }

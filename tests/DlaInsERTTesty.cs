@@ -40,8 +40,8 @@ namespace Testy
             Ustawienia.Default.StringPolaczenia = okno.Get_Connection;
             Ustawienia.Default.LogonUser = okno.Get_User;
             Glowny g = new Glowny();
-            // Połączony: sprawdzenie licencji dochodzi do skutku i odmawia (brak klucza od dystrybutora), więc rozłącza.
-            Assert.Contains(Polacz(g), o => o.Contains("Licencja nie jest poprawna"));
+            // Połączony: puste skrypty rejestrują się bez błędu; licencja odmawia (brak klucza od dystrybutora), więc rozłącza.
+            Assert.Contains("Licencja nie jest poprawna", Assert.Single(Polacz(g)));
             Assert.Equal("Brak połączenia", Srodowisko.Pole<RadLabelElement>(g, "radLabelStatus").Text);
             Assert.False(Srodowisko.Pole<RadPageView>(g, "radPageView1").Enabled);
 
@@ -63,14 +63,20 @@ namespace Testy
             status.Narzedzie.TextChanged += (s, e) => teksty.Add(status.Text);
             try
             {
-                Polacz(g);
+                // Bez fałszywego błędu połączenia: jedyne okno to odmowa licencji.
+                Assert.Contains("Licencja nie jest poprawna", Assert.Single(Polacz(g)));
+                // Licencja odmawia, więc host jest zamykany, a strony są wyłączone.
+                Assert.False(Srodowisko.Pole<RadPageView>(g, "radPageView1").Enabled);
+                // Zamknięcie okna zwalnia obiekty hosta bez wyjątku i zapisuje rozmiar.
+                g.Size = new System.Drawing.Size(900, 650);
+                Srodowisko.Wywolaj(g, "Glowny_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Equal(g.Size, Ustawienia.Default.Size);
             }
             finally
             {
                 Ustawienia.Default.Sfera = false;
             }
             Assert.Contains("Serwer: 127.0.0.1,1433, Baza: DEMO, Użytkownik: Magazyn", teksty);
-            // Licencja odmawia, więc host jest zamykany, a status wraca do braku połączenia.
             Assert.Equal("Brak połączenia", status.Text);
         }
 

@@ -41,6 +41,8 @@ namespace Testy
             Assert.Equal(new DateTime(2026, 1, 5), Pomocne.Pomocne.OdejmijDniRoboczych(new DateTime(2026, 1, 7), 1));
             // 27.04-8.05.2026: bez 1.05 i weekendu 2-3.05.
             Assert.Equal(9, Pomocne.Pomocne.IleDniRoboczych(new DateTime(2026, 4, 27), new DateTime(2026, 5, 8)));
+            // Piątek 18:00 - poniedziałek 6:00: liczą się daty, oba końce.
+            Assert.Equal(2, Pomocne.Pomocne.IleDniRoboczych(new DateTime(2026, 1, 9, 18, 0, 0), new DateTime(2026, 1, 12, 6, 0, 0)));
         }
 
         [Fact]
@@ -194,6 +196,24 @@ namespace Testy
             Assert.Equal(Color.Red.ToArgb(), zdjecie.GetPixel(1, 2).ToArgb());
             Assert.Equal(new Size(4, 3), Pomocne.Pomocne.ZamienZdjecieNaBitmape(
                 new TwZdjecie { Zdjecie = Pomocne.Pomocne.ZamienBitmapeNaByte((Image)bitmapa) }).Size);
+
+            NavireoGospodarz nav = new NavireoGospodarz();
+            nav.TowaryManager.Obiekty.Add(1, new Towar());
+            nav.TowaryManager.Obiekty[1].Zdjecia.Add(new TwZdjecie { Zdjecie = Pomocne.Pomocne.ZamienBitmapeNaByte(bitmapa) });
+            using (BezOkien okna = new BezOkien())
+            {
+                Assert.Equal(new Size(4, 3), Pomocne.Pomocne.WczytajZdjecie(ref nav, 1).Size);
+                Assert.Empty(okna.Tytuly);
+            }
+        }
+
+        [Fact]
+        public void DajConnectionString_ZHaslemZPolaczeniaADO()
+        {
+            NavireoGospodarz nav = new NavireoGospodarz { Baza = new Baza(Srodowisko.ConnectionString) };
+            SqlConnectionStringBuilder cs = new SqlConnectionStringBuilder(Pomocne.Pomocne.DajConnectionString(nav));
+            Assert.Equal("Demo2026!", cs.Password);
+            Assert.Equal("Navireo", cs.ApplicationName);
         }
 
         [Fact]
@@ -205,9 +225,8 @@ namespace Testy
 
             using (BezOkien okna = new BezOkien())
             {
-                // Mono nie ma COM: Marshal.ReleaseComObject w finally rzuca po wykonanym wydruku.
-                Assert.Throws<ArgumentException>(() => Pomocne.Pomocne.DrukujWgUstawienia(ref nav, 5, 3, 1, "", true));
-                Assert.Throws<ArgumentException>(() => Pomocne.Pomocne.DrukujZlecenieWgUstawienia(ref nav, 7, 3, 2, "Biuro", false));
+                Pomocne.Pomocne.DrukujWgUstawienia(ref nav, 5, 3, 1, "", true);
+                Pomocne.Pomocne.DrukujZlecenieWgUstawienia(ref nav, 7, 3, 2, "Biuro", false);
                 Assert.Empty(okna.Tytuly);
             }
             Assert.Equal(1, IleOddanych(nav.SuDokumentyManager.Obiekty[5].NumerPelny, 1));
@@ -229,6 +248,12 @@ namespace Testy
             zdarzenia.Inicjuj(null);
             Assert.Same(dokument, rozszerzenie.oObject);
             Assert.Same(rozszerzenie, zdarzenia.Operacje());
+
+            rozszerzenie.oNavireo = new NavireoGospodarz();
+            rozszerzenie.oModul = new Modul();
+            zdarzenia.ZwolnijZasoby();
+            Assert.Null(rozszerzenie.oNavireo);
+            Assert.Null(rozszerzenie.oObject);
         }
 
         [Fact]
@@ -288,7 +313,8 @@ namespace Testy
                 grid.CurrentCell = new DataGridCell(0, 0);
                 Application.DoEvents();
 
-                Assert.Contains("1:Paleta", zmiany);
+                // Tylko wybór użytkownika: pierwsza edycja nie zgłasza pierwszej pozycji listy.
+                Assert.Equal(new[] { "1:Paleta" }, zmiany);
                 Assert.Equal("Paleta", dt.Rows[1]["Usluga"]);
                 Assert.Equal("Standard", dt.Rows[0]["Usluga"]);
                 Assert.False(kolumna.ColumnComboBox.Visible);

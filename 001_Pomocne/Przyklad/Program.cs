@@ -3,19 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
 using InsERT;
 using Pomocne;
+using P = Pomocne.Pomocne;
 
 namespace Przyklad
 {
-    /// <summary>
-    /// Paczka do pokazania serializacji XML.
-    /// </summary>
     public class Paczka
     {
         public string Opis { get; set; }
@@ -23,296 +21,162 @@ namespace Przyklad
     }
 
     /// <summary>
-    /// Przykład bibliotek Pomocne i KlasaBazowa: każde zadanie raz, na danych zrobionych tutaj i na bazie DEMO
-    /// (zastępczy SQL Server), z obiektami gospodarza Navireo trzymanymi w pamięci. Wypisuje, co wróciło.
+    /// Przykład bibliotek Pomocne i KlasaBazowa: każde publiczne wywołanie raz, na bazie DEMO (zastępczy SQL Server)
+    /// i na obiektach gospodarza Navireo trzymanych w pamięci; wypisuje, co wróciło.
     /// </summary>
     static class Program
     {
-        private const string sPolaczenie = "Data Source=127.0.0.1,1433;Initial Catalog=DEMO;User ID=sa;Password=Demo2026!;Persist Security Info=True";
+        private const string sPol = "Data Source=127.0.0.1,1433;Initial Catalog=DEMO;User ID=sa;Password=Demo2026!;Persist Security Info=True";
 
-        private static Navireo oNavireo = new Navireo();
-        private static SuDokument oDokument = new SuDokument { NumerPelny = "FS 1/MAG/2026" };
+        private static void Pisz(string sWywolanie, object oWynik)
+        {
+            Console.WriteLine("{0} -> {1}", sWywolanie, oWynik is DateTime ? ((DateTime)oWynik).ToString("ddd dd.MM.yyyy") : oWynik);
+        }
+
+        private static string[] Druk()
+        {
+            string sLog = Environment.GetEnvironmentVariable("ISYS_DRUK_LOG") ?? "/tmp/isys-druk.log";
+            return File.Exists(sLog) ? File.ReadAllLines(sLog) : new string[0];
+        }
 
         [STAThread]
         static void Main()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
-            ZamykajKomunikaty();
+            int iDruk = Druk().Length;
 
-            // Gospodarz: dokument, zlecenie i towar ze zdjęciami w pamięci, baza DEMO.
-            oDokument.Tresc.Add("Kubek ceramiczny - 10 szt.");
-            oDokument.Tresc.Add("Koszulka bawełniana - 5 szt.");
-            oNavireo.SuDokumentyManager.Obiekty.Add(5, oDokument);
-            Zlecenie zlecenie = new Zlecenie { NumerPelny = "ZS 7/2026" };
-            zlecenie.Tresc.Add("Naprawa: Torba podróżna");
-            oNavireo.ZleceniaManager.Obiekty.Add(7, zlecenie);
-            oNavireo.Baza = new Baza(sPolaczenie);
+            Pisz("DodajDniRoboczych(pt 30.10.2026, 1)", P.DodajDniRoboczych(new DateTime(2026, 10, 30), 1));
+            Pisz("OdejmijDniRoboczych(pn 04.05.2026, 2)", P.OdejmijDniRoboczych(new DateTime(2026, 5, 4), 2));
+            Pisz("IleDniRoboczych(pt 14.08.2026 16:00, pn 17.08.2026 8:00)", P.IleDniRoboczych(new DateTime(2026, 8, 14, 16, 0, 0), new DateTime(2026, 8, 17, 8, 0, 0)));
 
-            Wykonaj("Dni robocze", DniRobocze);
-            Wykonaj("Tekst i XML", TekstIXml);
-            Wykonaj("Pliki PDF", PlikiPDF);
-            Wykonaj("SQL", PomocneSQL);
-            Wykonaj("Słowniki (PomocneGT)", Slowniki);
-            Wykonaj("Gospodarz: lista", ListaGospodarza);
-            Wykonaj("Gospodarz: zdjęcie towaru", ZdjecieTowaru);
-            Wykonaj("Gospodarz: wydruki", Wydruki);
-            Wykonaj("Gospodarz: DajConnectionString", () => Console.WriteLine("   {0}", Pomocne.Pomocne.DajConnectionString(oNavireo)));
-            Wykonaj("Rozszerzenie KlasaBazowa", Rozszerzenie);
-            Wykonaj("Kolumny z listą", KolumnyZLista);
-            Wykonaj("Window (user32)", () => Window.UstawOkienkoAktywne("Przykład"));
-        }
+            string s64 = P.EncodeTo64("Łódź, ul. Źródlana 7");
+            Pisz("EncodeTo64", s64);
+            Pisz("DecodeFrom64", P.DecodeFrom64(s64));
+            string sXml = P.XmlSerializeToString(new Paczka { Opis = "Dzbanek", Waga = 1.25m });
+            Pisz("XmlSerializeToString", sXml.Replace(Environment.NewLine, ""));
+            Pisz("XmlDeserializeFromString", P.XmlDeserializeFromString<Paczka>(sXml).Waga);
+            Pisz("ConvertXHTMLEntities", PomocneHTML.ConvertXHTMLEntities("Nowak & Córka <\"Sklep\">"));
 
-        private static void Wykonaj(string sNazwa, Action akcja)
-        {
-            Console.WriteLine("== {0}", sNazwa);
+            SuDokument dokument = new SuDokument { NumerPelny = "FS 12/2026" };
+            string sPdf = Path.Combine(Path.GetTempPath(), "przyklad.pdf");
+            dokument.DrukujDoPlikuWgWzorca(1, sPdf, TypPlikuEnum.PlikPDF);
+            P.WydrukujPDF(File.ReadAllBytes(sPdf));
+            P.PokazPDF(File.ReadAllBytes(sPdf));
+            P.WydrukujPDFzPliku(sPdf);
+            P.OtworzPDFzPliku(sPdf);
+
+            AxGTAX.AxStaticComboboxCtrl lista = new AxGTAX.AxStaticComboboxCtrl();
+            using (SqlConnection conn = new SqlConnection(sPol))
+            {
+                conn.Open();
+                Pisz("RunSQL(UPDATE)", P.RunSQL(conn, "UPDATE sl_Magazyn SET mag_Nazwa='Magazyn główny' WHERE mag_Id=1"));
+                Pisz("RunSQL(COUNT, Ile)", P.RunSQL(conn, "SELECT COUNT(*) AS Ile FROM kh__Kontrahent", "Ile"));
+                Pisz("RunSQLRetString", P.RunSQLRetString(conn, "SELECT tw_Nazwa FROM tw__Towar WHERE tw_Id=3", "tw_Nazwa"));
+                Pisz("GetData", P.GetData(new SqlCommand("SELECT tw_Symbol FROM tw__Towar", conn)).Rows.Count + " wiersze");
+                Pisz("Result(połączenie)", P.Result("SELECT wk_Symbol FROM sl_WalutaKurs WHERE wk_IdTabeli=@id",
+                    new[] { new SqlParameter("@id", 3) }, conn).Rows.Count + " kursy");
+                Pisz("Result(procedura)", P.Result("sp_CzyUserMaPrawo", new[] { new SqlParameter("@idUsera", 2), new SqlParameter("@uprawnienie", "dok_dodaj"),
+                    new SqlParameter("@modul", "SUBIEKT"), new SqlParameter("@idMagazynu", 1) }, sPol, true).Rows.Count + " wiersz");
+                Pisz("UserMaPrawoDo(2, dok_usun)", P.UserMaPrawoDo(conn, 2, "dok_usun", "SUBIEKT"));
+                Pisz("UserMaPrawoDo(2, dok_dodaj, magazyn 1)", P.UserMaPrawoDo(conn, 2, "dok_dodaj", "SUBIEKT", 1));
+                int idKursu = P.DajKursId(conn, new DateTime(2026, 1, 8, 9, 0, 0), 1);
+                Pisz("DajKursId(08.01.2026, bank 1)", idKursu);
+                decimal dSredni, dKupna, dSprzedazy;
+                P.DajKursyDla(conn, idKursu, "USD", out dSredni, out dKupna, out dSprzedazy);
+                Pisz("DajKursyDla(USD)", string.Join(" / ", dSredni, dKupna, dSprzedazy));
+                Pisz("DajIloscDniDlaTerminuPlatnosci(2)", P.DajIloscDniDlaTerminuPlatnosci(conn, 2));
+                Pisz("DajTerminPlatnosciDla(3, 18.12.2026)", P.DajTerminPlatnosciDla(conn, 3, new DateTime(2026, 12, 18)));
+                Pisz("DajIdTowaruDlSymbolu(KOSZULKA)", P.DajIdTowaruDlSymbolu(conn, "KOSZULKA"));
+
+                P.ZasilKontrolke(ref lista, conn, "SELECT mag_Id, mag_Nazwa FROM sl_Magazyn ORDER BY mag_Id");
+                Pisz("ZasilKontrolke", lista.LiczbaElementow + " pozycje");
+            }
+
+            string sNowa = "Przykład " + DateTime.Now.ToString("HHmmss");
+            Pisz("ZnajdzWojewodztwo(pomorskie)", PomocneGT.ZnajdzWojewodztwo("pomorskie", sPol));
+            Pisz("ZnajdzPanstwo(Polska)", PomocneGT.ZnajdzPanstwo("Polska", sPol));
+            Pisz("ZnajdzProducenta(BETA)", PomocneGT.ZnajdzProducenta("BETA", sPol));
+            Pisz("Kontrahent_ZnajdzGrupe(Detal)", PomocneGT.Kontrahent_ZnajdzGrupe("Detal", sPol));
+            Pisz("Kontrahent_DodajGrupe", PomocneGT.Kontrahent_DodajGrupe(sNowa, sPol));
+            Pisz("Kontrahent_ZnajdzCeche(Stały klient)", PomocneGT.Kontrahent_ZnajdzCeche("Stały klient", sPol));
+            Pisz("Kontrahent_DodajCeche", PomocneGT.Kontrahent_DodajCeche(sNowa, sPol));
+            Pisz("Towar_ZnajdzKodKreskowy(5901234123464)", PomocneGT.Towar_ZnajdzKodKreskowy("5901234123464", sPol));
+            Pisz("Towar_ZnajdzJM(szt., towar 3)", PomocneGT.Towar_ZnajdzJM("szt.", 3, sPol));
+            Pisz("Towar_ZnajdzGrupe(Akcesoria)", PomocneGT.Towar_ZnajdzGrupe("Akcesoria", sPol));
+            Pisz("Towar_DodajGrupe", PomocneGT.Towar_DodajGrupe(sNowa, sPol));
+            Pisz("Towar_ZnajdzCeche(Promocja)", PomocneGT.Towar_ZnajdzCeche("Promocja", sPol));
+            Pisz("Towar_DodajCeche", PomocneGT.Towar_DodajCeche(sNowa, sPol));
+
+            P.UstawWybrany(2, ref lista);
+            Pisz("UstawWybrany(2)", lista.PobierzTekstElementu(lista.WybranyElement));
+            P.UstawWybrany("Magazyn główny", ref lista);
+            Pisz("UstawWybrany(Magazyn główny)", lista.PobierzWartoscElementu(lista.WybranyElement));
+            Bitmap bitmapa = new Bitmap(6, 2);
+            bitmapa.SetPixel(5, 1, Color.Blue);
+            Pisz("ZamienBitmapeNaByte(Bitmap)", P.ZamienBitmapeNaByte(bitmapa).Length + " B PNG");
+            Pisz("ZamienBitmapeNaByte(Image)", P.ZamienBitmapeNaByte((Image)new Bitmap(3, 3)).Length + " B PNG");
+            Pisz("ZamienZdjecieNaBitmape", P.ZamienZdjecieNaBitmape(new TwZdjecie { Zdjecie = P.ZamienBitmapeNaByte(bitmapa) }).GetPixel(5, 1).Name);
+            Navireo nav = new Navireo { Baza = new Baza(sPol) };
+            nav.TowaryManager.Obiekty.Add(3, new Towar());
+            nav.TowaryManager.Obiekty[3].Zdjecia.Add(new TwZdjecie { Glowne = true, Zdjecie = P.ZamienBitmapeNaByte(bitmapa) });
+            Pisz("WczytajZdjecie(towar 3)", P.WczytajZdjecie(ref nav, 3).Size);
+            nav.SuDokumentyManager.Obiekty.Add(5, dokument);
+            nav.ZleceniaManager.Obiekty.Add(8, new Zlecenie { NumerPelny = "ZS 8/2026" });
+            P.DrukujWgUstawienia(ref nav, 5, 2, 2, "Magazyn", false);
+            P.DrukujZlecenieWgUstawienia(ref nav, 8, 1, 1, "", true);
+            Pisz("DajConnectionString", P.DajConnectionString(nav));
+
+            KlasaBazowa.KlasaBazowa<Zlecenie> wtyczka = new KlasaBazowa.KlasaBazowa<Zlecenie>("Przykładowa wtyczka", NavireoObiektEnum.Zlecenie);
+            KomponentInfo info = wtyczka;
+            Pisz("KomponentInfo", string.Join(" | ", info.Nazwa, info.Wersja, info.Opis, info.Obiekt, info.Licencja.TekstLicencji, info.ProducentNazwa.Trim(),
+                info.ProducentAdres, info.ProducentEmail, info.ProducentWWW, info.ProducentTelefon1, info.ProducentTelefon2, info.ProducentFaks));
+            Zdarzenia zdarzenia = wtyczka;
+            wtyczka.oNavireo = nav;
+            Pisz("Inicjuj", zdarzenia.Inicjuj(nav.ZleceniaManager.Obiekty[8]) + ", " + wtyczka.oObject.NumerPelny);
+            Pisz("Operacje", zdarzenia.Operacje() == wtyczka);
+            zdarzenia.ZwolnijZasoby();
+            Pisz("ZwolnijZasoby", wtyczka.oObject == null && wtyczka.oNavireo == null);
+
+            Form okno = new Form { Text = "Przykład" };
+            DataGridView dgv = new DataGridView { Dock = DockStyle.Top, AllowUserToAddRows = false };
+            DataGridViewComboColumn kolumna = new DataGridViewComboColumn();
+            kolumna.Items.AddRange("Polska", "Czechy");
+            dgv.Columns.Add(kolumna);
+            dgv.Rows.Add("Czechy");
+            DataTable dt = new DataTable("Paczki");
+            dt.Columns.Add("Usluga");
+            dt.Rows.Add("Kurier");
+            DataGrid grid = new DataGrid { Dock = DockStyle.Bottom, DataSource = dt };
+            DatagridConditionalComboboxColumn usluga = new DatagridConditionalComboboxColumn(
+                (iWiersz, oWartosc) => Pisz("DatagridConditionalComboboxColumn, wiersz " + iWiersz, ((MyList)oWartosc).Opis)) { MappingName = "Usluga", ShowComboBox = true };
+            usluga.ColumnComboBox.DataSource = new List<MyList> { new MyList(1, "Kurier"), new MyList(2, "Paleta") };
+            usluga.ColumnComboBox.DisplayMember = "Opis";
+            DataGridTableStyle styl = new DataGridTableStyle { MappingName = "Paczki" };
+            styl.GridColumnStyles.Add(usluga);
+            grid.TableStyles.Add(styl);
+            okno.Controls.AddRange(new Control[] { dgv, grid });
+            okno.Show();
+            Application.DoEvents();
+            dgv.CurrentCell = dgv[0, 0];
+            dgv.BeginEdit(true);
+            Pisz("DataGridViewComboColumn, edycja", dgv.EditingControl.GetType().Name + " \"" + dgv.EditingControl.Text + "\"");
+            dgv.EndEdit();
+            grid.Focus();
+            grid.CurrentCell = new DataGridCell(0, 0);
+            Application.DoEvents();
+            usluga.ColumnComboBox.SelectedIndex = 1;
             try
             {
-                akcja();
+                Window.UstawOkienkoAktywne("Przykład");
+                Pisz("Window.UstawOkienkoAktywne", "wykonane");
             }
             catch (Exception ex)
             {
-                Console.WriteLine("   wyjątek {0}: {1}", ex.GetType().Name, ex.Message.Split('\n')[0]);
-                if (ex.StackTrace != null && ex.StackTrace.Contains("ReleaseComObject"))
-                    Console.WriteLine("   (Mono nie ma COM: Marshal.ReleaseComObject rzuca na zastępczym obiekcie gospodarza)");
+                Pisz("Window.UstawOkienkoAktywne (user32, tylko Windows)", ex.GetType().Name);
             }
-        }
-
-        /// <summary>
-        /// Biblioteka pokazuje błędy w oknach komunikatów; przykład nie ma użytkownika, więc zamyka je po chwili.
-        /// </summary>
-        private static void ZamykajKomunikaty()
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += delegate
-            {
-                foreach (Form okno in Application.OpenForms)
-                {
-                    if (okno.Modal)
-                    {
-                        Console.WriteLine("   [okno komunikatu \"{0}\" zamknięte]", okno.Text);
-                        okno.Close();
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        private static void DniRobocze()
-        {
-            DateTime dWigilia = new DateTime(2026, 12, 24);
-            DateTime dSroda = new DateTime(2026, 1, 7);
-            Console.WriteLine("   {0:ddd dd.MM.yyyy} + 1 dzień roboczy = {1:ddd dd.MM.yyyy}", dWigilia, Pomocne.Pomocne.DodajDniRoboczych(dWigilia, 1));
-            Console.WriteLine("   {0:ddd dd.MM.yyyy} - 1 dzień roboczy = {1:ddd dd.MM.yyyy}", dSroda, Pomocne.Pomocne.OdejmijDniRoboczych(dSroda, 1));
-            Console.WriteLine("   dni robocze 27.04-08.05.2026: {0}", Pomocne.Pomocne.IleDniRoboczych(new DateTime(2026, 4, 27), new DateTime(2026, 5, 8)));
-        }
-
-        private static void TekstIXml()
-        {
-            string s64 = Pomocne.Pomocne.EncodeTo64("Zażółć gęślą jaźń");
-            Console.WriteLine("   EncodeTo64: {0}", s64);
-            Console.WriteLine("   DecodeFrom64: {0}", Pomocne.Pomocne.DecodeFrom64(s64));
-
-            string sXml = Pomocne.Pomocne.XmlSerializeToString(new Paczka { Opis = "Kubek", Waga = 0.35m });
-            Console.WriteLine("   XmlSerializeToString: {0}", sXml.Replace(Environment.NewLine, " "));
-            Paczka paczka = Pomocne.Pomocne.XmlDeserializeFromString<Paczka>(sXml);
-            Console.WriteLine("   XmlDeserializeFromString: {0}, {1} kg", paczka.Opis, paczka.Waga);
-
-            Console.WriteLine("   ConvertXHTMLEntities: {0}", PomocneHTML.ConvertXHTMLEntities("Kowalski & Syn <\"Hurt\"> &amp; 'Detal'"));
-        }
-
-        private static void PlikiPDF()
-        {
-            string sPlik = Path.Combine(Path.GetTempPath(), "przyklad-pomocne.pdf");
-            oDokument.DrukujDoPlikuWgWzorca(1, sPlik, TypPlikuEnum.PlikPDF);
-            byte[] bPdf = File.ReadAllBytes(sPlik);
-
-            int iOd = LiczbaWpisowDruku();
-            Pomocne.Pomocne.WydrukujPDF(bPdf);
-            Pomocne.Pomocne.PokazPDF(bPdf);
-            Pomocne.Pomocne.WydrukujPDFzPliku(sPlik);
-            Pomocne.Pomocne.OtworzPDFzPliku(sPlik);
-            PokazWpisyDruku(iOd);
-        }
-
-        private static void PomocneSQL()
-        {
-            using (SqlConnection conn = new SqlConnection(sPolaczenie))
-            {
-                conn.Open();
-                Console.WriteLine("   RunSQL: {0}", Pomocne.Pomocne.RunSQL(conn, "UPDATE sl_Magazyn SET mag_Nazwa='Sklep' WHERE mag_Id=2"));
-                Console.WriteLine("   RunSQL (Ile): {0}", Pomocne.Pomocne.RunSQL(conn, "SELECT COUNT(*) AS Ile FROM tw__Towar", "Ile"));
-                Console.WriteLine("   RunSQLRetString: {0}", Pomocne.Pomocne.RunSQLRetString(conn, "SELECT tw_Nazwa FROM tw__Towar WHERE tw_Id=1", "tw_Nazwa"));
-
-                DataTable dt = Pomocne.Pomocne.GetData(new SqlCommand("SELECT fp_Id, fp_Nazwa FROM sl_FormaPlatnosci", conn));
-                Console.WriteLine("   GetData: {0} form płatności, pierwsza: {1}", dt.Rows.Count, dt.Rows[0]["fp_Nazwa"]);
-
-                dt = Pomocne.Pomocne.Result("SELECT wk_Symbol, wk_Sredni FROM sl_WalutaKurs WHERE wk_IdTabeli=@id",
-                    new SqlParameter[] { new SqlParameter("@id", 2) }, conn);
-                Console.WriteLine("   Result (połączenie): {0} kursy w tabeli 2", dt.Rows.Count);
-                dt = Pomocne.Pomocne.Result("sp_CzyUserMaPrawo",
-                    new SqlParameter[] { new SqlParameter("@idUsera", 1), new SqlParameter("@uprawnienie", "dok_usun"),
-                                         new SqlParameter("@modul", "SUBIEKT"), new SqlParameter("@idMagazynu", DBNull.Value) },
-                    sPolaczenie, true);
-                Console.WriteLine("   Result (procedura): {0} wiersz(y)", dt.Rows.Count);
-
-                Console.WriteLine("   UserMaPrawoDo(1, dok_usun, SUBIEKT): {0}", Pomocne.Pomocne.UserMaPrawoDo(conn, 1, "dok_usun", "SUBIEKT"));
-                Console.WriteLine("   UserMaPrawoDo(2, dok_dodaj, SUBIEKT, magazyn 2): {0}", Pomocne.Pomocne.UserMaPrawoDo(conn, 2, "dok_dodaj", "SUBIEKT", 2));
-
-                int idKursu = Pomocne.Pomocne.DajKursId(conn, new DateTime(2026, 1, 6, 15, 0, 0), 1);
-                decimal dSredni, dKupna, dSprzedazy;
-                Pomocne.Pomocne.DajKursyDla(conn, idKursu, "EUR", out dSredni, out dKupna, out dSprzedazy);
-                Console.WriteLine("   DajKursId(06.01.2026, bank 1): {0}; DajKursyDla EUR: {1} / {2} / {3}", idKursu, dSredni, dKupna, dSprzedazy);
-
-                Console.WriteLine("   DajIloscDniDlaTerminuPlatnosci(3): {0}", Pomocne.Pomocne.DajIloscDniDlaTerminuPlatnosci(conn, 3));
-                Console.WriteLine("   DajTerminPlatnosciDla(2, 09.01.2026): {0:dd.MM.yyyy}", Pomocne.Pomocne.DajTerminPlatnosciDla(conn, 2, new DateTime(2026, 1, 9)));
-                Console.WriteLine("   DajIdTowaruDlSymbolu(TORBA): {0}", Pomocne.Pomocne.DajIdTowaruDlSymbolu(conn, "TORBA"));
-            }
-        }
-
-        private static void Slowniki()
-        {
-            string sNowa = string.Format("Przykład {0:HHmmss}", DateTime.Now);
-            Console.WriteLine("   ZnajdzWojewodztwo(MAZOWIECKIE): {0}", PomocneGT.ZnajdzWojewodztwo("MAZOWIECKIE", sPolaczenie));
-            Console.WriteLine("   ZnajdzPanstwo(niemcy): {0}", PomocneGT.ZnajdzPanstwo("niemcy", sPolaczenie));
-            Console.WriteLine("   ZnajdzProducenta: {0}", PomocneGT.ZnajdzProducenta("Producent", sPolaczenie));
-            Console.WriteLine("   Kontrahent_ZnajdzGrupe(Hurt): {0}", PomocneGT.Kontrahent_ZnajdzGrupe("Hurt", sPolaczenie));
-            Console.WriteLine("   Kontrahent_DodajGrupe({0}): {1}, znaleziona: {2}", sNowa,
-                PomocneGT.Kontrahent_DodajGrupe(sNowa, sPolaczenie), PomocneGT.Kontrahent_ZnajdzGrupe(sNowa, sPolaczenie));
-            Console.WriteLine("   Kontrahent_ZnajdzCeche(VIP): {0}", PomocneGT.Kontrahent_ZnajdzCeche("VIP", sPolaczenie));
-            Console.WriteLine("   Kontrahent_DodajCeche({0}): {1}", sNowa, PomocneGT.Kontrahent_DodajCeche(sNowa, sPolaczenie));
-            Console.WriteLine("   Towar_ZnajdzKodKreskowy(2000000000022): {0}", PomocneGT.Towar_ZnajdzKodKreskowy("2000000000022", sPolaczenie));
-            Console.WriteLine("   Towar_ZnajdzJM(opak., 2): {0}", PomocneGT.Towar_ZnajdzJM("opak.", 2, sPolaczenie));
-            Console.WriteLine("   Towar_ZnajdzGrupe(Odzież): {0}", PomocneGT.Towar_ZnajdzGrupe("Odzież", sPolaczenie));
-            Console.WriteLine("   Towar_DodajGrupe({0}): {1}", sNowa, PomocneGT.Towar_DodajGrupe(sNowa, sPolaczenie));
-            Console.WriteLine("   Towar_ZnajdzCeche(Nowość): {0}", PomocneGT.Towar_ZnajdzCeche("Nowość", sPolaczenie));
-            Console.WriteLine("   Towar_DodajCeche({0}): {1}", sNowa, PomocneGT.Towar_DodajCeche(sNowa, sPolaczenie));
-        }
-
-        private static void ListaGospodarza()
-        {
-            AxGTAX.AxStaticComboboxCtrl lista = new AxGTAX.AxStaticComboboxCtrl();
-            using (SqlConnection conn = new SqlConnection(sPolaczenie))
-            {
-                conn.Open();
-                Pomocne.Pomocne.ZasilKontrolke(ref lista, conn, "SELECT fp_Id, fp_Nazwa FROM sl_FormaPlatnosci ORDER BY fp_Id");
-            }
-            Console.WriteLine("   ZasilKontrolke: {0} pozycje, wybrana {1}: {2}", lista.LiczbaElementow, lista.WybranyElement, lista.Text);
-            Pomocne.Pomocne.UstawWybrany(3, ref lista);
-            Console.WriteLine("   UstawWybrany(3): pozycja {0}: {1}", lista.WybranyElement, lista.Text);
-            Pomocne.Pomocne.UstawWybrany("Pobranie", ref lista);
-            Console.WriteLine("   UstawWybrany(Pobranie): pozycja {0}, wartość {1}", lista.WybranyElement, lista.PobierzWartoscElementu(lista.WybranyElement));
-        }
-
-        private static void ZdjecieTowaru()
-        {
-            Bitmap bitmapa = new Bitmap(4, 3);
-            bitmapa.SetPixel(0, 0, Color.Red);
-            byte[] bPng = Pomocne.Pomocne.ZamienBitmapeNaByte(bitmapa);
-            byte[] bPngObraz = Pomocne.Pomocne.ZamienBitmapeNaByte((Image)new Bitmap(2, 2));
-            Console.WriteLine("   ZamienBitmapeNaByte: {0} B i {1} B (PNG)", bPng.Length, bPngObraz.Length);
-
-            Towar towar = new Towar();
-            towar.Zdjecia.Add(new TwZdjecie { Glowne = false, Zdjecie = bPngObraz });
-            towar.Zdjecia.Add(new TwZdjecie { Glowne = true, Zdjecie = bPng });
-            oNavireo.TowaryManager.Obiekty[1] = towar;
-
-            Bitmap zdjecie = Pomocne.Pomocne.ZamienZdjecieNaBitmape(towar.Zdjecia[1]);
-            Console.WriteLine("   ZamienZdjecieNaBitmape: {0}x{1}, piksel (0,0) = {2}", zdjecie.Width, zdjecie.Height, zdjecie.GetPixel(0, 0).Name);
-
-            zdjecie = Pomocne.Pomocne.WczytajZdjecie(ref oNavireo, 1);
-            Console.WriteLine("   WczytajZdjecie: {0}x{1}", zdjecie.Width, zdjecie.Height);
-        }
-
-        private static void Wydruki()
-        {
-            int iOd = LiczbaWpisowDruku();
-            Wykonaj("   DrukujWgUstawienia z podglądem", () => Pomocne.Pomocne.DrukujWgUstawienia(ref oNavireo, 5, 3, 1, "", true));
-            Wykonaj("   DrukujWgUstawienia, 2 kopie", () => Pomocne.Pomocne.DrukujWgUstawienia(ref oNavireo, 5, 3, 2, "Biuro", false));
-            Wykonaj("   DrukujZlecenieWgUstawienia", () => Pomocne.Pomocne.DrukujZlecenieWgUstawienia(ref oNavireo, 7, 3, 1, "", false));
-            PokazWpisyDruku(iOd);
-        }
-
-        private static void Rozszerzenie()
-        {
-            // Gospodarz czyta opis rozszerzenia, inicjuje je swoim obiektem, woła Operacje i na koniec zwalnia.
-            KlasaBazowa.KlasaBazowa<SuDokument> rozszerzenie = new KlasaBazowa.KlasaBazowa<SuDokument>("Przykładowe rozszerzenie", NavireoObiektEnum.Dokument);
-            KomponentInfo info = rozszerzenie;
-            Console.WriteLine("   {0} {1} ({2}), obiekt {3}, {4}, licencja: {5}", info.Nazwa, info.Wersja, info.Opis, info.Obiekt,
-                info.ProducentNazwa.Trim(), info.Licencja.TekstLicencji);
-
-            Zdarzenia zdarzenia = rozszerzenie;
-            rozszerzenie.oNavireo = oNavireo;
-            rozszerzenie.oModul = new Modul();
-            Console.WriteLine("   Inicjuj: {0}, obiekt {1}", zdarzenia.Inicjuj(oDokument), rozszerzenie.oObject.NumerPelny);
-            Console.WriteLine("   Operacje zwraca rozszerzenie: {0}", zdarzenia.Operacje() == rozszerzenie);
-            zdarzenia.ZwolnijZasoby();
-        }
-
-        private static void KolumnyZLista()
-        {
-            Form okno = new Form { Text = "Przykład", Width = 500, Height = 400 };
-
-            DataGridView dgv = new DataGridView { Dock = DockStyle.Top, Height = 150, AllowUserToAddRows = false };
-            DataGridViewComboColumn kolumnaKraj = new DataGridViewComboColumn { HeaderText = "Kraj" };
-            kolumnaKraj.Items.AddRange("Polska", "Niemcy", "Czechy");
-            dgv.Columns.Add(kolumnaKraj);
-            dgv.Rows.Add("Niemcy");
-            okno.Controls.Add(dgv);
-
-            DataTable dt = new DataTable("Paczki");
-            dt.Columns.Add("Usluga");
-            dt.Rows.Add("Standard");
-            dt.Rows.Add("Ekspres");
-            DataGrid grid = new DataGrid { Dock = DockStyle.Bottom, Height = 200, DataSource = dt };
-            DataGridTableStyle styl = new DataGridTableStyle { MappingName = "Paczki" };
-            DatagridConditionalComboboxColumn kolumnaUsluga = new DatagridConditionalComboboxColumn(
-                (iWiersz, oWartosc) => Console.WriteLine("   DatagridConditionalComboboxColumn: wiersz {0} -> {1}", iWiersz, ((MyList)oWartosc).Opis))
-                { MappingName = "Usluga", HeaderText = "Usługa", Width = 150 };
-            // Lista tylko w drugim wierszu.
-            kolumnaUsluga.StartedEditing += delegate { kolumnaUsluga.ShowComboBox = grid.CurrentCell.RowNumber == 1; };
-            kolumnaUsluga.ColumnComboBox.DataSource = new List<MyList> { new MyList(1, "Standard"), new MyList(2, "Ekspres"), new MyList(3, "Paleta") };
-            kolumnaUsluga.ColumnComboBox.DisplayMember = "Opis";
-            styl.GridColumnStyles.Add(kolumnaUsluga);
-            grid.TableStyles.Add(styl);
-            okno.Controls.Add(grid);
-
-            okno.Show();
-            Application.DoEvents();
-
-            dgv.CurrentCell = dgv[0, 0];
-            dgv.BeginEdit(true);
-            Console.WriteLine("   DataGridViewComboColumn: komórka {0}, edycja {1} \"{2}\"", dgv[0, 0].GetType().Name,
-                dgv.EditingControl.GetType().Name, dgv.EditingControl.Text);
-            dgv.EndEdit();
-
-            grid.Focus();
-            grid.CurrentCell = new DataGridCell(1, 0);
-            Application.DoEvents();
-            Console.WriteLine("   lista nad komórką: {0}, tekst \"{1}\"", kolumnaUsluga.ColumnComboBox.Visible, kolumnaUsluga.ColumnComboBox.Text);
-            kolumnaUsluga.ColumnComboBox.SelectedIndex = 2;
             okno.Close();
-        }
 
-        private static string PlikDruku()
-        {
-            return Environment.GetEnvironmentVariable("ISYS_DRUK_LOG") ?? "/tmp/isys-druk.log";
-        }
-
-        private static int LiczbaWpisowDruku()
-        {
-            return File.Exists(PlikDruku()) ? File.ReadAllLines(PlikDruku()).Length : 0;
-        }
-
-        /// <summary>
-        /// Pliki oddane poleceniu systemu (na Linuksie zastępcze xdg-open z stubs/shell) od wpisu iOd.
-        /// </summary>
-        private static void PokazWpisyDruku(int iOd)
-        {
             Thread.Sleep(1000);
-            string[] wpisy = File.Exists(PlikDruku()) ? File.ReadAllLines(PlikDruku()) : new string[0];
-            for (int i = iOd; i < wpisy.Length; i++)
-                Console.WriteLine("   oddany do otwarcia/druku: {0} ({1} B)", wpisy[i], File.Exists(wpisy[i]) ? new FileInfo(wpisy[i]).Length : 0);
+            Pisz("Pliki oddane poleceniu systemu (PDF, wydruki)", string.Join(", ", Druk().Skip(iDruk)));
         }
     }
 }

@@ -127,11 +127,11 @@ namespace KlasaBazowa
         {
             // Each reference is released and then set to null, so calling this a second time
             // releases nothing more.
-            if (_Modul != null) { Marshal.ReleaseComObject(_Modul); _Modul = null; }
-            if (_Navireo != null) { Marshal.ReleaseComObject(_Navireo); _Navireo = null; }
+            if (_Modul != null) { if (Marshal.IsComObject(_Modul)) Marshal.ReleaseComObject(_Modul); _Modul = null; }
+            if (_Navireo != null) { if (Marshal.IsComObject(_Navireo)) Marshal.ReleaseComObject(_Navireo); _Navireo = null; }
             // Unlike the module and the host, the host object gets FinalReleaseComObject, which
             // drops every runtime reference to it; it must not be used after this.
-            if (nObject != null) { Marshal.FinalReleaseComObject(nObject); nObject = default(T); }
+            if (nObject != null) { if (Marshal.IsComObject(nObject)) Marshal.FinalReleaseComObject(nObject); nObject = default(T); }
         }
 
         #endregion

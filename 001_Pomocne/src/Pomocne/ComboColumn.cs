@@ -79,12 +79,12 @@ namespace Pomocne
 
             if (ShowComboBox)
             {
+                // The handler is detached while the combo is parented (which binds its list) and
+                // the text is copied in, so seeding the combo does not report a value change.
+                ColumnComboBox.SelectedIndexChanged -= new EventHandler(ComboIndexChanged);
                 ColumnComboBox.Parent = TextBox.Parent;
                 ColumnComboBox.Location = TextBox.Location;
                 ColumnComboBox.Size = new Size(TextBox.Size.Width, ColumnComboBox.Size.Height);
-                // The handler is detached while the text is copied in, so seeding the combo does
-                // not report a value change to the callback.
-                ColumnComboBox.SelectedIndexChanged -= new EventHandler(ComboIndexChanged);
                 ColumnComboBox.Text = TextBox.Text;
                 ColumnComboBox.SelectedIndexChanged += new EventHandler(ComboIndexChanged);
                 TextBox.ReadOnly = false;

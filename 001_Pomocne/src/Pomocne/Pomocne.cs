@@ -120,14 +120,12 @@ namespace Pomocne
         public static int IleDniRoboczych(DateTime startDate, DateTime endDate)
         {
             // Both ends are counted. Example: Monday to Friday of the same week gives 5, and the
-            // same date twice gives 1 if it is a working day. Only the date parts take part
-            // through AddDays on startDate. If endDate is earlier, iIleDni.Days is negative and
+            // same date twice gives 1 if it is a working day. Only the dates count, so 1 Jan 18:00
+            // to 2 Jan 06:00 is two days. If endDate is earlier, iIleDni.Days is negative and
             // the result is 0.
             int iOdp = 0;
 
-            // TimeSpan.Days truncates. With times of day, 1 Jan 18:00 to 2 Jan 06:00 is 0 days, so
-            // only startDate is examined.
-            TimeSpan iIleDni = endDate.Subtract(startDate);
+            TimeSpan iIleDni = endDate.Date.Subtract(startDate.Date);
 
             for (int currentDate = 0; currentDate <= iIleDni.Days; currentDate++)
             {
@@ -417,7 +415,7 @@ namespace Pomocne
                     }
                     if (zdjecie != null)
                     {
-                        Marshal.ReleaseComObject(zdjecie);
+                        if (Marshal.IsComObject(zdjecie)) Marshal.ReleaseComObject(zdjecie);
                         zdjecie = null;
                     }
                 }
@@ -433,22 +431,22 @@ namespace Pomocne
             {
                 if (zdjecia != null)
                 {
-                    Marshal.ReleaseComObject(zdjecia);
+                    if (Marshal.IsComObject(zdjecia)) Marshal.ReleaseComObject(zdjecia);
                     zdjecia = null;
                 }
                 if (zdjecie != null)
                 {
-                    Marshal.ReleaseComObject(zdjecie);
+                    if (Marshal.IsComObject(zdjecie)) Marshal.ReleaseComObject(zdjecie);
                     zdjecie = null;
                 }
                 if (towar != null)
                 {
-                    Marshal.ReleaseComObject(towar);
+                    if (Marshal.IsComObject(towar)) Marshal.ReleaseComObject(towar);
                     towar = null;
                 }
                 if (oTowaryManager != null)
                 {
-                    Marshal.ReleaseComObject(oTowaryManager);
+                    if (Marshal.IsComObject(oTowaryManager)) Marshal.ReleaseComObject(oTowaryManager);
                     oTowaryManager = null;
                 }
             }
@@ -1017,17 +1015,17 @@ namespace Pomocne
             {
                 if (dokument != null)
                 {
-                    Marshal.ReleaseComObject(dokument);
+                    if (Marshal.IsComObject(dokument)) Marshal.ReleaseComObject(dokument);
                     dokument = null;
                 }
                 if (sudocmonager != null)
                 {
-                    Marshal.ReleaseComObject(sudocmonager);
+                    if (Marshal.IsComObject(sudocmonager)) Marshal.ReleaseComObject(sudocmonager);
                     sudocmonager = null;
                 }
                 if (ustawienia != null)
                 {
-                    Marshal.ReleaseComObject(ustawienia);
+                    if (Marshal.IsComObject(ustawienia)) Marshal.ReleaseComObject(ustawienia);
                     ustawienia = null;
                 }
             }
@@ -1083,17 +1081,17 @@ namespace Pomocne
             {
                 if (zlecenie != null)
                 {
-                    Marshal.ReleaseComObject(zlecenie);
+                    if (Marshal.IsComObject(zlecenie)) Marshal.ReleaseComObject(zlecenie);
                     zlecenie = null;
                 }
                 if (oZleceniaManager != null)
                 {
-                    Marshal.ReleaseComObject(oZleceniaManager);
+                    if (Marshal.IsComObject(oZleceniaManager)) Marshal.ReleaseComObject(oZleceniaManager);
                     oZleceniaManager = null;
                 }
                 if (ustawienia != null)
                 {
-                    Marshal.ReleaseComObject(ustawienia);
+                    if (Marshal.IsComObject(ustawienia)) Marshal.ReleaseComObject(ustawienia);
                     ustawienia = null;
                 }
             }
@@ -1163,7 +1161,7 @@ namespace Pomocne
             {
                 if (baza != null)
                 {
-                    Marshal.ReleaseComObject(baza);
+                    if (Marshal.IsComObject(baza)) Marshal.ReleaseComObject(baza);
                     baza = null;
                 }
             }

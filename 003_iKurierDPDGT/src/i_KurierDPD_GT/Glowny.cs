@@ -228,7 +228,7 @@ namespace i_KurierDPD_GT
                     // ----------------
                     if(oDodatki != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(oDodatki);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(oDodatki)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oDodatki);
                         oDodatki = null;
                     }
                 }
@@ -250,8 +250,6 @@ namespace i_KurierDPD_GT
 				_sgt.Okno.Widoczne = false;
 				_sgt.Zakoncz();
                 _gt.Operator = "";
-
-                UstawKontrolki();
 			}
 			catch
 			{ }
@@ -260,6 +258,7 @@ namespace i_KurierDPD_GT
             // form always ends up disconnected.
             radLabelStatus.Text = "Brak połączenia";
 			_isConnected = false;
+			UstawKontrolki();
 		}
 
 		private void ZakonczPolaczenieDB()
@@ -426,13 +425,13 @@ namespace i_KurierDPD_GT
                 // Zwolnienie obiektow INSERTu
                 if(_sgt != null)
                 {
-                    Marshal.ReleaseComObject(_sgt);
+                    if (Marshal.IsComObject(_sgt)) Marshal.ReleaseComObject(_sgt);
                     _sgt = null;
                 }
 
                 if(_gt != null)
                 {
-                    Marshal.ReleaseComObject(_gt);
+                    if (Marshal.IsComObject(_gt)) Marshal.ReleaseComObject(_gt);
                     _gt = null;
                 }
             }
