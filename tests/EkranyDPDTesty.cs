@@ -122,27 +122,45 @@ namespace Testy
         }
 
         [Fact]
-        public void Uzytkownicy_dodany_i_poprawiony_login_zostaje_po_ponownym_otwarciu()
+        public void Uzytkownicy_dodane_dla_dwoch_userow_i_poprawione_zostaja_po_ponownym_otwarciu()
         {
             string login = "t" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            ctrUzytkownicyDPD c = new ctrUzytkownicyDPD();
-            c.UstawConnectionString = cs;
-            c.ZasilGrida();
-            RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridUzytkownicy");
-            ((DataTable)grid.DataSource).Rows.Add(null, 2, login, "haslo", 1234);
-            Wywolaj(c, "radGridUzytkownicy_UserAddedRow", grid, new GridViewRowEventArgs(grid.Rows[grid.RowCount - 1]));
-
-            c.ZasilGrida();
-            GridViewRowInfo w = grid.Rows.Single(r => Convert.ToString(r.Cells["login"].Value) == login);
-            w.Cells["masterFID"].Value = 4321;
-            Wywolaj(c, "radGridUzytkownicy_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["masterFID"]));
-
-            try
+            using (Form f = new Form())
             {
-                _IdentyfikacjaDPD ident = new _IdentyfikacjaDPD(cs, Convert.ToInt32(w.Cells["id_Identyfikacja"].Value));
-                Assert.Equal(new object[] { login, "haslo", 4321 }, new object[] { ident.login, ident.password, ident.masterFID });
+                ctrUzytkownicyDPD c = new ctrUzytkownicyDPD { UstawConnectionString = cs, Dock = DockStyle.Fill };
+                f.Controls.Add(c);
+                f.Show();
+                c.ZasilGrida();
+                DataGridView d = Srodowisko.Pole<RadGridView>(c, "radGridUzytkownicy").Controls.OfType<DataGridView>().Single();
+                // Each account typed into the new row for a user picked from the list by name; leaving the row adds it.
+                foreach (string u in new[] { "Jan Kowalski", "Anna Nowak" })
+                {
+                    DataGridViewRow w = d.Rows[d.Rows.Count - 1];
+                    TelerikGridTesty.Wpisz(d, w.Cells["id_user"], u);
+                    TelerikGridTesty.Wpisz(d, w.Cells["login"], login + u[0]);
+                    TelerikGridTesty.Wpisz(d, w.Cells["password"], "haslo");
+                    TelerikGridTesty.Wpisz(d, w.Cells["masterFID"], "1234");
+                    d.CurrentCell = d.Rows[0].Cells["login"];
+                }
+                TelerikGridTesty.Wpisz(d, d.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["login"].Value) == login + "J").Cells["masterFID"], "4321");
+
+                c.ZasilGrida();
+                List<DataGridViewRow> dodane = d.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["login"].Value).StartsWith(login)).ToList();
+                try
+                {
+                    Assert.Equal(new object[] { "Jan Kowalski", "Anna Nowak" }, dodane.Select(r => r.Cells["id_user"].FormattedValue));
+                    Assert.Equal(new object[] { 1, login + "J", "haslo", 4321, 2, login + "A", "haslo", 1234 }, dodane.SelectMany(r =>
+                    {
+                        _IdentyfikacjaDPD i = new _IdentyfikacjaDPD(cs, Convert.ToInt32(r.Cells["id_Identyfikacja"].Value));
+                        return new object[] { i.id_user, i.login, i.password, i.masterFID };
+                    }));
+                    // The list opened on a row selects that row's user.
+                    d.CurrentCell = dodane[0].Cells["id_user"];
+                    d.BeginEdit(true);
+                    Assert.Equal("Jan Kowalski", d.EditingControl.Text);
+                }
+                finally { Sql("DELETE FROM __DPD_Identyfikacja WHERE [login] LIKE @p0", login + "%"); }
             }
-            finally { Sql("DELETE FROM __DPD_Identyfikacja WHERE [login]=@p0", login); }
         }
 
         [Fact]

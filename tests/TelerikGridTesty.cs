@@ -38,6 +38,16 @@ namespace Testy
             return (TextBox)g.Controls.Find(nazwa, true).Single();
         }
 
+        /// <summary>Wpisuje tekst w komórkę jak użytkownik: wejście w komórkę, edycja, zatwierdzenie.</summary>
+        internal static void Wpisz(DataGridView d, DataGridViewCell k, string tekst)
+        {
+            d.CurrentCell = k;
+            d.BeginEdit(true);
+            d.EditingControl.Text = tekst;
+            d.NotifyCurrentCellDirty(true);
+            d.EndEdit();
+        }
+
         [Fact]
         public void Klienci_UkladDomyslny_FiltrIWyszukiwanieZawezajaWiersze()
         {
@@ -105,17 +115,17 @@ namespace Testy
                 DataGridView d = c.Controls.OfType<RadGridView>().Single().Controls.OfType<DataGridView>().Single();
 
                 // The user clicks the new row at the bottom, types the contents and leaves the row.
-                d.CurrentCell = d.Rows[d.Rows.Count - 1].Cells["Zawartość"];
-                d.BeginEdit(true);
-                d.EditingControl.Text = "Dokumenty";
-                d.NotifyCurrentCellDirty(true);
-                d.EndEdit();
+                Wpisz(d, d.Rows[d.Rows.Count - 1].Cells["Zawartość"], "Dokumenty");
                 d.CurrentCell = d.Rows[0].Cells["Zawartość"];
 
                 List<_Paczka> p = c.ZwrocPaczki();
                 Assert.Equal(new[] { "Części", "Dokumenty" }, p.Select(z => z.Zawartosc));
                 Assert.Equal(i_KurierDPD.Properties.Settings.Default.Paczka_Waga_Wartosc, p[1].Waga);
                 Assert.Equal(3, d.Rows.Count);
+
+                // An emptied weight ends the parcels read (ZwrocPaczki): that parcel is not sent with its old weight.
+                Wpisz(d, d.Rows[1].Cells["Waga"], "");
+                Assert.Equal(new[] { "Części" }, c.ZwrocPaczki().Select(z => z.Zawartosc));
             }
         }
     }

@@ -1,9 +1,13 @@
 // Stand-in for Telerik UI for WinForms: grid columns and their collection, written from the project's callers.
 // Each column owns a Windows Forms DataGridViewColumn that shows it; the properties write straight into it.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
@@ -89,7 +93,7 @@ namespace Telerik.WinControls.UI
     /// <summary>A number column; an entered value is rounded to DecimalPlaces.</summary>
     public class GridViewDecimalColumn : GridViewDataColumn
     {
-        public GridViewDecimalColumn() : base(new DataGridViewTextBoxColumn(), typeof(decimal)) { }
+        public GridViewDecimalColumn() : base(new DataGridViewTextBoxColumn { CellTemplate = new KomorkaLiczby() }, typeof(decimal)) { }
         public GridViewDecimalColumn(string fieldName) : this() { Nazwij(fieldName, fieldName); }
         public GridViewDecimalColumn(string uniqueName, string fieldName) : this() { Nazwij(uniqueName, fieldName); }
         [DefaultValue(2)]
@@ -110,16 +114,58 @@ namespace Telerik.WinControls.UI
         public GridViewDateTimeColumn(string uniqueName, string fieldName) : this() { Nazwij(uniqueName, fieldName); }
     }
 
-    /// <summary>A column whose cells choose a value from a list (DataSource with ValueMember and DisplayMember).</summary>
+    /// <summary>A column whose cells choose a value from a list (DataSource with ValueMember and DisplayMember): a cell shows
+    /// the DisplayMember of the item whose ValueMember is its value, and a name picked gives that item's value.</summary>
     public class GridViewComboBoxColumn : GridViewDataColumn
     {
-        public GridViewComboBoxColumn() : base(new DataGridViewComboBoxColumn(), null) { }
+        private object dataSource;
+        public GridViewComboBoxColumn() : base(new DataGridViewComboBoxColumn { CellTemplate = new KomorkaListy() }, null) { }
         public GridViewComboBoxColumn(string fieldName) : this() { Nazwij(fieldName, fieldName); }
         public GridViewComboBoxColumn(string uniqueName, string fieldName) : this() { Nazwij(uniqueName, fieldName); }
-        private DataGridViewComboBoxColumn Combo { get { return (DataGridViewComboBoxColumn)Kolumna; } }
-        public object DataSource { get { return Combo.DataSource; } set { Combo.DataSource = value; } }
-        public string ValueMember { get { return Combo.ValueMember; } set { Combo.ValueMember = value; } }
-        public string DisplayMember { get { return Combo.DisplayMember; } set { Combo.DisplayMember = value; } }
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                DataGridViewComboBoxColumn k = (DataGridViewComboBoxColumn)Kolumna;
+                k.Items.Clear();
+                k.Items.AddRange(Pozycje().Select(p => p.Value).ToArray());
+            }
+        }
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
+
+        // The list's items as value and name.
+        private IEnumerable<KeyValuePair<object, string>> Pozycje()
+        {
+            IList l = dataSource == null ? null : ListBindingHelper.GetList(dataSource) as IList;
+            if (l == null) yield break;
+            PropertyDescriptorCollection p = ListBindingHelper.GetListItemProperties(dataSource);
+            PropertyDescriptor w = p.Find(ValueMember ?? "", true), n = p.Find(DisplayMember ?? "", true);
+            foreach (object o in l) yield return new KeyValuePair<object, string>(w == null ? o : w.GetValue(o), Convert.ToString(n == null ? o : n.GetValue(o)));
+        }
+        internal string Nazwa(object wartosc) { return Pozycje().Where(p => Convert.ToString(p.Key) == Convert.ToString(wartosc)).Select(p => p.Value).FirstOrDefault() ?? ""; }
+        internal object Wartosc(string nazwa) { return Pozycje().Where(p => p.Value == nazwa).Select(p => p.Key).FirstOrDefault(); }
+    }
+
+    // Mono's DataGridView raises no CellParsing: the cells of number and list columns parse the edited text themselves.
+    internal class KomorkaLiczby : DataGridViewTextBoxCell
+    {
+        // An emptied cell has no value; a number is taken with a dot or a comma and rounded to DecimalPlaces.
+        public override object ParseFormattedValue(object f, DataGridViewCellStyle s, TypeConverter a, TypeConverter b)
+        {
+            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, t = Convert.ToString(f).Replace(" ", "");
+            decimal v;
+            if (t.Length == 0) return null;
+            if (!decimal.TryParse(t.Replace(".", sep).Replace(",", sep), NumberStyles.Number, CultureInfo.CurrentCulture, out v)) return base.ParseFormattedValue(f, s, a, b);
+            Type typ = ValueType == null ? typeof(decimal) : Nullable.GetUnderlyingType(ValueType) ?? ValueType;
+            return Convert.ChangeType(Math.Round(v, ((GridViewDecimalColumn)OwningColumn.Tag).DecimalPlaces), typ, CultureInfo.CurrentCulture);
+        }
+    }
+    internal class KomorkaListy : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object f, DataGridViewCellStyle s, TypeConverter a, TypeConverter b) { return ((GridViewComboBoxColumn)OwningColumn.Tag).Wartosc(f as string); }
     }
 
     /// <summary>The template's columns in display order; a column is found by its Name without regard to case.</summary>

@@ -55,6 +55,8 @@ namespace Telerik.WinControls.UI
             d.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             d.MultiSelect = false;
             d.RowHeadersWidth = 41;
+            // A BindingContext of its own: Mono's combo cell asks for one as its list opens, and a new one ends that edit.
+            d.BindingContext = new BindingContext();
             lFiltr.TextAlign = lSzukaj.TextAlign = lZnalezione.TextAlign = ContentAlignment.MiddleLeft;
             tSzukaj.Name = "SearchRow";
             tSzukaj.TextChanged += (s, e) => Filtruj();
@@ -68,7 +70,6 @@ namespace Telerik.WinControls.UI
 
             d.DataError += (s, e) => e.ThrowException = false;
             d.CellFormatting += Formatuj;
-            d.CellParsing += Parsuj;
             d.CurrentCellChanged += (s, e) => BiezacaZmiana();
             d.CellBeginEdit += (s, e) =>
             {
@@ -436,11 +437,12 @@ namespace Telerik.WinControls.UI
             CurrentRowChanged?.Invoke(this, new CurrentRowChangedEventArgs(stary == null || stary.DataGridView != Siatka ? null : Wiersz(stary), Wiersz(w)));
         }
 
-        // ---- formatting and parsing ----
+        // ---- formatting (parsing: see the cells in GridViewColumns.cs) ----
         private void Formatuj(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             GridViewDataColumn k = Kolumna(e.ColumnIndex);
+            if (k is GridViewComboBoxColumn) { e.Value = ((GridViewComboBoxColumn)k).Nazwa(e.Value); e.FormattingApplied = true; }
             if (k != null && k.FormatString.Length > 0 && e.Value != null && e.Value != DBNull.Value && !(k is GridViewCheckBoxColumn))
             {
                 string f = k.FormatString.Contains("{") ? k.FormatString : "{0:" + k.FormatString + "}";
@@ -450,18 +452,6 @@ namespace Telerik.WinControls.UI
             if (sz.Length > 0 && e.Value != null && Convert.ToString(e.Value, CultureInfo.CurrentCulture).IndexOf(sz, StringComparison.CurrentCultureIgnoreCase) >= 0)
                 e.CellStyle.BackColor = Color.Gold;
         }
-        private void Parsuj(object sender, DataGridViewCellParsingEventArgs e)
-        {
-            GridViewDecimalColumn k = Kolumna(e.ColumnIndex) as GridViewDecimalColumn;
-            string s = e.Value as string;
-            if (k == null || string.IsNullOrWhiteSpace(s)) return;
-            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            decimal v;
-            if (!decimal.TryParse(s.Trim().Replace(" ", "").Replace(".", sep).Replace(",", sep), NumberStyles.Number, CultureInfo.CurrentCulture, out v)) return;
-            Type t = e.DesiredType == null || e.DesiredType == typeof(object) ? typeof(decimal) : Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
-            try { e.Value = Convert.ChangeType(Math.Round(v, k.DecimalPlaces), t, CultureInfo.CurrentCulture); e.ParsingApplied = true; } catch (Exception) { }
-        }
-
         // ---- filter row and search row ----
         private string Szukane { get { return MasterTemplate.AllowSearchRow ? tSzukaj.Text.Trim() : ""; } }
         private bool Filtrowanie { get { return Szukane.Length > 0 || Warunki().Any(); } }
