@@ -21,8 +21,6 @@ namespace Testy
         public TelerikGridTesty()
         {
             Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
-            // Mono's Settings.Save writes settings left at their default as empty texts; a run after one that saved reads those.
-            Ustawienia.Default.GV_Klienci_Default = (string)Ustawienia.Default.Properties["GV_Klienci_Default"].DefaultValue;
         }
 
         private static ctrlKlienci Klienci(string uklad)

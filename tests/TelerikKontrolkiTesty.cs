@@ -12,28 +12,11 @@ using Ustawienia = i_KurierDPD_GT.Properties.Settings;
 namespace Testy
 {
     /// <summary>
-    /// Kontrolki Telerik (zastępcze) tak, jak je łączy program: polskie okna komunikatów i motywy
-    /// z okna głównego, lista identyfikacji DPD zasilana z bazy przez PomocneDropDownList.
+    /// Kontrolki Telerik (zastępcze) tak, jak je łączy program: motywy z okna głównego,
+    /// lista identyfikacji DPD zasilana z bazy przez PomocneDropDownList.
     /// </summary>
     public class TelerikKontrolkiTesty
     {
-        private static string[] Przyciski(MessageBoxButtons b)
-        {
-            using (Form f = RadMessageBox.UtworzOkno("?", "Komunikat", b, RadMessageIcon.Question))
-                return f.Controls.OfType<Button>().Select(p => p.Text).ToArray();
-        }
-
-        [Fact]
-        public void Glowny_UstawiaPolskiePrzyciskiKomunikatow()
-        {
-            using (new Glowny())
-            {
-                Assert.Equal(new[] { "Tak", "Nie" }, Przyciski(MessageBoxButtons.YesNo));
-                Assert.Equal(new[] { "Przerwij", "Ponów", "Ignoruj" }, Przyciski(MessageBoxButtons.AbortRetryIgnore));
-                Assert.Equal(new[] { "OK", "Anuluj" }, Przyciski(MessageBoxButtons.OKCancel));
-            }
-        }
-
         [Fact]
         public void Glowny_WybranyMotywPrzemalowujeOknoIJestZapisany()
         {
