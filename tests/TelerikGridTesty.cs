@@ -90,14 +90,11 @@ namespace Testy
         }
 
         [Fact]
-        public void Klienci_UszkodzonyUkladZostawiaGridIDane()
+        public void Klienci_UszkodzonyUkladZglaszanyJakBladDanych()
         {
-            using (ctrlKlienci c = Klienci("<RadGridView><MasterTemplate"))
-            {
-                RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
-                Assert.Equal(4, g.RowCount);
-                Assert.Equal("Alfa Hurtownia Sp. z o.o.", g.Rows[0].Cells["NazwaPelna"].Value);
-            }
+            ctrlKlienci c = null;
+            Assert.StartsWith("ZasilGrida()", Assert.Single(Srodowisko.Okna(() => c = Klienci("<RadGridView><MasterTemplate"))));
+            c.Dispose();
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Xml;
 using Telerik.WinControls.UI;
 
 namespace PomocneRad
@@ -36,16 +35,9 @@ namespace PomocneRad
             {
                 return;
             }
-            try
+            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(sUstawienia)))
             {
-                using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(sUstawienia)))
-                {
-                    grid.LoadLayout(ms);
-                }
-            }
-            catch (XmlException)
-            {
-                // A broken layout is thrown out before the grid is changed, so the grid keeps its columns.
+                grid.LoadLayout(ms);
             }
         }
     }
