@@ -74,10 +74,8 @@ namespace Testy
         {
             ctrPrzesylkiDPD strona = new ctrPrzesylkiDPD();
             strona.Wyswietl(cs, 1);
-            RadGridView grid = Srodowisko.Pole<RadGridView>(strona, "radGridPrzesylki");
-            grid.ClearSelection();
-            foreach (GridViewRowInfo r in grid.Rows)
-                r.IsSelected = paczki.Contains(Convert.ToInt64(r.Cells["parcelId"].Value));
+            foreach (DataGridViewRow r in Srodowisko.Pole<RadGridView>(strona, "radGridPrzesylki").Controls.OfType<DataGridView>().Single().Rows)
+                r.Selected = paczki.Contains(Convert.ToInt64(r.Cells["parcelId"].Value));
             return strona;
         }
 

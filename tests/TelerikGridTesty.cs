@@ -52,6 +52,7 @@ namespace Testy
             using (ctrlKlienci c = Klienci(""))
             {
                 RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
+                DataGridView d = g.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(4, g.RowCount);
                 Assert.Equal("Miejscowość", g.Columns["Miejscowosc"].HeaderText);
                 Assert.False(g.Columns["kh_id"].IsVisible);
@@ -60,12 +61,12 @@ namespace Testy
                 // Switched as a click switches them (through the check state).
                 Srodowisko.Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.On;
                 Wpis(g, "Filter_Miejscowosc").Text = "kra";
-                Assert.Equal("ALFA", g.ChildRows.Single().Cells["kh_Symbol"].Value);
+                Assert.Equal("ALFA", d.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Cells["kh_Symbol"].Value);
 
                 Srodowisko.Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.Off;
                 Srodowisko.Pole<RadCheckBox>(c, "radCBWyszukiwanie").ToggleState = ToggleState.On;
                 Wpis(g, "SearchRow").Text = "gmbh";
-                Assert.Equal("GAMMA-DE", g.ChildRows.Single().Cells["kh_Symbol"].Value);
+                Assert.Equal("GAMMA-DE", d.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Cells["kh_Symbol"].Value);
                 Assert.Equal(4, g.RowCount);
             }
         }

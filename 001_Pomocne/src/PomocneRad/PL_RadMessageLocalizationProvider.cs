@@ -12,12 +12,8 @@ namespace PomocneRad
             switch (id)
             {
                 case RadMessageStringID.OKButton: return "OK";
-                case RadMessageStringID.CancelButton: return "Anuluj";
                 case RadMessageStringID.YesButton: return "Tak";
                 case RadMessageStringID.NoButton: return "Nie";
-                case RadMessageStringID.AbortButton: return "Przerwij";
-                case RadMessageStringID.RetryButton: return "Ponów";
-                case RadMessageStringID.IgnoreButton: return "Ignoruj";
             }
 
             return base.GetLocalizedString(id);

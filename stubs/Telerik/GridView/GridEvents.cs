@@ -7,16 +7,10 @@ namespace Telerik.WinControls.UI
     public enum SystemRowPosition { Top, Bottom }
     public enum RadSortOrder { None, Ascending, Descending }
     public enum GridViewAutoSizeColumnsMode { None, Fill }
-    public enum GridViewSelectionMode { FullRowSelect, CellSelect }
-
-    /// <summary>The view of a template; the grid shows one table view.</summary>
-    public class TableViewDefinition { }
 
     public delegate void GridViewCellEventHandler(object sender, GridViewCellEventArgs e);
     public delegate void GridViewCellCancelEventHandler(object sender, GridViewCellCancelEventArgs e);
     public delegate void GridViewRowEventHandler(object sender, GridViewRowEventArgs e);
-    public delegate void GridViewRowCancelEventHandler(object sender, GridViewRowCancelEventArgs e);
-    public delegate void CurrentRowChangedEventHandler(object sender, CurrentRowChangedEventArgs e);
 
     /// <summary>A cell event; RowIndex is -1 for the new row (the row being added until it is committed).</summary>
     public class GridViewCellEventArgs : EventArgs
@@ -44,17 +38,6 @@ namespace Telerik.WinControls.UI
         public GridViewRowInfo Row { get; private set; }
     }
 
-    public class GridViewRowCancelEventArgs : CancelEventArgs
-    {
-        public GridViewRowCancelEventArgs(GridViewRowInfo row) { Row = row; Rows = new[] { row }; }
-        public GridViewRowInfo Row { get; private set; }
-        public GridViewRowInfo[] Rows { get; private set; }
-    }
-
-    public class CurrentRowChangedEventArgs : EventArgs
-    {
-        public CurrentRowChangedEventArgs(GridViewRowInfo oldRow, GridViewRowInfo currentRow) { OldRow = oldRow; CurrentRow = currentRow; }
-        public GridViewRowInfo OldRow { get; private set; }
-        public GridViewRowInfo CurrentRow { get; private set; }
-    }
+    // Named by a handler of the parcels grid that nothing raises.
+    public class GridViewRowCancelEventArgs : CancelEventArgs { }
 }

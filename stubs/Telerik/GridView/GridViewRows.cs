@@ -16,39 +16,24 @@ namespace Telerik.WinControls.UI
         public GridViewCellInfoCollection Cells { get; private set; }
         /// <summary>Place among the grid's rows; -1 for the new row, also while the row the user adds is not yet committed.</summary>
         public int Index { get { return Grid.Indeks(Wiersz); } }
-        public bool IsCurrent { get { return Grid.CurrentRow == this; } set { if (value) Grid.CurrentRow = this; } }
-        public bool IsSelected { get { return Wiersz.Selected; } set { Wiersz.Selected = value; } }
-        public bool IsVisible { get { return Wiersz.Visible; } }
-        public object DataBoundItem { get { return Wiersz.DataBoundItem; } }
-        public GridViewTemplate ViewTemplate { get { return Grid.MasterTemplate; } }
-        public object Tag { get; set; }
-        /// <summary>Removes the row, and its item from the grid's data source.</summary>
-        public void Delete() { Grid.UsunWiersz(Wiersz); }
     }
-
-    public class GridViewDataRowInfo : GridViewRowInfo { internal GridViewDataRowInfo(RadGridView g, DataGridViewRow w) : base(g, w) { } }
-    public class GridViewNewRowInfo : GridViewDataRowInfo { internal GridViewNewRowInfo(RadGridView g, DataGridViewRow w) : base(g, w) { } }
 
     public class GridViewCellInfo
     {
         private readonly DataGridViewCell komorka;
-        internal GridViewCellInfo(GridViewRowInfo row, GridViewDataColumn column) { RowInfo = row; ColumnInfo = column; komorka = row.Wiersz.Cells[column.Kolumna.Index]; }
+        internal GridViewCellInfo(GridViewRowInfo row, GridViewDataColumn column) { komorka = row.Wiersz.Cells[column.Kolumna.Index]; }
 
-        public GridViewRowInfo RowInfo { get; private set; }
-        public GridViewDataColumn ColumnInfo { get; private set; }
         public object Value { get { return komorka.Value; } set { komorka.Value = value; } }
         public bool ReadOnly { get { return komorka.ReadOnly; } set { komorka.ReadOnly = value; } }
         public bool IsCurrent { get { return komorka.DataGridView != null && komorka.DataGridView.CurrentCell == komorka; } }
-        public bool IsSelected { get { return komorka.Selected; } set { komorka.Selected = value; } }
     }
 
-    public class GridViewCellInfoCollection : IEnumerable<GridViewCellInfo>
+    public class GridViewCellInfoCollection
     {
         private readonly GridViewRowInfo wiersz;
         internal GridViewCellInfoCollection(GridViewRowInfo wiersz) { this.wiersz = wiersz; }
         private GridViewColumnCollection Kolumny { get { return wiersz.Grid.Columns; } }
 
-        public int Count { get { return Kolumny.Count; } }
         public GridViewCellInfo this[int index] { get { return new GridViewCellInfo(wiersz, Kolumny[index]); } }
         public GridViewCellInfo this[string name]
         {
@@ -59,8 +44,6 @@ namespace Telerik.WinControls.UI
                 return new GridViewCellInfo(wiersz, k);
             }
         }
-        public IEnumerator<GridViewCellInfo> GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>The grid's data rows in the order shown, without the new row (nor the row being added until it is committed).</summary>
@@ -80,9 +63,6 @@ namespace Telerik.WinControls.UI
             return grid.Wiersz(grid.Dodaj(values));
         }
         public void Clear() { grid.Wyczysc(); }
-        public void RemoveAt(int index) { this[index].Delete(); }
-        public void Remove(GridViewRowInfo row) { row.Delete(); }
-        public int IndexOf(GridViewRowInfo row) { return row.Index; }
         public IEnumerator<GridViewRowInfo> GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }

@@ -10,9 +10,8 @@ namespace Telerik.WinControls.UI
     {
         internal readonly RadGridView Grid;
         private bool allowAddNewRow = true, allowDeleteRow = true, allowEditRow = true, enableFiltering, allowSearchRow, enableGrouping = true,
-            multiSelect, showRowHeaderColumn = true, autoGenerateColumns = true, enableSorting = true, allowColumnReorder = true, allowColumnResize = true, allowRowResize = true;
+            multiSelect, showRowHeaderColumn = true;
         private GridViewAutoSizeColumnsMode autoSizeColumnsMode;
-        private GridViewSelectionMode selectionMode;
 
         internal GridViewTemplate(RadGridView grid)
         {
@@ -24,7 +23,6 @@ namespace Telerik.WinControls.UI
 
         public GridViewColumnCollection Columns { get; private set; }
         public SortDescriptorCollection SortDescriptors { get; private set; }
-        public TableViewDefinition ViewDefinition { get; set; } = new TableViewDefinition();
         // The new row is always shown at the bottom of the grid.
         public SystemRowPosition AddNewRowPosition { get; set; } = SystemRowPosition.Top;
 
@@ -37,17 +35,8 @@ namespace Telerik.WinControls.UI
         [DefaultValue(true)] public bool EnableGrouping { get { return enableGrouping; } set { enableGrouping = value; } }
         [DefaultValue(false)] public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Grid.Ustaw(); } }
         [DefaultValue(true)] public bool ShowRowHeaderColumn { get { return showRowHeaderColumn; } set { showRowHeaderColumn = value; Grid.Ustaw(); } }
-        [DefaultValue(true)] public bool AutoGenerateColumns { get { return autoGenerateColumns; } set { autoGenerateColumns = value; } }
-        [DefaultValue(true)] public bool EnableSorting { get { return enableSorting; } set { enableSorting = value; } }
-        [DefaultValue(true)] public bool AllowColumnReorder { get { return allowColumnReorder; } set { allowColumnReorder = value; Grid.Ustaw(); } }
-        [DefaultValue(true)] public bool AllowColumnResize { get { return allowColumnResize; } set { allowColumnResize = value; Grid.Ustaw(); } }
-        [DefaultValue(true)] public bool AllowRowResize { get { return allowRowResize; } set { allowRowResize = value; Grid.Ustaw(); } }
         [DefaultValue(GridViewAutoSizeColumnsMode.None)]
         public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get { return autoSizeColumnsMode; } set { autoSizeColumnsMode = value; Grid.Ustaw(); } }
-        [DefaultValue(GridViewSelectionMode.FullRowSelect)]
-        public GridViewSelectionMode SelectionMode { get { return selectionMode; } set { selectionMode = value; Grid.Ustaw(); } }
-
-        public int RowCount { get { return Grid.Rows.Count; } }
 
         public void BeginInit() { Grid.BeginInit(); }
         public void EndInit() { Grid.EndInit(); }

@@ -2,7 +2,7 @@
 // The work is done by a Windows Forms DataGridView inside, always in unbound mode: the rows of a data source (DataTable,
 // DataView, BindingSource, list) are copied in, and edits, added and deleted rows are written back to it; a change of the
 // source reloads the rows. The new row is a row of its own kept at the bottom; a filter row and a search row above the
-// table narrow the rows; sorting by SortDescriptors or a header click; menus; the layout saved and loaded as XML.
+// table narrow the rows; sorting by SortDescriptors; the layout saved and loaded as XML.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +30,6 @@ namespace Telerik.WinControls.UI
         private readonly Label lSzukaj = new Label(), lZnalezione = new Label(), lFiltr = new Label();
         private readonly TextBox tSzukaj = new TextBox();
         private readonly Dictionary<DataGridViewColumn, TextBox> filtry = new Dictionary<DataGridViewColumn, TextBox>();
-        private readonly ContextMenuStrip menu = new ContextMenuStrip();
         private readonly ConditionalWeakTable<DataGridViewRow, GridViewRowInfo> wiersze = new ConditionalWeakTable<DataGridViewRow, GridViewRowInfo>();
         private object zrodlo;
         private IList lista;
@@ -60,7 +59,6 @@ namespace Telerik.WinControls.UI
             lFiltr.TextAlign = lSzukaj.TextAlign = lZnalezione.TextAlign = ContentAlignment.MiddleLeft;
             tSzukaj.Name = "SearchRow";
             tSzukaj.TextChanged += (s, e) => Filtruj();
-            tSzukaj.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { NastepneZnalezione(); e.SuppressKeyPress = true; } };
             panelSzukaj.Controls.AddRange(new Control[] { lSzukaj, tSzukaj, lZnalezione });
             panelSzukaj.Height = 26; panelFiltr.Height = 24;
             panelSzukaj.Dock = panelFiltr.Dock = DockStyle.Top;
@@ -87,14 +85,7 @@ namespace Telerik.WinControls.UI
                 if (d.Rows[e.RowIndex] == nowy && !Equals(d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, przedEdycja)) zmieniony = true;
                 CellEndEdit?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex));
             };
-            d.CellValueChanged += (s, e) =>
-            {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                if (Indeks(d.Rows[e.RowIndex]) >= 0) Zapisz(d.Rows[e.RowIndex], Kolumna(e.ColumnIndex));
-                CellValueChanged?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex));
-            };
-            d.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellClick?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
-            d.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) CellDoubleClick?.Invoke(this, ArgumentyKomorki(e.RowIndex, e.ColumnIndex)); };
+            d.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Indeks(d.Rows[e.RowIndex]) >= 0) Zapisz(d.Rows[e.RowIndex], Kolumna(e.ColumnIndex)); };
             d.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (!d.IsCurrentCellDirty) return;
@@ -102,7 +93,6 @@ namespace Telerik.WinControls.UI
                 if (d.CurrentCell is DataGridViewCheckBoxCell) d.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             };
-            d.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
             d.KeyDown += (s, e) =>
             {
                 if (d.IsCurrentCellInEditMode) return;
@@ -111,8 +101,6 @@ namespace Telerik.WinControls.UI
                 if (e.KeyCode == Keys.Delete && MoznaUsuwac) foreach (GridViewRowInfo w in SelectedRows) UsunWiersz(w.Wiersz);
             };
             Leave += (s, e) => { Siatka.EndEdit(); Zatwierdz(); };
-            d.ColumnHeaderMouseClick += KlikNaglowka;
-            d.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0) MenuKomorki(e.RowIndex, e.ColumnIndex); };
             d.RowPostPaint += (s, e) =>
             {
                 DataGridViewRow w = d.Rows[e.RowIndex];
@@ -143,18 +131,11 @@ namespace Telerik.WinControls.UI
         public SortDescriptorCollection SortDescriptors { get { return MasterTemplate.SortDescriptors; } }
         public GridViewRowCollection Rows { get; private set; }
         public int RowCount { get { return Rows.Count; } }
-        /// <summary>The rows left by the filter and search rows, in the order shown.</summary>
-        public ReadOnlyCollection<GridViewRowInfo> ChildRows
-        {
-            get { return new ReadOnlyCollection<GridViewRowInfo>(Rows.Where(w => w.Wiersz.Visible).ToList()); }
-        }
         public ReadOnlyCollection<GridViewRowInfo> SelectedRows
         {
             get
             {
-                IEnumerable<DataGridViewRow> w = Siatka.SelectionMode == DataGridViewSelectionMode.FullRowSelect
-                    ? Siatka.SelectedRows.Cast<DataGridViewRow>() : Siatka.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow);
-                return new ReadOnlyCollection<GridViewRowInfo>(w.Distinct().Where(r => Indeks(r) >= 0).OrderBy(r => r.Index).Select(Wiersz).ToList());
+                return new ReadOnlyCollection<GridViewRowInfo>(Siatka.SelectedRows.Cast<DataGridViewRow>().Where(r => Indeks(r) >= 0).OrderBy(r => r.Index).Select(Wiersz).ToList());
             }
         }
         public GridViewRowInfo CurrentRow
@@ -172,7 +153,6 @@ namespace Telerik.WinControls.UI
                 }
             }
         }
-        public GridViewDataColumn CurrentColumn { get { return Siatka.CurrentCell == null ? null : Kolumna(Siatka.CurrentCell.ColumnIndex); } }
 
         /// <summary>A DataTable, DataView, BindingSource or list; columns are matched to its fields by FieldName without regard to case.</summary>
         public object DataSource { get { return zrodlo; } set { if (value == null) Rows.Clear(); zrodlo = value; Powiaz(); } }
@@ -180,29 +160,17 @@ namespace Telerik.WinControls.UI
         [DefaultValue(false)] public bool ReadOnly { get { return readOnly; } set { readOnly = value; Ustaw(); } }
         public bool EnableFiltering { get { return MasterTemplate.EnableFiltering; } set { MasterTemplate.EnableFiltering = value; } }
         public bool AllowSearchRow { get { return MasterTemplate.AllowSearchRow; } set { MasterTemplate.AllowSearchRow = value; } }
-        public bool EnableGrouping { get { return MasterTemplate.EnableGrouping; } set { MasterTemplate.EnableGrouping = value; } }
         // No group panel is shown by this stand-in; the flag is kept.
         public bool ShowGroupPanel { get; set; } = true;
         public bool MultiSelect { get { return MasterTemplate.MultiSelect; } set { MasterTemplate.MultiSelect = value; } }
-        public bool AllowAddNewRow { get { return MasterTemplate.AllowAddNewRow; } set { MasterTemplate.AllowAddNewRow = value; } }
-        public bool AllowDeleteRow { get { return MasterTemplate.AllowDeleteRow; } set { MasterTemplate.AllowDeleteRow = value; } }
-        public bool AllowEditRow { get { return MasterTemplate.AllowEditRow; } set { MasterTemplate.AllowEditRow = value; } }
-        public bool AutoGenerateColumns { get { return MasterTemplate.AutoGenerateColumns; } set { MasterTemplate.AutoGenerateColumns = value; } }
-        public bool EnableSorting { get { return MasterTemplate.EnableSorting; } set { MasterTemplate.EnableSorting = value; } }
-        public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get { return MasterTemplate.AutoSizeColumnsMode; } set { MasterTemplate.AutoSizeColumnsMode = value; } }
-        public GridViewSelectionMode SelectionMode { get { return MasterTemplate.SelectionMode; } set { MasterTemplate.SelectionMode = value; } }
 
         public event GridViewCellCancelEventHandler CellBeginEdit;
-        public event GridViewCellEventHandler CellEndEdit, CellValueChanged, CellClick, CellDoubleClick;
-        public event EventHandler ValueChanged, SelectionChanged;
-        public event GridViewRowCancelEventHandler UserAddingRow;
+        public event GridViewCellEventHandler CellEndEdit;
+        public event EventHandler ValueChanged;
         public event GridViewRowEventHandler UserAddedRow, DefaultValuesNeeded;
-        public event CurrentRowChangedEventHandler CurrentRowChanged;
 
         public void BeginInit() { init++; }
         public void EndInit() { if (init > 0 && --init == 0) { Ustaw(); if (zrodlo != null) Powiaz(); else Sortuj(); } }
-        public void BestFitColumns() { Siatka.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        public void ClearSelection() { Siatka.ClearSelection(); }
 
         // ---- state of the template applied to the DataGridView ----
         internal void Ustaw()
@@ -212,13 +180,8 @@ namespace Telerik.WinControls.UI
             DataGridView d = Siatka;
             bool ro = readOnly || !t.AllowEditRow;
             if (d.ReadOnly != ro) d.ReadOnly = ro;
-            DataGridViewSelectionMode tryb = t.SelectionMode == GridViewSelectionMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            if (d.SelectionMode != tryb) d.SelectionMode = tryb;
             d.MultiSelect = t.MultiSelect;
             d.RowHeadersVisible = t.ShowRowHeaderColumn;
-            d.AllowUserToOrderColumns = t.AllowColumnReorder;
-            d.AllowUserToResizeColumns = t.AllowColumnResize;
-            d.AllowUserToResizeRows = t.AllowRowResize;
             d.AutoSizeColumnsMode = t.AutoSizeColumnsMode == GridViewAutoSizeColumnsMode.Fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             UstawNowy();
             bool filtr = panelFiltr.Visible, szukaj = panelSzukaj.Visible;
@@ -255,9 +218,6 @@ namespace Telerik.WinControls.UI
         {
             DataGridViewRow w = nowy;
             if (w == null || !zmieniony || w.DataGridView != Siatka) return;
-            GridViewRowCancelEventArgs a = new GridViewRowCancelEventArgs(Wiersz(w));
-            UserAddingRow?.Invoke(this, a);
-            if (a.Cancel) { WyczyscNowy(); return; }
             nowy = null;
             wiersze.Remove(w);
             DodajDoZrodla(w);
@@ -285,7 +245,7 @@ namespace Telerik.WinControls.UI
                     uzyte.Add(k.Pole);
                     if (!(k is GridViewComboBoxColumn)) k.Kolumna.ValueType = Nullable.GetUnderlyingType(k.Pole.PropertyType) ?? k.Pole.PropertyType;
                 }
-                if (lista != null && AutoGenerateColumns)
+                if (lista != null)
                     foreach (PropertyDescriptor p in pola)
                         if (!uzyte.Contains(p)) Columns.Add(NowaKolumna(p));
                 IBindingList nowa = lista as IBindingList;
@@ -317,8 +277,8 @@ namespace Telerik.WinControls.UI
             Filtruj();
             Sortuj();
             // As after binding, a row is current and selected (the one that was current before a reload).
-            List<GridViewRowInfo> widoczne = ChildRows.ToList();
-            if (widoczne.Count > 0) CurrentRow = widoczne[Math.Min(biezacy, widoczne.Count - 1)];
+            List<DataGridViewRow> widoczne = d.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && r != nowy).ToList();
+            if (widoczne.Count > 0) CurrentRow = Wiersz(widoczne[Math.Min(biezacy, widoczne.Count - 1)]);
         }
 
         private void ZmianaZrodla(object sender, ListChangedEventArgs e)
@@ -389,7 +349,7 @@ namespace Telerik.WinControls.UI
         internal GridViewRowInfo Wiersz(DataGridViewRow w)
         {
             if (w == null) return null;
-            return wiersze.GetValue(w, r => r == nowy ? new GridViewNewRowInfo(this, r) : new GridViewDataRowInfo(this, r));
+            return wiersze.GetValue(w, r => new GridViewRowInfo(this, r));
         }
         internal int Indeks(DataGridViewRow w) { return w == null || w == nowy || w.DataGridView != Siatka ? -1 : w.Index; }
         internal int IleWierszy() { return Siatka.Rows.Count - (nowy != null ? 1 : 0); }
@@ -434,7 +394,6 @@ namespace Telerik.WinControls.UI
             // Leaving the new row adds it when it was typed into, else clears what its defaults put in.
             if (stary != null && stary == nowy) { if (zmieniony) Zatwierdz(); else WyczyscNowy(); }
             Domyslne(w);
-            CurrentRowChanged?.Invoke(this, new CurrentRowChangedEventArgs(stary == null || stary.DataGridView != Siatka ? null : Wiersz(stary), Wiersz(w)));
         }
 
         // ---- formatting (parsing: see the cells in GridViewColumns.cs) ----
@@ -455,30 +414,23 @@ namespace Telerik.WinControls.UI
         // ---- filter row and search row ----
         private string Szukane { get { return MasterTemplate.AllowSearchRow ? tSzukaj.Text.Trim() : ""; } }
         private bool Filtrowanie { get { return Szukane.Length > 0 || Warunki().Any(); } }
-        private IEnumerable<KeyValuePair<TextBox, DataGridViewColumn>> Warunki()
+        private IEnumerable<KeyValuePair<DataGridViewColumn, TextBox>> Warunki()
         {
-            if (!MasterTemplate.EnableFiltering) yield break;
-            foreach (KeyValuePair<DataGridViewColumn, TextBox> f in filtry)
-                if (f.Value.Text.Length > 0 && f.Key.DataGridView == Siatka) yield return new KeyValuePair<TextBox, DataGridViewColumn>(f.Value, f.Key);
+            if (!MasterTemplate.EnableFiltering) return Enumerable.Empty<KeyValuePair<DataGridViewColumn, TextBox>>();
+            return filtry.Where(f => f.Value.Text.Length > 0 && f.Key.DataGridView == Siatka);
         }
 
-        private static bool Spelnia(object v, string op, string tekst)
+        // A filter or the search text matches a cell that contains it.
+        private static bool Spelnia(object v, string tekst)
         {
             string s = v == null || v == DBNull.Value ? "" : Convert.ToString(v, CultureInfo.CurrentCulture);
-            switch (op)
-            {
-                case RadGridStringId.FilterOperatorStartsWith: return s.StartsWith(tekst, StringComparison.CurrentCultureIgnoreCase);
-                case RadGridStringId.FilterOperatorEqualTo: return string.Equals(s, tekst, StringComparison.CurrentCultureIgnoreCase);
-                case RadGridStringId.FilterOperatorNotEqualTo: return !string.Equals(s, tekst, StringComparison.CurrentCultureIgnoreCase);
-                default: return s.IndexOf(tekst, StringComparison.CurrentCultureIgnoreCase) >= 0;
-            }
+            return s.IndexOf(tekst, StringComparison.CurrentCultureIgnoreCase) >= 0;
         }
         internal bool Pasuje(DataGridViewRow w)
         {
-            foreach (KeyValuePair<TextBox, DataGridViewColumn> f in Warunki())
-                if (!Spelnia(w.Cells[f.Value.Index].Value, (string)f.Key.Tag, f.Key.Text)) return false;
             string sz = Szukane;
-            return sz.Length == 0 || Siatka.Columns.Cast<DataGridViewColumn>().Any(k => k.Visible && Spelnia(w.Cells[k.Index].Value, null, sz));
+            return Warunki().All(f => Spelnia(w.Cells[f.Key.Index].Value, f.Value.Text))
+                && (sz.Length == 0 || Siatka.Columns.Cast<DataGridViewColumn>().Any(k => k.Visible && Spelnia(w.Cells[k.Index].Value, sz)));
         }
 
         private void Filtruj()
@@ -496,14 +448,6 @@ namespace Telerik.WinControls.UI
             d.Invalidate();
         }
 
-        private void NastepneZnalezione()
-        {
-            List<GridViewRowInfo> w = ChildRows.ToList();
-            if (w.Count == 0) return;
-            int i = w.FindIndex(r => r.Wiersz == Siatka.CurrentRow);
-            CurrentRow = w[(i + 1) % w.Count];
-        }
-
         private void UstawFiltry()
         {
             if (init > 0 || !MasterTemplate.EnableFiltering) return;
@@ -517,10 +461,8 @@ namespace Telerik.WinControls.UI
                 TextBox t;
                 if (!filtry.TryGetValue(k, out t))
                 {
-                    t = new TextBox { Name = "Filter_" + k.Name, Tag = RadGridStringId.FilterOperatorContains, BorderStyle = BorderStyle.FixedSingle };
+                    t = new TextBox { Name = "Filter_" + k.Name, BorderStyle = BorderStyle.FixedSingle };
                     t.TextChanged += (s, e) => Filtruj();
-                    t.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) MenuFiltra((TextBox)s); };
-                    t.ContextMenuStrip = new ContextMenuStrip();
                     filtry[k] = t;
                     panelFiltr.Controls.Add(t);
                 }
@@ -575,76 +517,11 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        private void KlikNaglowka(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            GridViewDataColumn k = e.ColumnIndex < 0 ? null : Kolumna(e.ColumnIndex);
-            if (k == null) return;
-            if (e.Button == MouseButtons.Right) { MenuKolumny(k); return; }
-            if (e.Button != MouseButtons.Left || !EnableSorting) return;
-            // A click sorts by this column alone: ascending, then descending, then not at all.
-            RadSortOrder nowy = k.SortOrder == RadSortOrder.None ? RadSortOrder.Ascending : k.SortOrder == RadSortOrder.Ascending ? RadSortOrder.Descending : RadSortOrder.None;
-            Sortuj(k, nowy);
-        }
-        private void Sortuj(GridViewDataColumn k, RadSortOrder kierunek)
-        {
-            SortDescriptors.Clear();
-            k.SortOrder = kierunek;
-        }
-
-        // ---- menus ----
-        private ToolStripMenuItem Pozycja(string id, Action akcja, bool zaznaczona = false)
-        {
-            ToolStripMenuItem p = new ToolStripMenuItem(RadGridLocalizationProvider.Tekst(id), null, (s, e) => akcja()) { Checked = zaznaczona };
-            menu.Items.Add(p);
-            return p;
-        }
-        private void MenuKolumny(GridViewDataColumn k)
-        {
-            menu.Items.Clear();
-            if (EnableSorting)
-            {
-                Pozycja(RadGridStringId.SortAscendingMenuItem, () => Sortuj(k, RadSortOrder.Ascending), k.SortOrder == RadSortOrder.Ascending);
-                Pozycja(RadGridStringId.SortDescendingMenuItem, () => Sortuj(k, RadSortOrder.Descending), k.SortOrder == RadSortOrder.Descending);
-                Pozycja(RadGridStringId.ClearSortingMenuItem, () => SortDescriptors.Clear());
-                menu.Items.Add(new ToolStripSeparator());
-            }
-            Pozycja(RadGridStringId.HideMenuItem, () => k.IsVisible = false);
-            ToolStripMenuItem wybor = Pozycja(RadGridStringId.ColumnChooserMenuItem, () => { });
-            foreach (GridViewDataColumn c in Columns)
-            {
-                GridViewDataColumn kol = c;
-                wybor.DropDownItems.Add(new ToolStripMenuItem(c.HeaderText, null, (s, e) => kol.IsVisible = !kol.IsVisible) { Checked = c.IsVisible });
-            }
-            Pozycja(RadGridStringId.BestFitMenuItem, () => Siatka.AutoResizeColumn(k.Kolumna.Index, DataGridViewAutoSizeColumnMode.DisplayedCells));
-            menu.Show(Cursor.Position);
-        }
-        private void MenuKomorki(int wiersz, int kolumna)
-        {
-            DataGridViewCell c = Siatka.Rows[wiersz].Cells[kolumna];
-            if (c.Visible) Siatka.CurrentCell = c;
-            menu.Items.Clear();
-            Pozycja(RadGridStringId.CopyMenuItem, () => Clipboard.SetText(Convert.ToString(c.FormattedValue) ?? ""));
-            if (MoznaUsuwac && Siatka.Rows[wiersz] != nowy)
-                Pozycja(RadGridStringId.DeleteRowMenuItem, () => UsunWiersz(Siatka.Rows[wiersz]));
-            menu.Show(Cursor.Position);
-        }
-        private void MenuFiltra(TextBox t)
-        {
-            menu.Items.Clear();
-            foreach (string op in new[] { RadGridStringId.FilterOperatorContains, RadGridStringId.FilterOperatorStartsWith, RadGridStringId.FilterOperatorEqualTo, RadGridStringId.FilterOperatorNotEqualTo })
-            {
-                string o = op;
-                Pozycja(o, () => { t.Tag = o; Filtruj(); }, (string)t.Tag == o);
-            }
-            Pozycja(RadGridStringId.FilterOperatorNoFilter, () => t.Text = "");
-            menu.Show(Cursor.Position);
-        }
-
         // ---- layout as XML: <RadGridView ...><MasterTemplate ...><Columns><type FieldName Name HeaderText IsVisible .../></Columns></MasterTemplate></RadGridView> ----
         private static readonly string[] PolaGrida = { "ReadOnly", "Padding", "Text", "BackColor", "ForeColor", "Font", "RightToLeft", "TabIndex", "ImeMode" };
         // The filter and search rows are switched on by the page (its check boxes), so a layout does not save them; it loads them when named.
-        private static readonly string[] PolaSzablonu = { "MultiSelect", "AllowEditRow", "AllowDeleteRow", "AllowAddNewRow", "EnableGrouping", "EnableSorting", "ShowRowHeaderColumn", "AutoSizeColumnsMode", "SelectionMode" };
-        private static readonly string[] PolaKolumny = { "FieldName", "Name", "IsAutoGenerated", "IsVisible", "HeaderText", "Width", "ReadOnly", "FormatString", "DecimalPlaces", "SortOrder" };
+        private static readonly string[] PolaSzablonu = { "MultiSelect", "AllowEditRow", "AllowDeleteRow", "AllowAddNewRow", "EnableGrouping", "ShowRowHeaderColumn", "AutoSizeColumnsMode" };
+        private static readonly string[] PolaKolumny = { "FieldName", "Name", "IsAutoGenerated", "IsVisible", "HeaderText", "Width", "ReadOnly", "FormatString", "SortOrder" };
 
         public void SaveLayout(Stream stream)
         {

@@ -21,15 +21,12 @@ namespace Telerik.WinControls.Data
         private void Zmiana() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
 
         public void AddRange(params SortDescriptor[] descriptors) { foreach (SortDescriptor d in descriptors) Dodaj(d); Zmiana(); }
-        public void Add(string propertyName, ListSortDirection direction) { Add(new SortDescriptor(propertyName, direction)); }
         public int IndexOf(string propertyName)
         {
             for (int i = 0; i < Count; i++)
                 if (string.Equals(this[i].PropertyName, propertyName, StringComparison.OrdinalIgnoreCase)) return i;
             return -1;
         }
-        public bool Contains(string propertyName) { return IndexOf(propertyName) >= 0; }
-        public bool Remove(string propertyName) { int i = IndexOf(propertyName); if (i >= 0) RemoveAt(i); return i >= 0; }
 
         // A second descriptor for the same column replaces the first one.
         private void Dodaj(SortDescriptor d) { int i = IndexOf(d.PropertyName); if (i >= 0) base.RemoveItem(i); base.InsertItem(Count, d); }

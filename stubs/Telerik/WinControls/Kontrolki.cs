@@ -77,38 +77,14 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    /// <summary>A text box whose TextChanging handlers may refuse a change (typed, pasted or set); the old text then stays.</summary>
     public class RadTextBox : TextBox, ISupportInitialize
     {
         private string motyw = "";
-        private string poprzedni = "";
-        private bool cofanie;
         public RadTextBox() { RootElement = new RootRadElement(this); Motywy.Podlacz(this); }
         public string ThemeName { get { return motyw; } set { motyw = value ?? ""; Motywy.Odswiez(this); } }
         public RootRadElement RootElement { get; private set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-
-        public event TextChangingEventHandler TextChanging;
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            if (cofanie) return;
-            string nowy = Text;
-            if (nowy == poprzedni) { base.OnTextChanged(e); return; }
-            TextChangingEventArgs a = new TextChangingEventArgs(poprzedni, nowy);
-            if (TextChanging != null) TextChanging(this, a);
-            if (a.Cancel)
-            {
-                int kursor = Math.Max(0, SelectionStart - (nowy.Length - poprzedni.Length));
-                cofanie = true;
-                try { Text = poprzedni; SelectionStart = Math.Min(kursor, poprzedni.Length); }
-                finally { cofanie = false; }
-                return;
-            }
-            poprzedni = nowy;
-            base.OnTextChanged(e);
-        }
     }
 
     public class RadLabel : Label, ISupportInitialize

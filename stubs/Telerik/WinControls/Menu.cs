@@ -76,13 +76,6 @@ namespace Telerik.WinControls.UI
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
         public new RadItemCollection Items { get; private set; }
-
-        /// <summary>A springing item takes the free width of the strip.</summary>
-        public void SetSpring(RadItem item, bool spring)
-        {
-            ToolStripStatusLabel l = item.Narzedzie as ToolStripStatusLabel;
-            if (l != null) l.Spring = spring;
-        }
     }
 
     public class RadLabelElement : RadItem

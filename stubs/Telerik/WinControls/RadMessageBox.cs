@@ -13,12 +13,8 @@ namespace Telerik.WinControls.UI.Localization
     public static class RadMessageStringID
     {
         public const string OKButton = "OKButton";
-        public const string CancelButton = "CancelButton";
         public const string YesButton = "YesButton";
         public const string NoButton = "NoButton";
-        public const string AbortButton = "AbortButton";
-        public const string RetryButton = "RetryButton";
-        public const string IgnoreButton = "IgnoreButton";
     }
 
     /// <summary>The message box texts; this one gives the English ones.</summary>
@@ -29,12 +25,8 @@ namespace Telerik.WinControls.UI.Localization
             switch (id)
             {
                 case RadMessageStringID.OKButton: return "OK";
-                case RadMessageStringID.CancelButton: return "Cancel";
                 case RadMessageStringID.YesButton: return "Yes";
                 case RadMessageStringID.NoButton: return "No";
-                case RadMessageStringID.AbortButton: return "Abort";
-                case RadMessageStringID.RetryButton: return "Retry";
-                case RadMessageStringID.IgnoreButton: return "Ignore";
             }
             return id;
         }
@@ -85,16 +77,9 @@ namespace Telerik.WinControls
             Size rozmiar = TextRenderer.MeasureText(text ?? "", f.Font, new Size(460, 0), TextFormatFlags.WordBreak);
             f.Controls.Add(new Label { Text = text ?? "", Location = new Point(x, 20), Size = new Size(rozmiar.Width + 4, rozmiar.Height + 4) });
 
-            object[][] opis;
-            switch (buttons)
-            {
-                case MessageBoxButtons.OKCancel: opis = new[] { Przycisk(RadMessageStringID.OKButton, DialogResult.OK), Przycisk(RadMessageStringID.CancelButton, DialogResult.Cancel) }; break;
-                case MessageBoxButtons.AbortRetryIgnore: opis = new[] { Przycisk(RadMessageStringID.AbortButton, DialogResult.Abort), Przycisk(RadMessageStringID.RetryButton, DialogResult.Retry), Przycisk(RadMessageStringID.IgnoreButton, DialogResult.Ignore) }; break;
-                case MessageBoxButtons.YesNoCancel: opis = new[] { Przycisk(RadMessageStringID.YesButton, DialogResult.Yes), Przycisk(RadMessageStringID.NoButton, DialogResult.No), Przycisk(RadMessageStringID.CancelButton, DialogResult.Cancel) }; break;
-                case MessageBoxButtons.YesNo: opis = new[] { Przycisk(RadMessageStringID.YesButton, DialogResult.Yes), Przycisk(RadMessageStringID.NoButton, DialogResult.No) }; break;
-                case MessageBoxButtons.RetryCancel: opis = new[] { Przycisk(RadMessageStringID.RetryButton, DialogResult.Retry), Przycisk(RadMessageStringID.CancelButton, DialogResult.Cancel) }; break;
-                default: opis = new[] { Przycisk(RadMessageStringID.OKButton, DialogResult.OK) }; break;
-            }
+            // The project shows OK and Yes/No.
+            object[][] opis = buttons == MessageBoxButtons.YesNo ? new[] { Przycisk(RadMessageStringID.YesButton, DialogResult.Yes), Przycisk(RadMessageStringID.NoButton, DialogResult.No) }
+                : new[] { Przycisk(RadMessageStringID.OKButton, DialogResult.OK) };
 
             int gora = Math.Max(x > 15 ? 15 + 32 : 0, 20 + rozmiar.Height + 4) + 15;
             int szer = Math.Max(x + rozmiar.Width + 20, opis.Length * 90 + 30);
@@ -105,7 +90,7 @@ namespace Telerik.WinControls
                 RadButton b = new RadButton { Text = (string)o[0], DialogResult = (DialogResult)o[1], Size = new Size(84, 24), Location = new Point(px, gora) };
                 f.Controls.Add(b);
                 if (f.AcceptButton == null) f.AcceptButton = b;
-                if (b.DialogResult == DialogResult.Cancel || (opis.Length == 1)) f.CancelButton = b;
+                if (opis.Length == 1) f.CancelButton = b;
                 px += 90;
             }
             return f;

@@ -13,13 +13,9 @@ namespace Telerik.WinControls
     public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
     public enum RadDropDownStyle { DropDown, DropDownList }
 
-    public delegate void TextChangingEventHandler(object sender, TextChangingEventArgs e);
-
-    /// <summary>Raised before a text box takes a new text; Cancel keeps the old one.</summary>
+    // Named by a handler of the shipment parameters that nothing raises.
     public class TextChangingEventArgs : CancelEventArgs
     {
-        public TextChangingEventArgs(string oldValue, string newValue) { OldValue = oldValue; NewValue = newValue; }
-        public string OldValue { get; private set; }
         public string NewValue { get; private set; }
     }
 
