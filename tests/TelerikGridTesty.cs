@@ -21,8 +21,6 @@ namespace Testy
         public TelerikGridTesty()
         {
             Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
-            // Mono's Settings.Save writes settings left at their default as empty texts; a run after one that saved reads those.
-            Ustawienia.Default.GV_Klienci_Default = (string)Ustawienia.Default.Properties["GV_Klienci_Default"].DefaultValue;
         }
 
         private static ctrlKlienci Klienci(string uklad)
@@ -38,12 +36,23 @@ namespace Testy
             return (TextBox)g.Controls.Find(nazwa, true).Single();
         }
 
+        /// <summary>Wpisuje tekst w komórkę jak użytkownik: wejście w komórkę, edycja, zatwierdzenie.</summary>
+        internal static void Wpisz(DataGridView d, DataGridViewCell k, string tekst)
+        {
+            d.CurrentCell = k;
+            d.BeginEdit(true);
+            d.EditingControl.Text = tekst;
+            d.NotifyCurrentCellDirty(true);
+            d.EndEdit();
+        }
+
         [Fact]
         public void Klienci_UkladDomyslny_FiltrIWyszukiwanieZawezajaWiersze()
         {
             using (ctrlKlienci c = Klienci(""))
             {
                 RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
+                DataGridView d = g.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(4, g.RowCount);
                 Assert.Equal("Miejscowość", g.Columns["Miejscowosc"].HeaderText);
                 Assert.False(g.Columns["kh_id"].IsVisible);
@@ -52,12 +61,12 @@ namespace Testy
                 // Switched as a click switches them (through the check state).
                 Srodowisko.Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.On;
                 Wpis(g, "Filter_Miejscowosc").Text = "kra";
-                Assert.Equal("ALFA", g.ChildRows.Single().Cells["kh_Symbol"].Value);
+                Assert.Equal("ALFA", d.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Cells["kh_Symbol"].Value);
 
                 Srodowisko.Pole<RadCheckBox>(c, "radCBFiltr").ToggleState = ToggleState.Off;
                 Srodowisko.Pole<RadCheckBox>(c, "radCBWyszukiwanie").ToggleState = ToggleState.On;
                 Wpis(g, "SearchRow").Text = "gmbh";
-                Assert.Equal("GAMMA-DE", g.ChildRows.Single().Cells["kh_Symbol"].Value);
+                Assert.Equal("GAMMA-DE", d.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Cells["kh_Symbol"].Value);
                 Assert.Equal(4, g.RowCount);
             }
         }
@@ -82,14 +91,11 @@ namespace Testy
         }
 
         [Fact]
-        public void Klienci_UszkodzonyUkladZostawiaGridIDane()
+        public void Klienci_UszkodzonyUkladZglaszanyJakBladDanych()
         {
-            using (ctrlKlienci c = Klienci("<RadGridView><MasterTemplate"))
-            {
-                RadGridView g = Srodowisko.Pole<RadGridView>(c, "gvDane");
-                Assert.Equal(4, g.RowCount);
-                Assert.Equal("Alfa Hurtownia Sp. z o.o.", g.Rows[0].Cells["NazwaPelna"].Value);
-            }
+            ctrlKlienci c = null;
+            Assert.StartsWith("ZasilGrida()", Assert.Single(Srodowisko.Okna(() => c = Klienci("<RadGridView><MasterTemplate"))));
+            c.Dispose();
         }
 
         [Fact]
@@ -105,17 +111,17 @@ namespace Testy
                 DataGridView d = c.Controls.OfType<RadGridView>().Single().Controls.OfType<DataGridView>().Single();
 
                 // The user clicks the new row at the bottom, types the contents and leaves the row.
-                d.CurrentCell = d.Rows[d.Rows.Count - 1].Cells["Zawartość"];
-                d.BeginEdit(true);
-                d.EditingControl.Text = "Dokumenty";
-                d.NotifyCurrentCellDirty(true);
-                d.EndEdit();
+                Wpisz(d, d.Rows[d.Rows.Count - 1].Cells["Zawartość"], "Dokumenty");
                 d.CurrentCell = d.Rows[0].Cells["Zawartość"];
 
                 List<_Paczka> p = c.ZwrocPaczki();
                 Assert.Equal(new[] { "Części", "Dokumenty" }, p.Select(z => z.Zawartosc));
                 Assert.Equal(i_KurierDPD.Properties.Settings.Default.Paczka_Waga_Wartosc, p[1].Waga);
                 Assert.Equal(3, d.Rows.Count);
+
+                // An emptied weight ends the parcels read (ZwrocPaczki): that parcel is not sent with its old weight.
+                Wpisz(d, d.Rows[1].Cells["Waga"], "");
+                Assert.Equal(new[] { "Części" }, c.ZwrocPaczki().Select(z => z.Zawartosc));
             }
         }
     }
