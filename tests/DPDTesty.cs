@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using i_KurierDPD;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace Testy
@@ -26,6 +27,7 @@ namespace Testy
             ust.CzyInformowacONumerzePrzesylki = false;
             ust.FormatWydrukuEtykiety = "A4";
             ust.FormatWydrukuPotwierdzenia = "A4";
+            ust.IleKopiiWydrukuEtykiety = 1;
         }
 
         public void Dispose()
@@ -100,18 +102,69 @@ namespace Testy
         }
 
         [Fact]
-        public void Wyslij_z_blednym_kodem_odbiorcy_pokazuje_pole_z_uslugi_i_nic_nie_zapisuje()
+        public void Wyslij_placi_odbiorca_loguje_sie_kontem_wysylajacego()
         {
-            _DaneWysylkiDPD d = Przesylka("80-01");
-            bool wynik = true;
+            _DaneWysylkiDPD d = Przesylka("80-001");
+            d.Platnik = new _Platnik() { CzyNadawca = false, CzyOdbiorca = true };
+            bool wynik = false;
 
-            List<string> komunikaty = Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs));
+            Assert.Empty(Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs)));
+            Assert.True(wynik);
+        }
 
-            Assert.False(wynik);
-            Assert.Contains("receiver.postalCode", Assert.Single(komunikaty));
-            int ilePrzesylek;
+        [Fact]
+        public void Wyslij_z_blednym_kodem_odbiorcy_albo_waga_0_pokazuje_pola_z_uslugi_i_nic_nie_zapisuje()
+        {
+            _DaneWysylkiDPD d = Przesylka("80-01"), d0 = Przesylka("80-001");
+            d0.Paczki[1].Waga = 0;
+            bool wynik = true, wynik0 = true;
+
+            List<string> komunikaty = Srodowisko.Okna(DialogResult.OK, () => { wynik = d.Wyslij(cs); wynik0 = d0.Wyslij(cs); });
+
+            Assert.False(wynik || wynik0);
+            Assert.Equal(2, komunikaty.Count);
+            Assert.Contains("receiver.postalCode", komunikaty[0]);
+            Assert.Contains("weight: waga paczki równa zero", komunikaty[1]);
+            int ilePrzesylek, ile0;
             Zapisane(0, d.NrReferencyjny1, out ilePrzesylek);
-            Assert.Equal(0, ilePrzesylek);
+            Zapisane(0, d0.NrReferencyjny1, out ile0);
+            Assert.Equal(0, ilePrzesylek + ile0);
+        }
+
+        [Fact]
+        public void Wczytaj_daje_przesylke_wyslana_z_okna_przesylki()
+        {
+            _DaneWysylkiDPD d = Przesylka("80-001");
+            d.NrReferencyjny2 = "FS 1/2026";
+            d.NrReferencyjny3 = "R3";
+            using (WysylkaDPD w = new WysylkaDPD(cs) { id_usera = 1, _Wysylka = d })
+            {
+                Srodowisko.Wywolaj(w, "WysylkaDPD_Load", w, EventArgs.Empty);
+                Srodowisko.Pole<RadCheckBox>(w, "radCOD").Checked = true;
+                Srodowisko.Pole<RadTextBox>(w, "radKwotaPobrania").Text = 123.5m.ToString();
+                Srodowisko.Pole<RadCheckBox>(w, "radROD").Checked = true;
+                Srodowisko.Pole<RadCheckBox>(w, "radAdresPrywatny").Checked = true;
+                Srodowisko.Pole<RadCheckBox>(w, "radOdbiorWlasny").Checked = false;
+                Srodowisko.Pole<RadRadioButton>(w, "radPlatnikInny").IsChecked = true;
+                Srodowisko.Pole<RadTextBox>(w, "radPlatnikFID").Text = "7777";
+                Srodowisko.Wywolaj(w, "radWyslij_Click", w, EventArgs.Empty);
+            }
+            bool wynik = false;
+            Assert.Empty(Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs)));
+            Assert.True(wynik);
+
+            _DaneWysylkiDPD z = new _DaneWysylkiDPD();
+            z.Wczytaj(cs, d.packageId);
+
+            // Kody pocztowe idą do DPD bez kresek.
+            Func<_DaneAdresowe, string> adres = a => string.Join("|", a.Company, a.Address, a.PostalCode.Replace("-", ""), a.City, a.CountryCode, a.Phone, a.Email);
+            Func<_DaneWysylkiDPD, object[]> dane = x => new object[] { x.sessionId, x.packageId, x.waybill, x.NrReferencyjny1, x.NrReferencyjny2, x.NrReferencyjny3,
+                x.Uslugi.TypUslugi, x.Uslugi.COD, x.Uslugi.KwotaPobrania, x.Uslugi.WartoscDeklarowana, x.Uslugi.CUD, x.Uslugi.ROD, x.Uslugi.DoRakWlasnych,
+                x.Uslugi.AdresPrywatny, x.Uslugi.OdbiorWlasny, x.Platnik.CzyNadawca, x.Platnik.CzyOdbiorca, x.Platnik.CzyInny, x.Platnik.NrFIDPlatnika,
+                adres(x.Nadawca), adres(x.Odbiorca), x.Odbiorca.Contact,
+                string.Join("|", x.Paczki.Select(p => string.Join(" ", p.Zawartosc, (double)p.Waga, p.PodanoWymiary, p.WymiarX, p.WymiarY, p.WymiarZ))) };
+            Assert.Equal(dane(d), dane(z));
+            Assert.Equal(new object[] { true, true, "7777" }, new object[] { z.Uslugi.AdresPrywatny, z.Platnik.CzyInny, z.Platnik.NrFIDPlatnika });
         }
 
         [Fact]
@@ -132,6 +185,20 @@ namespace Testy
             });
 
             Assert.Empty(komunikaty);
+
+            // Etykiety pobrane z DPD ponownie (wg listu i wg numerów) idą do druku z adresu usługi z ustawień.
+            string dziennik = Environment.GetEnvironmentVariable("ISYS_DRUK_LOG") ?? "/tmp/isys-druk.log";
+            int bylo = File.Exists(dziennik) ? File.ReadAllLines(dziennik).Length : 0;
+            Assert.Empty(Srodowisko.Okna(DialogResult.OK, () =>
+            {
+                DPD_InOut.PobierziWydrukujEtykiete(d.Identyfikacja, paczki[0].Item2, "K");
+                DPD_InOut.PobierzWydrukujEtykiete(d.Identyfikacja, d.packageId, paczki[1].Item1, "K");
+            }));
+            string[] wydruki = File.ReadAllLines(dziennik).Skip(bylo).ToArray();
+            Assert.Equal(2, wydruki.Length);
+            Assert.Contains(paczki[0].Item2, TekstPdf(File.ReadAllBytes(wydruki[0])));
+            Assert.Contains(paczki[1].Item2, TekstPdf(File.ReadAllBytes(wydruki[1])));
+
             Assert.Equal(2, ids.Count);
             string tekstEtykiet = TekstPdf(etykiety), tekstPotwierdzenia = TekstPdf(potwierdzenie);
             Assert.True(idPotwierdzenia > 0);

@@ -146,23 +146,24 @@ namespace Testy
         }
 
         [Fact]
-        public void Kraje_dodany_i_poprawiony_kraj_zostaje_po_ponownym_otwarciu()
+        public void Kraje_dodany_i_od_razu_poprawiony_kraj_zostaje_po_ponownym_otwarciu()
         {
             string kod = "T" + new Random().Next(1000, 9999);
             ctrKrajeDPD c = new ctrKrajeDPD();
             c.ZasilGrida(cs);
             RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridKraje");
-            ((DataTable)grid.DataSource).Rows.Add(null, kod, "Testowo", "Testland", true);
-            Wywolaj(c, "radGridKraje_UserAddedRow", grid, new GridViewRowEventArgs(grid.Rows[grid.RowCount - 1]));
-
-            c.ZasilGrida(cs);
-            GridViewRowInfo w = grid.Rows.Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod);
+            // Pole "Aktywny" nowego wiersza zostaje puste.
+            ((DataTable)grid.DataSource).Rows.Add(null, kod, "Testowo", "Testland");
+            GridViewRowInfo w = grid.Rows[grid.RowCount - 1];
+            Assert.Empty(Wywolaj(c, "radGridKraje_UserAddedRow", grid, new GridViewRowEventArgs(w)));
             w.Cells["Nazwa"].Value = "Testland 2";
             Assert.Empty(Wywolaj(c, "radGridKraje_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["Nazwa"])));
 
+            c.ZasilGrida(cs);
             try
             {
-                Assert.Equal("Testland 2", Sql("SELECT Nazwa FROM __DPD_Kraje WHERE Kod=@p0", kod).Rows[0][0]);
+                w = grid.Rows.Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod);
+                Assert.Equal(new object[] { "Testland 2", false }, new object[] { w.Cells["Nazwa"].Value, w.Cells["Aktywny"].Value });
                 Assert.Equal(kod, DB_DPD.DajKodKrajuDla(cs, "Testowo", true));
             }
             finally { Sql("DELETE FROM __DPD_Kraje WHERE Kod=@p0", kod); }
@@ -186,6 +187,19 @@ namespace Testy
             UstawieniaBiblioteki.Default.IleKopiiWydrukuEtykiety = bylo;
             UstawieniaBiblioteki.Default.Save();
             Assert.Equal(bylo + 2, zapisane);
+        }
+
+        [Fact]
+        public void Ustawienia_druk_bez_pytania_do_wyboru_tylko_przy_druku_po_zapisie()
+        {
+            using (UstawieniaDPD u = new UstawieniaDPD())
+            {
+                Wywolaj(u, "UstawieniaDPD_Load", u, EventArgs.Empty);
+                RadCheckBox bezPytania = Srodowisko.Pole<RadCheckBox>(u, "radDrukujBezPytania");
+                Assert.False(bezPytania.Enabled);
+                Srodowisko.Pole<RadCheckBox>(u, "radPytajOWydruk").Checked = true;
+                Assert.True(bezPytania.Enabled);
+            }
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
 using i_KurierDPD_GT;
@@ -115,6 +117,43 @@ namespace Testy
             // Dokument innej kategorii jedzie bez pobrania.
             w = (i_KurierDPD._DaneWysylkiDPD)Srodowisko.Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 1/2026"), p, Srodowisko.ConnectionString);
             Assert.False(w.Uslugi.COD);
+        }
+
+        [Fact]
+        public void Klienci_WyslijDoKlientaZagranicznegoZEmailem()
+        {
+            i_KurierDPD.Properties.Settings dpd = i_KurierDPD.Properties.Settings.Default;
+            dpd.DPDPackageObjServicesService = Srodowisko.AdresDPD;
+            dpd.CzyPytacoWydrukWydrukPrzesylkiPoZapisie = false;
+            dpd.CzyInformowacONumerzePrzesylki = false;
+            ctrlKlienci c = new ctrlKlienci() { id_usera = 1 };
+            c.ZasilGrida();
+            RadGridView grid = Srodowisko.Pole<RadGridView>(c, "gvDane");
+            grid.ClearSelection();
+            grid.Rows.First(r => Convert.ToString(r.Cells["kh_Symbol"].Value) == "GAMMA-DE").IsSelected = true;
+            List<string> okna = new List<string>();
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                // Okno przesyłki - jak przycisk "Wyślij"; każde inne okno to błąd.
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        if (f is i_KurierDPD.WysylkaDPD) Srodowisko.Wywolaj(f, "radWyslij_Click", f, EventArgs.Empty);
+                        else { okna.Add(f.Text); f.DialogResult = DialogResult.No; }
+                };
+                t.Start();
+                Srodowisko.Wywolaj(c, "radMenuItemWyslij_Click", null, EventArgs.Empty);
+            }
+            dpd.Reload();
+
+            Assert.Empty(okna);
+            i_KurierDPD._DaneWysylkiDPD w = new i_KurierDPD._DaneWysylkiDPD();
+            using (SqlConnection cn = new SqlConnection(Srodowisko.ConnectionString))
+            {
+                cn.Open();
+                w.Wczytaj(Srodowisko.ConnectionString, Convert.ToInt64(new SqlCommand("SELECT MAX(packageId) FROM [__DPD_Przesylki_Powiazania] WHERE id_kh=4", cn).ExecuteScalar()));
+            }
+            Assert.Equal(new[] { "Gamma Handels GmbH", "DE", "info@gamma.example" }, new[] { w.Odbiorca.Company, w.Odbiorca.CountryCode, w.Odbiorca.Email });
         }
 
         [Fact]

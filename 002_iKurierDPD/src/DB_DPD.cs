@@ -315,6 +315,19 @@ namespace i_KurierDPD
 
 
         /// <summary>
+        /// Pobiera przesyłkę zapisaną przez ZapiszPrzesylke z listami przewozowymi jej paczek.
+        /// </summary>
+        /// <param name="sConStr">SQL connection string.</param>
+        /// <param name="packageId">Id przesyłki.</param>
+        /// <returns>Wiersz przesyłki dla każdej jej paczki, wg parcelId.</returns>
+        public static DataTable DajPrzesylke(string sConStr, long packageId)
+        {
+            return Pomocne.Pomocne.Result("SELECT P.*, K.waybill FROM [dbo].[__DPD_Przesylki] AS P JOIN [dbo].[__DPD_Paczki] AS K ON (K.packageId=P.packageId) WHERE P.packageId=@packageId ORDER BY K.parcelId",
+                new SqlParameter[] { new SqlParameter("@packageId", packageId) }, sConStr);
+        }
+
+
+        /// <summary>
         /// Zapisuje info o paczce.
         /// </summary>
         /// <param name="sConStr">Connection string SQL.</param>

@@ -27,10 +27,13 @@ namespace i_KurierDPD
         /// Pobiera wszystkie kraje.
         /// </summary>
         /// <param name="sConStr">Connection string dla SQL.</param>
-        /// <returns>Tabela z kolumnami id_kraju, Kod, Opis, Nazwa, Aktywny.</returns>
+        /// <returns>Tabela z kolumnami id_kraju, Kod, Opis, Nazwa, Aktywny (nowy wiersz nieaktywny).</returns>
         public DataTable DajKraje(string sConStr)
         {
-            return Pomocne.Pomocne.Result("SELECT id_kraju, Kod, Opis, Nazwa, Aktywny FROM [dbo].[__DPD_Kraje] ORDER BY Kod", null, sConStr);
+            DataTable t = Pomocne.Pomocne.Result("SELECT id_kraju, Kod, Opis, Nazwa, Aktywny FROM [dbo].[__DPD_Kraje] ORDER BY Kod", null, sConStr);
+            if (t.Columns.Contains("Aktywny"))
+                t.Columns["Aktywny"].DefaultValue = false;
+            return t;
         }
 
         /// <summary>
@@ -48,7 +51,7 @@ namespace i_KurierDPD
         /// Dodaje nowy kraj.
         /// </summary>
         /// <param name="sConStr">Connection string dla SQL.</param>
-        /// <param name="k">Dane kraju (id pomijane).</param>
+        /// <param name="k">Dane kraju; id dostaje id nadane przez bazę.</param>
         /// <returns>Zwraca true jeśli zapisano.</returns>
         public bool DodajKraj(string sConStr, Kraj k)
         {
@@ -75,6 +78,9 @@ namespace i_KurierDPD
 
                         i = cm.ExecuteNonQuery();
                     }
+                    if (i > 0 && k.id == 0)
+                        using (SqlCommand cm = new SqlCommand("SELECT MAX(id_kraju) FROM [dbo].[__DPD_Kraje]", cs))
+                            k.id = Convert.ToInt32(cm.ExecuteScalar());
                 }
             }
             catch (Exception ex)

@@ -210,9 +210,8 @@ namespace i_KurierDPD
             string sTyp
             )
         {
-            // Url is not set here, so the proxy's built-in endpoint is used instead of the
-            // configured one.
             DPDPackageObjServicesService wsHandler0 = new DPDPackageObjServicesService();
+            wsHandler0.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
             authDataV1 authDataV1 = new authDataV1();
             authDataV1.masterFidSpecified = true;
@@ -290,8 +289,8 @@ namespace i_KurierDPD
             Int64 parcelId,
             string sTyp)
         {
-            // As above, the configured service URL is not applied.
             DPDPackageObjServicesService wsHandler0 = new DPDPackageObjServicesService();
+            wsHandler0.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
             authDataV1 authDataV1 = new authDataV1();
             authDataV1.masterFidSpecified = true;

@@ -161,7 +161,8 @@ namespace i_KurierDPD
             this.radPytajOWydruk.Bounds = new Rectangle(10, 160, 400, 18);
             this.radPytajOWydruk.Name = "radPytajOWydruk";
             this.radPytajOWydruk.Text = "Drukuj etykiety po zapisie przesyłki (z pytaniem)";
-            this.radDrukujBezPytania.Bounds = new Rectangle(10, 186, 400, 18);
+            this.radPytajOWydruk.ToggleStateChanged += this.radPytajOWydruk_ToggleStateChanged;
+            this.radDrukujBezPytania.Bounds = new Rectangle(30, 186, 380, 18);
             this.radDrukujBezPytania.Name = "radDrukujBezPytania";
             this.radDrukujBezPytania.Text = "Drukuj etykiety po zapisie bez pytania";
             this.radInformujONumerze.Bounds = new Rectangle(10, 212, 400, 18);

@@ -30,6 +30,7 @@ namespace i_KurierDPD
             radIleKopii.Text = s.IleKopiiWydrukuEtykiety.ToString();
             radPytajOWydruk.Checked = s.CzyPytacoWydrukWydrukPrzesylkiPoZapisie;
             radDrukujBezPytania.Checked = s.CzyWydrukPrzesylkiPoZapisie;
+            radPytajOWydruk_ToggleStateChanged(radPytajOWydruk, null);
             radInformujONumerze.Checked = s.CzyInformowacONumerzePrzesylki;
             radNazwaWysylajacego.Checked = s.CzyDodacNazweWysylajacegoJakoNadawce;
 
@@ -50,6 +51,14 @@ namespace i_KurierDPD
             radUslugiOdbiorWlasny.Checked = s.Uslugi_OdbiorWlasny_Checked;
             radUslugiWartosciowa.Checked = s.Uslugi_Przesylka_Wartosciowa_Checked;
             radWartoscDeklarowana.Text = s.Uslugi_WartoscDeklarowana_Wartosc.ToString();
+        }
+
+        /// <summary>
+        /// Druk bez pytania działa tylko przy włączonym druku po zapisie (tak czyta je _DaneWysylkiDPD.Wyslij).
+        /// </summary>
+        private void radPytajOWydruk_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        {
+            radDrukujBezPytania.Enabled = radPytajOWydruk.Checked;
         }
 
         /// <summary>

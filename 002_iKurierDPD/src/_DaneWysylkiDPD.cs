@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using i_KurierDPD.pl.com.dpd.dpdservices;
 using OpenUMLFeV2 = i_KurierDPD.pl.com.dpd.dpdservices;
 using Telerik.WinControls;
@@ -112,9 +113,47 @@ namespace i_KurierDPD
             set { _NrReferencyjny3 = value; }
         }
 
+        /// <summary>
+        /// Reads back a shipment that Wyslij saved: numbers, references, services and payer from
+        /// its row, sender and receiver from the stored address XML, parcels from the stored
+        /// request, and the waybill of its first parcel.
+        /// </summary>
         public void Wczytaj(string sConStr, Int64 packageId)
         { 
+            System.Data.DataRow r = DB_DPD.DajPrzesylke(sConStr, packageId).Rows[0];
+            OpenUMLFeV2.packageOpenUMLFeV1 pusprza = Pomocne.Pomocne.XmlDeserializeFromString<OpenUMLFeV2.packageOpenUMLFeV1>(r["Request"].ToString());
+            this.sessionId = Convert.ToInt64(r["sessionId"]);
+            this.packageId = packageId;
+            this.waybill = r["waybill"] as string;
+            this.NrReferencyjny1 = r["ref1"] as string;
+            this.NrReferencyjny2 = r["ref2"] as string;
+            this.NrReferencyjny3 = r["ref3"] as string;
+            this.Uslugi = new _Uslugi(r["Typ"] as string, null, false, Convert.ToDecimal(r["WartoscDeklarowana"]), Convert.ToDecimal(r["KwotaPobrania"]), null,
+                Convert.ToBoolean(r["ROD"]), Convert.ToBoolean(r["COD"]), Convert.ToBoolean(r["CUD"]), false,
+                Convert.ToBoolean(r["inPers"]), Convert.ToBoolean(r["privPers"]), Convert.ToBoolean(r["selfCol"]));
+            this.Platnik = new _Platnik()
+            {
+                CzyNadawca = pusprza.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.SENDER,
+                CzyOdbiorca = pusprza.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.RECEIVER,
+                CzyInny = pusprza.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.THIRD_PARTY,
+                NrFIDPlatnika = r["PayerFid"].ToString()
+            };
+            this.Nadawca = Adres(r["addressSender"]);
+            this.Odbiorca = Adres(r["addressReceiver"]);
+            this.Paczki = new List<_Paczka>();
+            foreach (OpenUMLFeV2.parcelOpenUMLFeV1 par in pusprza.parcels)
+                this.Paczki.Add(new _Paczka(par.content, (decimal)par.weight, par.sizeXSpecified, par.sizeX, par.sizeY, par.sizeZ));
         }
+
+        /// <summary>
+        /// An address as Wyslij stored it: postal code without dashes, the contact name in name.
+        /// </summary>
+        static _DaneAdresowe Adres(object xml)
+        {
+            OpenUMLFeV2.packageAddressOpenUMLFeV1 a = Pomocne.Pomocne.XmlDeserializeFromString<OpenUMLFeV2.packageAddressOpenUMLFeV1>(xml.ToString());
+            return new _DaneAdresowe(a.fid, a.countryCode, a.postalCode, a.company, null, a.address, a.city, a.phone, a.email, a.name, null);
+        }
+
         /// <summary>
         /// Returns true only after a positive sessionId, with saving, label fetching and optional
         /// printing all finished without an exception. Every failure is shown in a message box
@@ -130,8 +169,8 @@ namespace i_KurierDPD
                 auth.masterFid = this.Identyfikacja.masterFID;
                 auth.login = this.Identyfikacja.login;
                 auth.password = this.Identyfikacja.password;
-                // id stays 0 unless the sender pays. It is used as the sender fid, as
-                // thirdPartyFID and in the database record.
+                // id stays 0 unless the sender pays. It is used as the sender fid and, unless a
+                // third party pays, in the database record.
                 int id = 0;
 
                 OpenUMLFeV2.packageOpenUMLFeV1 pusprza = new OpenUMLFeV2.packageOpenUMLFeV1();
@@ -174,15 +213,12 @@ namespace i_KurierDPD
                 }
                 else if (this.Platnik.CzyOdbiorca == true)
                 {
-                    // This overwrites the masterFid used for authentication with id, which is
-                    // still 0 in this branch.
-                    auth.masterFid = id;
                     pusprza.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.RECEIVER;
                 }
                 else if (this.Platnik.CzyInny == true)
                 {
                     pusprza.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.THIRD_PARTY;
-                    pusprza.thirdPartyFID = id;
+                    pusprza.thirdPartyFID = Int32.Parse(this.Platnik.NrFIDPlatnika);
                     pusprza.thirdPartyFIDSpecified = true;
                 }
                 // payerTypeSpecified is always set. When none of the three flags is true,
@@ -385,7 +421,6 @@ namespace i_KurierDPD
                 // Only the first package and its first parcel feed packageId and waybill. The
                 // waybills of other parcels are stored per parcel in the loop below.
                 this.packageId = wynikWysylki.packages[0].packageId;
-                this.waybill = wynikWysylki.packages[0].parcels[0].waybill;
                 int userId = Identyfikacja.ID;
                 string packageStatus = wynikWysylki.status.ToString();
 
@@ -393,6 +428,7 @@ namespace i_KurierDPD
                 // other value goes to the branch that lists the invalid fields and saves nothing.
                 if (sessionId > 0)
                 {
+                    this.waybill = wynikWysylki.packages[0].parcels[0].waybill;
                     // The full request, the response and each address and service block are stored
                     // as XML next to the individual flags. The flags saved are those on this
                     // object, not the ones actually sent. For example, CUD is saved even for "Z",
@@ -408,15 +444,15 @@ namespace i_KurierDPD
                         Pomocne.Pomocne.XmlSerializeToString(nad),
                         Pomocne.Pomocne.XmlSerializeToString(odb),
                         Pomocne.Pomocne.XmlSerializeToString(usl),
-                        id,
+                        pusprza.thirdPartyFIDSpecified ? pusprza.thirdPartyFID : id,
                         Uslugi.WartoscDeklarowana,
                         Uslugi.CUD,
                         Uslugi.ROD,
                         Uslugi.COD,
                         Uslugi.KwotaPobrania, 
                         Uslugi.DoRakWlasnych, 
-                        Uslugi.AdresPrywatny, 
                         Uslugi.OdbiorWlasny,
+                        Uslugi.AdresPrywatny, 
                         NrReferencyjny1, NrReferencyjny2, NrReferencyjny3,
                         Uslugi.TypUslugi,
                         false);
@@ -486,12 +522,14 @@ namespace i_KurierDPD
                 }
                 else
                 {
-                    // The error text joins the invalid-field messages of the first package only,
-                    // each followed by "; ".
+                    // The error text joins the invalid-field messages of the first package and of
+                    // its parcels, each followed by "; ". Either list may be absent.
                     string info = "";
-                    for (int i = 0; i < wynikWysylki.packages[0].invalidFields.Length; i++)
+                    OpenUMLFeV2.invalidFieldPGRV1[] brak = new OpenUMLFeV2.invalidFieldPGRV1[0];
+                    foreach (OpenUMLFeV2.invalidFieldPGRV1 pole in (wynikWysylki.packages[0].invalidFields ?? brak).Concat(
+                        (wynikWysylki.packages[0].parcels ?? new OpenUMLFeV2.parcelPGRV1[0]).SelectMany(p => p.invalidFields ?? brak)))
                     {
-                        info = String.Format("{0}{1}; ", info, wynikWysylki.packages[0].invalidFields[i].info);
+                        info = String.Format("{0}{1}; ", info, pole.info);
                     }
 
                     RadMessageBox.Show(String.Format("{0}:\n{1}", packageStatus, info), "Komunikat nieudanej wysyłki.");

@@ -67,7 +67,9 @@ namespace i_KurierDPD
             k.sNazwa = e.Row.Cells["Nazwa"].Value.ToString();
             k.bAkt = (Boolean)e.Row.Cells["Aktywny"].Value;
 
-            DB.DodajKraj(sConStr, k);
+            // Id nadane przez bazę wraca do wiersza, żeby jego dalsze poprawki szły przez UPDATE.
+            if (DB.DodajKraj(sConStr, k))
+                e.Row.Cells["id_kraju"].Value = k.id;
         }
     }
 }

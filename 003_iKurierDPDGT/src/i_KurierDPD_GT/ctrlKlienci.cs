@@ -195,7 +195,7 @@ namespace i_KurierDPD_GT
         private void radMenuItemWyslij_Click(object sender, EventArgs e)
         {
             // Only the first selected row is used, even when several rows are selected.
-            var Klienci = this.gvDane.SelectedRows.Select(z => new { nazwa = z.Cells["NazwaPelna"].Value.ToString(), nip = z.Cells["NIP"].Value.ToString(), miejscowosc = z.Cells["Miejscowosc"].Value.ToString(), kop_pocztowy = z.Cells["Kod"].Value.ToString(), lokal = z.Cells["NrLokalu"].Value.ToString(), dom = z.Cells["NrDomu"].Value.ToString(), ulica = z.Cells["Ulica"].Value.ToString(), tel = z.Cells["Telefon"].Value.ToString(), panstwo = z.Cells["Panstwo"].Value.ToString(), email = z.Cells["kh_WWW"].Value.ToString(), kh_id = z.Cells["kh_id"].Value.ToString() })
+            var Klienci = this.gvDane.SelectedRows.Select(z => new { nazwa = z.Cells["NazwaPelna"].Value.ToString(), nip = z.Cells["NIP"].Value.ToString(), miejscowosc = z.Cells["Miejscowosc"].Value.ToString(), kop_pocztowy = z.Cells["Kod"].Value.ToString(), lokal = z.Cells["NrLokalu"].Value.ToString(), dom = z.Cells["NrDomu"].Value.ToString(), ulica = z.Cells["Ulica"].Value.ToString(), tel = z.Cells["Telefon"].Value.ToString(), panstwo = z.Cells["Panstwo"].Value.ToString(), email = z.Cells["kh_EMail"].Value.ToString(), kh_id = z.Cells["kh_id"].Value.ToString() })
                 .FirstOrDefault();
             if (Klienci == null)
             {
@@ -213,7 +213,7 @@ namespace i_KurierDPD_GT
                 string sCon = DlaInsERT.Pomocne.Deszyfruj(i_KurierDPD_GT.Properties.Settings.Default.StringPolaczenia);
                 i_KurierDPD.WysylkaDPD _WerchKa = new i_KurierDPD.WysylkaDPD(sCon);
                 // The address joins street, house and unit with spaces. For example, "Polna", "5"
-                // and "" give "Polna 5 ". The recipient country is always "PL".
+                // and "" give "Polna 5 ". The country is mapped as on the documents page, "PL" when unknown.
                 i_KurierDPD._DaneWysylkiDPD _Wysylka = new i_KurierDPD._DaneWysylkiDPD()
                 {
                     Odbiorca = new i_KurierDPD._DaneAdresowe()
@@ -223,7 +223,8 @@ namespace i_KurierDPD_GT
                         Address = string.Format("{0} {1} {2}", Klienci.ulica, Klienci.dom, Klienci.lokal),
                         City = Klienci.miejscowosc,
                         PostalCode = Klienci.kop_pocztowy,
-                        CountryCode = "PL"
+                        CountryCode = i_KurierDPD.DB_DPD.DajKodKrajuDla(sCon, Klienci.panstwo, false).isNullOrEnpty("PL"),
+                        Email = Klienci.email
                     },
                     Nadawca = i_KurierDPD.DB_DPD.DajDanePodmiotu(sCon, false)
                 };
