@@ -129,8 +129,7 @@ namespace Testy
             ctrlKlienci c = new ctrlKlienci() { id_usera = 1 };
             c.ZasilGrida();
             RadGridView grid = Srodowisko.Pole<RadGridView>(c, "gvDane");
-            grid.ClearSelection();
-            grid.Rows.First(r => Convert.ToString(r.Cells["kh_Symbol"].Value) == "GAMMA-DE").IsSelected = true;
+            grid.CurrentRow = grid.Rows.First(r => Convert.ToString(r.Cells["kh_Symbol"].Value) == "GAMMA-DE");
             List<string> okna = new List<string>();
             using (Timer t = new Timer { Interval = 200 })
             {
