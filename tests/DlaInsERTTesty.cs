@@ -54,7 +54,7 @@ namespace Testy
         [Fact]
         public void Sfera_UruchamiaHostaZOperatorem_StatusZNazwaOperatora()
         {
-            Ustawienia.Default.Sfera = true;
+            Ustawienia.Default.Sfera = Ustawienia.Default.AutoStart = true;
             Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
             Ustawienia.Default.LogonUser = DlaInsERT.Pomocne.Szyfruj("2|Magazyn|magazyn");
             Glowny g = new Glowny();
@@ -63,8 +63,8 @@ namespace Testy
             status.Narzedzie.TextChanged += (s, e) => teksty.Add(status.Text);
             try
             {
-                // Bez fałszywego błędu połączenia: jedyne okno to odmowa licencji.
-                Assert.Contains("Licencja nie jest poprawna", Assert.Single(Polacz(g)));
+                // Start z połączeniem: bez fałszywego błędu połączenia jedyne okno to odmowa licencji.
+                Assert.Contains("Licencja nie jest poprawna", Assert.Single(Srodowisko.Okna(() => Srodowisko.Wywolaj(g, "Glowny_Shown", null, EventArgs.Empty))));
                 // Licencja odmawia, więc host jest zamykany, a strony są wyłączone.
                 Assert.False(Srodowisko.Pole<RadPageView>(g, "radPageView1").Enabled);
                 // Zamknięcie okna zwalnia obiekty hosta bez wyjątku i zapisuje rozmiar.
@@ -74,7 +74,7 @@ namespace Testy
             }
             finally
             {
-                Ustawienia.Default.Sfera = false;
+                Ustawienia.Default.Sfera = Ustawienia.Default.AutoStart = false;
             }
             Assert.Contains("Serwer: 127.0.0.1,1433, Baza: DEMO, Użytkownik: Magazyn", teksty);
             Assert.Equal("Brak połączenia", status.Text);
