@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -42,6 +43,7 @@ namespace Przyklad
         [STAThread]
         static void Main()
         {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
             int iDruk = Druk().Length;
 
             Pisz("DodajDniRoboczych(pt 30.10.2026, 1)", P.DodajDniRoboczych(new DateTime(2026, 10, 30), 1));
