@@ -147,11 +147,8 @@ namespace Testy
                 try
                 {
                     Assert.Equal(new object[] { "Jan Kowalski", "Anna Nowak" }, dodane.Select(r => r.Cells["id_user"].FormattedValue));
-                    Assert.Equal(new object[] { 1, login + "J", "haslo", 4321, 2, login + "A", "haslo", 1234 }, dodane.SelectMany(r =>
-                    {
-                        _IdentyfikacjaDPD i = new _IdentyfikacjaDPD(cs, Convert.ToInt32(r.Cells["id_Identyfikacja"].Value));
-                        return new object[] { i.id_user, i.login, i.password, i.masterFID };
-                    }));
+                    Assert.Equal(new object[] { 1, login + "J", "haslo", 4321, 2, login + "A", "haslo", 1234 }, dodane.SelectMany(r => Sql(
+                        "SELECT id_user, [login], [password], masterFID FROM __DPD_Identyfikacja WHERE id_Identyfikacja=@p0", r.Cells["id_Identyfikacja"].Value).Rows[0].ItemArray));
                     // The list opened on a row selects that row's user.
                     d.CurrentCell = dodane[0].Cells["id_user"];
                     d.BeginEdit(true);

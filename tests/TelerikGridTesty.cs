@@ -94,7 +94,8 @@ namespace Testy
         public void Klienci_UszkodzonyUkladZglaszanyJakBladDanych()
         {
             ctrlKlienci c = null;
-            Assert.StartsWith("ZasilGrida()", Assert.Single(Srodowisko.Okna(() => c = Klienci("<RadGridView><MasterTemplate"))));
+            try { Assert.StartsWith("ZasilGrida()", Assert.Single(Srodowisko.Okna(() => c = Klienci("<RadGridView><MasterTemplate")))); }
+            finally { Ustawienia.Default.GV_Klienci_Ustawienia = ""; }
             c.Dispose();
         }
 
