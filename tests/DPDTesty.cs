@@ -115,6 +115,19 @@ namespace Testy
         }
 
         [Fact]
+        public void Wyslij_z_nieznanym_kontem_albo_masterFid_0_odrzucone_komunikatem_uslugi()
+        {
+            foreach (Action<_IdentyfikacjaDPD> zmiana in new Action<_IdentyfikacjaDPD>[] { i => i.login = "nieznany", i => i.masterFID = 0 })
+            {
+                _DaneWysylkiDPD d = Przesylka("80-001");
+                zmiana(d.Identyfikacja);
+                bool wynik = true;
+                Assert.Contains("Błąd autoryzacji", Assert.Single(Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs))));
+                Assert.False(wynik);
+            }
+        }
+
+        [Fact]
         public void PobierzEtykiety_i_PobierzPotwierdzenie_daja_PDF_z_listami_paczek()
         {
             _DaneWysylkiDPD d = Przesylka("80-001");

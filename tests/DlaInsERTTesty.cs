@@ -75,6 +75,27 @@ namespace Testy
         }
 
         [Fact]
+        public void Sfera_ZlymHaslemOperatora_BladUruchomieniaIBezPolaczenia()
+        {
+            Ustawienia.Default.Sfera = true;
+            Ustawienia.Default.StringPolaczenia = DlaInsERT.Pomocne.Szyfruj(Srodowisko.ConnectionString);
+            Ustawienia.Default.LogonUser = DlaInsERT.Pomocne.Szyfruj("2|Magazyn|zle");
+            Glowny g = new Glowny();
+            List<string> okna;
+            try
+            {
+                okna = Polacz(g);
+            }
+            finally
+            {
+                Ustawienia.Default.Sfera = false;
+            }
+            Assert.Contains(okna, o => o.StartsWith("Błąd uruchomienia sfery."));
+            Assert.DoesNotContain(okna, o => o.Contains("Licencja"));
+            Assert.Equal("Brak połączenia", Srodowisko.Pole<RadLabelElement>(g, "radLabelStatus").Text);
+        }
+
+        [Fact]
         public void Licencja_KluczNieWydanyPrzezDystrybutora_Odrzucony()
         {
             string nazwa = Ustawienia.Default.Nazwa, wersja = Ustawienia.Default.Wersja;

@@ -147,6 +147,10 @@ namespace Testy
                 Assert.Equal(-1, PomocneGT.Towar_ZnajdzJM("opak.", 1, Srodowisko.ConnectionString));
                 Assert.Equal(2, PomocneGT.Towar_ZnajdzGrupe("Odzież", Srodowisko.ConnectionString));
                 Assert.Equal(2, PomocneGT.Towar_ZnajdzCeche("Nowość", Srodowisko.ConnectionString));
+                // Producent towaru to kontrahent; kontrahent, który nic nie produkuje, i nieznana nazwa dają -1.
+                Assert.Equal(2, PomocneGT.ZnajdzProducenta("Beta", Srodowisko.ConnectionString));
+                Assert.Equal(-1, PomocneGT.ZnajdzProducenta("Alfa", Srodowisko.ConnectionString));
+                Assert.Equal(-1, PomocneGT.ZnajdzProducenta("Nieznany", Srodowisko.ConnectionString));
                 Assert.Empty(okna.Tytuly);
             }
         }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
 using i_KurierDPD_GT;
@@ -22,7 +24,7 @@ namespace Testy
 
         private static ctrlDoWyslania DokumentyStyczen()
         {
-            Ustawienia.Default.Filtr_Typ = 11;
+            Ustawienia.Default.Filtr_Typ = 16;
             Ustawienia.Default.Filtr_KategoriaID = 0;
             Ustawienia.Default.Filtr_Flaga = 0;
             Ustawienia.Default.Filtr_MagazynID = 1;
@@ -32,7 +34,7 @@ namespace Testy
             Ustawienia.Default.GV_DoWysylki_DataOd = new DateTime(2026, 1, 1);
             Ustawienia.Default.GV_DoWysylki_DataDo = new DateTime(2026, 1, 31);
             Ustawienia.Default.GV_DoWysylki_Ustawienia = "";
-            ctrlDoWyslania c = new ctrlDoWyslania();
+            ctrlDoWyslania c = new ctrlDoWyslania { id_usera = 1 };
             c.ZasilGrida();
             return c;
         }
@@ -97,6 +99,22 @@ namespace Testy
             // Inny magazyn i inny typ dokumentu.
             Assert.DoesNotContain("ZK 3/2026", nr);
             Assert.DoesNotContain("FS 1/MAG/2026", nr);
+
+            // Każdy typ z listy filtra znajduje dokumenty swojego rodzaju.
+            Ustawienia.Default.Filtr_MagazynID = 0;
+            ctrlFiltrDoWyslania f = new ctrlFiltrDoWyslania();
+            f.ZasilListy(Srodowisko.ConnectionString);
+            RadDropDownList typy = Srodowisko.Pole<RadDropDownList>(f, "radTyp");
+            foreach (RadListDataItem typ in typy.Items.Where(i => Convert.ToInt32(i.Value) > 0).ToList())
+            {
+                typy.SelectedItem = typ;
+                f.ZapiszZmiany();
+                c.ZasilGrida();
+                nr = Srodowisko.Pole<RadGridView>(c, "gvDane").Rows.Select(r => Convert.ToString(r.Cells["dok_NrPelny"].Value)).ToArray();
+                Assert.NotEmpty(nr);
+                string skrot = new Dictionary<string, string> { { "Faktura sprzedaży", "FS " }, { "Wydanie zewnętrzne", "WZ " }, { "Zamówienie od klienta", "ZK " }, { "Paragon", "PA " } }[typ.Text];
+                Assert.All(nr, n => Assert.StartsWith(skrot, n));
+            }
         }
 
         [Fact]
@@ -115,6 +133,67 @@ namespace Testy
             // Dokument innej kategorii jedzie bez pobrania.
             w = (i_KurierDPD._DaneWysylkiDPD)Srodowisko.Wywolaj(c, "DajDaneWysylki", Wiersz(c, "ZK 1/2026"), p, Srodowisko.ConnectionString);
             Assert.False(w.Uslugi.COD);
+        }
+
+        [Fact]
+        public void DoWysylki_WysylaDokumentIPowiazujePrzesylkeZDokumentem()
+        {
+            i_KurierDPD.Properties.Settings u = i_KurierDPD.Properties.Settings.Default;
+            u.DPDPackageObjServicesService = Srodowisko.AdresDPD;
+            u.CzyPytacoWydrukWydrukPrzesylkiPoZapisie = false;
+            u.CzyInformowacONumerzePrzesylki = false;
+            Ustawienia.Default.CzyDemo = false;
+            Ustawienia.Default.ParametryPaczki = new ParametryPrzesylki { ref1NrDokumentu = true, paczkaWyliczac = true, akcjaPW = true, akcjaPole = "Nr przesyłki", akcjaPoleDopiszNr = true }.ToString();
+            try
+            {
+                ctrlDoWyslania c = DokumentyStyczen();
+                foreach (GridViewRowInfo w in Srodowisko.Pole<RadGridView>(c, "gvDane").Rows)
+                    w.IsSelected = Convert.ToString(w.Cells["dok_NrPelny"].Value) == "ZK 2/2026";
+
+                // Jedyne okno to okno przesyłki, zatwierdzone.
+                Assert.Single(Srodowisko.Okna(DialogResult.OK, () => Srodowisko.Wywolaj(c, "radMenuItemWyslij_Click", null, EventArgs.Empty)));
+            }
+            finally
+            {
+                u.Reload();
+            }
+            // Przesyłka z numerem dokumentu powiązana z dokumentem i odbiorcą; numer listu w polu własnym dokumentu.
+            string waybill = PomocneDPD.PomocneDPD.PobierzPW(Srodowisko.ConnectionString, 2, 0, "Nr przesyłki", 1);
+            using (SqlConnection cn = new SqlConnection(Srodowisko.ConnectionString))
+            {
+                cn.Open();
+                SqlCommand cm = new SqlCommand("SELECT COUNT(*) FROM [__DPD_Przesylki_Powiazania] p JOIN [__DPD_Przesylki] s ON s.packageId=p.packageId JOIN [__DPD_Paczki] k ON k.packageId=p.packageId " +
+                    "WHERE p.id_dokumentu=2 AND p.id_kh=2 AND s.ref1='ZK 2/2026' AND k.waybill=@w", cn);
+                cm.Parameters.AddWithValue("@w", waybill);
+                Assert.Equal(1, Convert.ToInt32(cm.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void DoWysylki_OgraniczenieDemoPrzy5PrzesylkachNieOtwieraWysylki()
+        {
+            using (SqlConnection cn = new SqlConnection(Srodowisko.ConnectionString))
+            {
+                cn.Open();
+                int ile = Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM [dbo].[__DPD_Przesylki]", cn).ExecuteScalar());
+                for (int i = ile; i < 5; i++)
+                {
+                    new SqlCommand("INSERT INTO [dbo].[__DPD_Przesylki]([sessionId],[packageId],[DataWysylki],[id_wysylajacego],[IlePaczek]) VALUES(1, 99000001, getdate(), 1, 1)", cn).ExecuteNonQuery();
+                }
+                try
+                {
+                    Ustawienia.Default.CzyDemo = true;
+                    ctrlDoWyslania c = DokumentyStyczen();
+                    Wiersz(c, "ZK 1/2026").IsSelected = true;
+                    string okno = Assert.Single(Srodowisko.Okna(DialogResult.OK, () => Srodowisko.Wywolaj(c, "radMenuItemWyslij_Click", null, EventArgs.Empty)));
+                    Assert.Contains("ograniczenia wersji demo", okno);
+                }
+                finally
+                {
+                    Ustawienia.Default.CzyDemo = false;
+                    new SqlCommand("DELETE FROM [dbo].[__DPD_Przesylki] WHERE [packageId]=99000001", cn).ExecuteNonQuery();
+                }
+            }
         }
 
         [Fact]

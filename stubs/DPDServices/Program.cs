@@ -1,7 +1,7 @@
 // Zastępuje usługę sieciową DPD Polska "DPDPackageObjServices" (SOAP 1.1, przestrzeń http://dpdservices.dpd.com.pl/),
 // której klienta (i_KurierDPD.pl.com.dpd.dpdservices.DPDPackageObjServicesService) woła program. Serwer HTTP na adresie
 // i porcie z ustawienia.json obsługuje trzy operacje, które wołają zadania programu: generatePackagesNumbersV1,
-// generateSpedLabelsV1 i generateProtocolV1 (Usluga.cs). Login i hasło przyjmuje takie, jakie przyszły.
+// generateSpedLabelsV1 i generateProtocolV1 (Usluga.cs). Przyjmuje tylko konta (login, hasło, masterFid) z "Konta" w ustawienia.json.
 using System;
 using System.IO;
 using System.Linq;
@@ -29,7 +29,8 @@ namespace DPDServices
             sluchacz.Prefixes.Add(string.Format("http://{0}:{1}/", adres, port));
             sluchacz.Start();
             Console.WriteLine("DPDServices: http://{0}:{1}{2}", adres, port, sciezka);
-            Usluga usluga = new Usluga();
+            Usluga usluga = new Usluga(ust.GetProperty("Konta").EnumerateArray().Select(k =>
+                k.GetProperty("Login").GetString() + "|" + k.GetProperty("Haslo").GetString() + "|" + k.GetProperty("MasterFid").GetInt32()));
             while (true)
             {
                 HttpListenerContext kontekst = sluchacz.GetContext();

@@ -47,9 +47,12 @@ namespace DPDServices
         // uruchomieniu: rosną od ostatniego zapisanego w pliku licznika albo od liczby zależnej od czasu.
         readonly string plikLicznika = Path.Combine(Path.GetTempPath(), "dpdservices-licznik.txt");
         long licznik;
+        // Konta DPD, które usługa zna: "login|hasło|masterFid".
+        readonly HashSet<string> konta;
 
-        public Usluga()
+        public Usluga(IEnumerable<string> konta)
         {
+            this.konta = new HashSet<string>(konta);
             long zapisany;
             licznik = (long)(DateTime.UtcNow - new DateTime(2025, 1, 1)).TotalSeconds * 4;
             if (File.Exists(plikLicznika) && long.TryParse(File.ReadAllText(plikLicznika), out zapisany) && zapisany > licznik) licznik = zapisany;
@@ -63,6 +66,9 @@ namespace DPDServices
 
         public XElement Wykonaj(XElement operacja)
         {
+            XElement auth = E(operacja, "authDataV1");
+            if (!konta.Contains(T(auth, "login") + "|" + T(auth, "password") + "|" + T(auth, "masterFid")))
+                throw new BladDanych("Błąd autoryzacji: nieznany login, hasło lub masterFid.");
             lock (blokada)
             {
                 switch (operacja.Name.LocalName)

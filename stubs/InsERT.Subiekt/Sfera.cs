@@ -51,16 +51,18 @@ namespace InsERT
                 cs.Password = UzytkownikHaslo;
             }
 
-            // Gospodarz startuje tylko, gdy baza przyjmie logowanie i zna operatora (hasła operatora nie sprawdza).
+            // Gospodarz startuje tylko, gdy baza przyjmie logowanie, zna operatora i jego hasło (OperatorHaslo w postaci z Dodatki.Szyfruj).
             using (SqlConnection conn = new SqlConnection(cs.ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("SELECT uz_Identyfikator FROM pd_Uzytkownik WHERE uz_Identyfikator=@operator", conn))
+            using (SqlCommand cmd = new SqlCommand("SELECT uz_Haslo FROM pd_Uzytkownik WHERE uz_Identyfikator=@operator", conn))
             {
                 conn.Open();
                 cmd.Parameters.AddWithValue("@operator", Operator);
-                object oOperator = cmd.ExecuteScalar();
-                if (oOperator == null)
+                object oHaslo = cmd.ExecuteScalar();
+                if (oHaslo == null)
                     throw new InvalidOperationException(string.Format("Nieznany operator: {0}", Operator));
-                return new Subiekt(oOperator.ToString());
+                if (new DodatkiClass().Szyfruj(oHaslo.ToString()) != OperatorHaslo)
+                    throw new InvalidOperationException(string.Format("Nieprawidłowe hasło operatora: {0}", Operator));
+                return new Subiekt(Operator);
             }
         }
     }
@@ -101,7 +103,8 @@ namespace InsERT
     public class DodatkiClass : Dodatki
     {
         /// <summary>
-        /// Postać hasła, jaką przechowuje gospodarz: jednokierunkowy skrót SHA-256 zapisany szesnastkowo.
+        /// Postać, w jakiej program przekazuje hasło operatora (GT.OperatorHaslo): skrót SHA-256 zapisany szesnastkowo;
+        /// baza podmiotu trzyma hasło jawne (uz_Haslo).
         /// </summary>
         public string Szyfruj(string sTekst)
         {

@@ -3,7 +3,7 @@
 //  - wsad dzielony na polecenia po ';' i po słowach zaczynających polecenie (DECLARE, EXEC, SET, SELECT, INSERT...);
 //  - [x] i "x" -> `x`; schemat dbo. / [dbo]. usuwany; nazwa tabeli/widoku dopasowana do wielkości liter w bazie;
 //  - N'...' -> '...', '\' w napisach podwojony; @parametr sp_executesql -> literał;
-//  - SELECT TOP n / TOP (n) -> ... LIMIT n; ISNULL( -> IFNULL(; a + 'x' + b (łańcuch z napisem) -> CONCAT(a, 'x', b);
+//  - SELECT TOP n / TOP (n) -> ... LIMIT n; a + 'x' + b (łańcuch z napisem) -> CONCAT(a, 'x', b);
 //  - DECLARE @v typ [= w] -> SET @v = NULL / w (zmienne sesji MariaDB); SET NOCOUNT ON itp. pomijane;
 //  - EXEC proc a, @v OUTPUT / EXEC proc @p = a / goła nazwa procedury -> CALL `proc`(...) w kolejności parametrów
 //    procedury MariaDB (nazwy bez '@'), brakujące jako NULL; dla funkcji MariaDB (procedura z RETURN):
@@ -275,12 +275,10 @@ namespace SqlServer
             return r;
         }
 
-        /// <summary>TOP, ISNULL i łączenie napisów '+' na każdym poziomie nawiasów.</summary>
+        /// <summary>TOP i łączenie napisów '+' na każdym poziomie nawiasów.</summary>
         static List<W> Zwykle(List<W> l)
         {
             foreach (var w in l) if (w.Grupa != null) w.Grupa = Zwykle(w.Grupa);
-            for (int i = 0; i + 1 < l.Count; i++)
-                if (l[i].Jest("ISNULL") && l[i + 1].Grupa != null) l[i].S = "IFNULL";
             for (int i = 0; i < l.Count; i++)
             {
                 if (!l[i].Jest("SELECT")) continue;

@@ -2,7 +2,6 @@
 # Zastępuje Microsoft SQL Server: uruchamia MariaDB (gdy nie działa), zakłada od nowa bazę DEMO z seed/*.sql
 # (w kolejności nazw), buduje w razie potrzeby i uruchamia w tle serwer TDS (127.0.0.1, port z ustawienia.json),
 # czeka, aż port odpowie. Można uruchamiać wielokrotnie. Log: /tmp/isys-sqlserver.log.
-# TDS_ARTIFACTS=katalog - budowanie z --artifacts-path do tego katalogu zamiast bin/ w drzewie.
 set -euo pipefail
 tu=$(cd "$(dirname "$0")" && pwd)
 log=/tmp/isys-sqlserver.log
@@ -25,13 +24,9 @@ for f in "$tu"/seed/*.sql; do
   mysql DEMO < "$f" || { echo "Błąd w $f" >&2; exit 1; }
 done
 
-if [ -n "${TDS_ARTIFACTS:-}" ]; then
-  dll=$TDS_ARTIFACTS/bin/SqlServer/debug/SqlServer.dll; opcje=(--artifacts-path "$TDS_ARTIFACTS")
-else
-  dll=$tu/bin/Debug/SqlServer.dll; opcje=()
-fi
+dll=$tu/bin/Debug/SqlServer.dll
 if [ ! -f "$dll" ] || [ -n "$(find "$tu" -maxdepth 1 \( -name '*.cs' -o -name '*.csproj' \) -newer "$dll")" ]; then
-  dotnet build "$tu/SqlServer.csproj" "${opcje[@]}" -v:q -nologo >>"$log" 2>&1 || { echo "Budowanie SqlServer nie powiodło się ($log)" >&2; exit 1; }
+  dotnet build "$tu/SqlServer.csproj" -v:q -nologo >>"$log" 2>&1 || { echo "Budowanie SqlServer nie powiodło się ($log)" >&2; exit 1; }
 fi
 
 odpowiada() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }

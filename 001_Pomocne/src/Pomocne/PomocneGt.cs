@@ -75,11 +75,24 @@ namespace Pomocne
         }
 
         /// <summary>
-        /// Always returns -1 and never opens a connection.
+        /// A producer is the customer a product points at (tw_IdProducenta), found by the name of its
+        /// main address.
         /// </summary>
         public static Int32 ZnajdzProducenta(string sProducent, string sSQLConnection)
         {
             Int32 iRet = -1;
+
+            using (SqlConnection conn = new SqlConnection(sSQLConnection))
+            using (SqlCommand cmd = new SqlCommand("SELECT kh_Id FROM kh__Kontrahent JOIN adr__Ewid ON adr_IdObiektu=kh_Id AND adr_TypAdresu=1 WHERE adr_Nazwa=@nazwa AND kh_Id IN (SELECT tw_IdProducenta FROM tw__Towar)", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@nazwa", sProducent ?? "");
+                object oId = cmd.ExecuteScalar();
+                if (oId != null)
+                {
+                    iRet = Convert.ToInt32(oId);
+                }
+            }
 
             return iRet;
         }

@@ -170,7 +170,8 @@ CREATE OR REPLACE TABLE tw__Towar (
     tw_Nazwa VARCHAR(50) NOT NULL,
     tw_PodstKodKresk VARCHAR(20) NOT NULL DEFAULT '',
     tw_Masa DECIMAL(19,4) NULL,             -- kg
-    tw_IdGrupa INT NULL
+    tw_IdGrupa INT NULL,
+    tw_IdProducenta INT NULL                -- kh_Id
 );
 
 CREATE OR REPLACE TABLE tw_KodKreskowy (
@@ -332,30 +333,32 @@ INSERT INTO adr_Historia VALUES
  (5,7,'GAMMA-DE','Gamma GmbH','Gamma Handels GmbH','Hauptstraße 20','Hauptstraße','20',NULL,'10115','Berlin','+49 30 1234567','DE123456789',2);
 
 INSERT INTO tw__Towar VALUES
- (1,'KUBEK','Kubek ceramiczny','5901234123457',0.3500,3),
- (2,'KOSZULKA','Koszulka bawełniana','5901234123464',0.2000,2),
- (3,'TORBA','Torba podróżna','',1.2000,3),
- (4,'USL-TR','Usługa transportowa','',NULL,1);
+ (1,'KUBEK','Kubek ceramiczny','5901234123457',0.3500,3,2),
+ (2,'KOSZULKA','Koszulka bawełniana','5901234123464',0.2000,2,2),
+ (3,'TORBA','Torba podróżna','',1.2000,3,NULL),
+ (4,'USL-TR','Usługa transportowa','',NULL,1,NULL);
 INSERT INTO tw_KodKreskowy VALUES (1,1,'2000000000015'),(2,2,'2000000000022');
 INSERT INTO tw_JednMiary VALUES (1,'szt.',1),(2,'szt.',1),(2,'opak.',10),(3,'szt.',1),(4,'usł.',1);
 
--- Type 11 is the document type the program's filter starts with (Filtr_Typ).
+-- Document types (dok_Typ) as the program's filter names them: 2 FS, 11 WZ, 16 ZK, 21 PA.
 INSERT INTO dok__Dokument VALUES
- (1,11,0,1,'ZK 1/2026',NULL,'2026-01-05 10:00','2026-01-05',2,1,'Jan Kowalski',1,1,1,1,4,2,200.00,46.00,246.00,246.00,0.00,246.00,NULL,NULL,'Dostawa na magazyn','Zamówienie','Styczeń'),
- (2,11,0,1,'ZK 2/2026',NULL,'2026-01-06 11:30','2026-01-06',3,1,'Jan Kowalski',2,3,2,3,NULL,NULL,100.00,23.00,123.00,123.00,123.00,0.00,NULL,NULL,'Płatne przy odbiorze',NULL,NULL),
- (3,11,0,2,'ZK 3/2026',NULL,'2026-01-07 09:15','2026-01-07',1,2,'Anna Nowak',3,4,3,4,NULL,NULL,50.00,11.50,61.50,61.50,61.50,0.00,NULL,NULL,NULL,NULL,NULL),
- (4,11,0,1,'ZK 4/2026',NULL,'2026-01-08 14:00','2026-01-08',1,1,'Jan Kowalski',4,5,4,5,NULL,NULL,400.00,0.00,400.00,400.00,0.00,400.00,NULL,NULL,'Export',NULL,NULL),
- (5,2,0,1,'FS 1/MAG/2026','ZK 1/2026','2026-01-09 12:00','2026-01-09',2,1,'Jan Kowalski',1,1,1,1,4,2,200.00,46.00,246.00,246.00,0.00,246.00,NULL,NULL,NULL,NULL,NULL);
+ (1,16,0,1,'ZK 1/2026',NULL,'2026-01-05 10:00','2026-01-05',2,1,'Jan Kowalski',1,1,1,1,4,2,200.00,46.00,246.00,246.00,0.00,246.00,NULL,NULL,'Dostawa na magazyn','Zamówienie','Styczeń'),
+ (2,16,0,1,'ZK 2/2026',NULL,'2026-01-06 11:30','2026-01-06',3,1,'Jan Kowalski',2,3,2,3,NULL,NULL,100.00,23.00,123.00,123.00,123.00,0.00,NULL,NULL,'Płatne przy odbiorze',NULL,NULL),
+ (3,16,0,2,'ZK 3/2026',NULL,'2026-01-07 09:15','2026-01-07',1,2,'Anna Nowak',3,4,3,4,NULL,NULL,50.00,11.50,61.50,61.50,61.50,0.00,NULL,NULL,NULL,NULL,NULL),
+ (4,16,0,1,'ZK 4/2026',NULL,'2026-01-08 14:00','2026-01-08',1,1,'Jan Kowalski',4,5,4,5,NULL,NULL,400.00,0.00,400.00,400.00,0.00,400.00,NULL,NULL,'Export',NULL,NULL),
+ (5,2,0,1,'FS 1/MAG/2026','ZK 1/2026','2026-01-09 12:00','2026-01-09',2,1,'Jan Kowalski',1,1,1,1,4,2,200.00,46.00,246.00,246.00,0.00,246.00,NULL,NULL,NULL,NULL,NULL),
+ (6,11,0,1,'WZ 1/MAG/2026','FS 1/MAG/2026','2026-01-09 12:05','2026-01-09',NULL,1,'Jan Kowalski',1,1,1,1,4,2,200.00,46.00,246.00,246.00,0.00,246.00,NULL,NULL,NULL,NULL,NULL),
+ (7,21,0,2,'PA 1/SKL/2026',NULL,'2026-01-12 16:20','2026-01-12',NULL,2,'Anna Nowak',3,4,3,4,NULL,NULL,24.39,5.61,30.00,30.00,0.00,0.00,NULL,NULL,NULL,NULL,NULL);
 
 INSERT INTO dok_Pozycja VALUES
- (1,1,1,10),(2,1,2,5),(3,1,4,1),(4,2,3,1),(5,3,1,2),(6,4,2,20),(7,5,1,10),(8,5,2,5);
+ (1,1,1,10),(2,1,2,5),(3,1,4,1),(4,2,3,1),(5,3,1,2),(6,4,2,20),(7,5,1,10),(8,5,2,5),(9,6,1,10),(10,6,2,5),(11,7,2,1);
 
 INSERT INTO fl__Flagi VALUES (1,'Do wysyłki'),(2,'Pobranie'),(3,'Wysłano');
 INSERT INTO fl_Wartosc VALUES (1,1,NULL,'2026-01-05 10:05',1),(2,2,'klient płaci przy odbiorze','2026-01-06 11:35',1);
 
-INSERT INTO pw_Pole VALUES (1,11,'Nr zamówienia klienta'),(2,11,'Sposób zapłaty'),(3,11,'Nr przesyłki'),(4,2,'Nr przesyłki');
+INSERT INTO pw_Pole VALUES (1,16,'Nr zamówienia klienta'),(2,16,'Sposób zapłaty'),(3,16,'Nr przesyłki'),(4,2,'Nr przesyłki');
 INSERT INTO pw_Dane VALUES (1,1,'ALFA/2026/001'),(2,2,'pobranie'),(1,4,'GAMMA-77');
 
 INSERT INTO ins_ident VALUES
  ('sl_GrupaKh',3),('sl_CechaKh',2),('sl_GrupaTw',3),('sl_CechaTw',2),('kh__Kontrahent',4),('adr__Ewid',7),
- ('tw__Towar',4),('dok__Dokument',5);
+ ('tw__Towar',4),('dok__Dokument',7);
