@@ -36,8 +36,7 @@ namespace Testy
                     Assert.Equal("Desert", Ustawienia.Default.Thema);
                     Assert.Equal("Desert", ThemeResolutionService.ApplicationThemeName);
                     Assert.NotEqual(przed, g.BackColor);
-                    // Hidden, not closed: closing releases the host's COM objects, which Mono cannot do.
-                    g.Hide();
+                    g.Close();
                 }
             }
             finally

@@ -96,7 +96,7 @@ namespace Przyklad
             string sNowa = "Przykład " + DateTime.Now.ToString("HHmmss");
             Pisz("ZnajdzWojewodztwo(pomorskie)", PomocneGT.ZnajdzWojewodztwo("pomorskie", sPol));
             Pisz("ZnajdzPanstwo(Polska)", PomocneGT.ZnajdzPanstwo("Polska", sPol));
-            Pisz("ZnajdzProducenta(BETA)", PomocneGT.ZnajdzProducenta("BETA", sPol));
+            Pisz("ZnajdzProducenta(Beta)", PomocneGT.ZnajdzProducenta("Beta", sPol));
             Pisz("Kontrahent_ZnajdzGrupe(Detal)", PomocneGT.Kontrahent_ZnajdzGrupe("Detal", sPol));
             Pisz("Kontrahent_DodajGrupe", PomocneGT.Kontrahent_DodajGrupe(sNowa, sPol));
             Pisz("Kontrahent_ZnajdzCeche(Stały klient)", PomocneGT.Kontrahent_ZnajdzCeche("Stały klient", sPol));
