@@ -162,24 +162,31 @@ namespace Testy
         public void Kraje_dodany_i_od_razu_poprawiony_kraj_zostaje_po_ponownym_otwarciu()
         {
             string kod = "T" + new Random().Next(1000, 9999);
-            ctrKrajeDPD c = new ctrKrajeDPD();
-            c.ZasilGrida(cs);
-            RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridKraje");
-            // Pole "Aktywny" nowego wiersza zostaje puste.
-            ((DataTable)grid.DataSource).Rows.Add(null, kod, "Testowo", "Testland");
-            GridViewRowInfo w = grid.Rows[grid.RowCount - 1];
-            Assert.Empty(Wywolaj(c, "radGridKraje_UserAddedRow", grid, new GridViewRowEventArgs(w)));
-            w.Cells["Nazwa"].Value = "Testland 2";
-            Assert.Empty(Wywolaj(c, "radGridKraje_CellEndEdit", grid, new GridViewCellEventArgs(w, grid.Columns["Nazwa"])));
-
-            c.ZasilGrida(cs);
-            try
+            using (Form f = new Form())
             {
-                w = grid.Rows.Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod);
-                Assert.Equal(new object[] { "Testland 2", false }, new object[] { w.Cells["Nazwa"].Value, w.Cells["Aktywny"].Value });
-                Assert.Equal(kod, DB_DPD.DajKodKrajuDla(cs, "Testowo", true));
+                ctrKrajeDPD c = new ctrKrajeDPD { Dock = DockStyle.Fill };
+                f.Controls.Add(c);
+                f.Show();
+                c.ZasilGrida(cs);
+                RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridKraje");
+                DataGridView d = grid.Controls.OfType<DataGridView>().Single();
+                // Kraj wpisany w nowy wiersz z pustym polem "Aktywny", dodany przy opuszczeniu wiersza i od razu poprawiony.
+                DataGridViewRow w = d.Rows[d.Rows.Count - 1];
+                TelerikGridTesty.Wpisz(d, w.Cells["Kod"], kod);
+                TelerikGridTesty.Wpisz(d, w.Cells["Opis"], "Testowo");
+                TelerikGridTesty.Wpisz(d, w.Cells["Nazwa"], "Testland");
+                d.CurrentCell = d.Rows[0].Cells["Kod"];
+                TelerikGridTesty.Wpisz(d, d.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod).Cells["Nazwa"], "Testland 2");
+
+                c.ZasilGrida(cs);
+                try
+                {
+                    GridViewRowInfo r = grid.Rows.Single(x => Convert.ToString(x.Cells["Kod"].Value) == kod);
+                    Assert.Equal(new object[] { "Testland 2", false }, new object[] { r.Cells["Nazwa"].Value, r.Cells["Aktywny"].Value });
+                    Assert.Equal(kod, DB_DPD.DajKodKrajuDla(cs, "Testowo", true));
+                }
+                finally { Sql("DELETE FROM __DPD_Kraje WHERE Kod=@p0", kod); }
             }
-            finally { Sql("DELETE FROM __DPD_Kraje WHERE Kod=@p0", kod); }
         }
 
         [Fact]

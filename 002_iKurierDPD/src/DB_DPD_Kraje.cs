@@ -31,8 +31,7 @@ namespace i_KurierDPD
         public DataTable DajKraje(string sConStr)
         {
             DataTable t = Pomocne.Pomocne.Result("SELECT id_kraju, Kod, Opis, Nazwa, Aktywny FROM [dbo].[__DPD_Kraje] ORDER BY Kod", null, sConStr);
-            if (t.Columns.Contains("Aktywny"))
-                t.Columns["Aktywny"].DefaultValue = false;
+            t.Columns["Aktywny"].DefaultValue = false;
             return t;
         }
 

@@ -306,7 +306,10 @@ namespace Telerik.WinControls.UI
             {
                 object e = l.AddNew();
                 w.Tag = e;
-                foreach (GridViewDataColumn k in Columns) Zapisz(w, k);
+                // A cell left empty shows the new item's default value (a DataColumn's DefaultValue) instead of clearing it.
+                foreach (GridViewDataColumn k in Columns)
+                    if (k.Pole != null && w.Cells[k.Kolumna.Index].Value == null) { object v = k.Pole.GetValue(e); w.Cells[k.Kolumna.Index].Value = v is DBNull ? null : v; }
+                    else Zapisz(w, k);
                 (e as IEditableObject)?.EndEdit();
             }
             finally { zapis = false; }
