@@ -205,34 +205,7 @@ namespace Testy
         }
 
         [Fact]
-        public void DoWysylki_OgraniczenieDemoPrzy5PrzesylkachNieOtwieraWysylki()
-        {
-            using (SqlConnection cn = new SqlConnection(Srodowisko.ConnectionString))
-            {
-                cn.Open();
-                int ile = Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM [dbo].[__DPD_Przesylki]", cn).ExecuteScalar());
-                for (int i = ile; i < 5; i++)
-                {
-                    new SqlCommand("INSERT INTO [dbo].[__DPD_Przesylki]([sessionId],[packageId],[DataWysylki],[id_wysylajacego],[IlePaczek]) VALUES(1, 99000001, getdate(), 1, 1)", cn).ExecuteNonQuery();
-                }
-                try
-                {
-                    Ustawienia.Default.CzyDemo = true;
-                    ctrlDoWyslania c = DokumentyStyczen();
-                    Srodowisko.Pole<RadGridView>(c, "gvDane").CurrentRow = Wiersz(c, "ZK 1/2026");
-                    string okno = Assert.Single(Srodowisko.Okna(DialogResult.OK, () => Srodowisko.Wywolaj(c, "radMenuItemWyslij_Click", null, EventArgs.Empty)));
-                    Assert.Contains("ograniczenia wersji demo", okno);
-                }
-                finally
-                {
-                    Ustawienia.Default.CzyDemo = false;
-                    new SqlCommand("DELETE FROM [dbo].[__DPD_Przesylki] WHERE [packageId]=99000001", cn).ExecuteNonQuery();
-                }
-            }
-        }
-
-        [Fact]
-        public void Klienci_OgraniczenieDemoBlokujePrzy5Przesylkach()
+        public void KlienciIDoWysylki_OgraniczenieDemoBlokujePrzy5Przesylkach()
         {
             using (SqlConnection cn = new SqlConnection(Srodowisko.ConnectionString))
             {
@@ -246,6 +219,11 @@ namespace Testy
                 {
                     Ustawienia.Default.CzyDemo = true;
                     Assert.True((bool)Srodowisko.Wywolaj(new ctrlKlienci(), "OgraniczenieDemo"));
+                    // Strona dokumentów (PomocneDPD) pokazuje tylko komunikat, bez okna przesyłki.
+                    ctrlDoWyslania c = DokumentyStyczen();
+                    Srodowisko.Pole<RadGridView>(c, "gvDane").CurrentRow = Wiersz(c, "ZK 1/2026");
+                    string okno = Assert.Single(Srodowisko.Okna(DialogResult.OK, () => Srodowisko.Wywolaj(c, "radMenuItemWyslij_Click", null, EventArgs.Empty)));
+                    Assert.Contains("ograniczenia wersji demo", okno);
                 }
                 finally
                 {
