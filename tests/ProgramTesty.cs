@@ -39,6 +39,16 @@ namespace Testy
             return c;
         }
 
+        /// <summary>Usługa DPD zastępcza, bez pytań o wydruk i numer przesyłki.</summary>
+        private static i_KurierDPD.Properties.Settings UstawieniaDPDBezPytan()
+        {
+            i_KurierDPD.Properties.Settings u = i_KurierDPD.Properties.Settings.Default;
+            u.DPDPackageObjServicesService = Srodowisko.AdresDPD;
+            u.CzyPytacoWydrukWydrukPrzesylkiPoZapisie = false;
+            u.CzyInformowacONumerzePrzesylki = false;
+            return u;
+        }
+
         private static GridViewRowInfo Wiersz(ctrlDoWyslania c, string nr)
         {
             return Srodowisko.Pole<RadGridView>(c, "gvDane").Rows.First(r => Convert.ToString(r.Cells["dok_NrPelny"].Value) == nr);
@@ -138,10 +148,7 @@ namespace Testy
         [Fact]
         public void Klienci_WyslijDoKlientaZagranicznegoZEmailem()
         {
-            i_KurierDPD.Properties.Settings dpd = i_KurierDPD.Properties.Settings.Default;
-            dpd.DPDPackageObjServicesService = Srodowisko.AdresDPD;
-            dpd.CzyPytacoWydrukWydrukPrzesylkiPoZapisie = false;
-            dpd.CzyInformowacONumerzePrzesylki = false;
+            i_KurierDPD.Properties.Settings dpd = UstawieniaDPDBezPytan();
             ctrlKlienci c = new ctrlKlienci() { id_usera = 1 };
             c.ZasilGrida();
             RadGridView grid = Srodowisko.Pole<RadGridView>(c, "gvDane");
@@ -174,10 +181,7 @@ namespace Testy
         [Fact]
         public void DoWysylki_WysylaDokumentIPowiazujePrzesylkeZDokumentem()
         {
-            i_KurierDPD.Properties.Settings u = i_KurierDPD.Properties.Settings.Default;
-            u.DPDPackageObjServicesService = Srodowisko.AdresDPD;
-            u.CzyPytacoWydrukWydrukPrzesylkiPoZapisie = false;
-            u.CzyInformowacONumerzePrzesylki = false;
+            i_KurierDPD.Properties.Settings u = UstawieniaDPDBezPytan();
             Ustawienia.Default.CzyDemo = false;
             Ustawienia.Default.ParametryPaczki = new ParametryPrzesylki { ref1NrDokumentu = true, paczkaWyliczac = true, akcjaPW = true, akcjaPole = "Nr przesyłki", akcjaPoleDopiszNr = true }.ToString();
             try
