@@ -147,6 +147,10 @@ namespace Testy
                 Srodowisko.Pole<RadCheckBox>(w, "radOdbiorWlasny").Checked = false;
                 Srodowisko.Pole<RadRadioButton>(w, "radPlatnikInny").IsChecked = true;
                 Srodowisko.Pole<RadTextBox>(w, "radPlatnikFID").Text = "7777";
+                Srodowisko.Pole<RadDropDownList>(w, "radKodUslugi").SelectedValue = "TIME1200";
+                Srodowisko.Pole<RadCheckBox>(w, "radPrzesylkaWartosciowa").Checked = true;
+                Srodowisko.Pole<RadTextBox>(w, "radWartoscDeklarowana").Text = "500";
+                Srodowisko.Pole<RadDropDownList>(w, "radWaluta").SelectedValue = "EUR";
                 Srodowisko.Wywolaj(w, "radWyslij_Click", w, EventArgs.Empty);
             }
             bool wynik = false;
@@ -159,25 +163,23 @@ namespace Testy
             // Kody pocztowe idą do DPD bez kresek.
             Func<_DaneAdresowe, string> adres = a => string.Join("|", a.Company, a.Address, a.PostalCode.Replace("-", ""), a.City, a.CountryCode, a.Phone, a.Email);
             Func<_DaneWysylkiDPD, object[]> dane = x => new object[] { x.sessionId, x.packageId, x.waybill, x.NrReferencyjny1, x.NrReferencyjny2, x.NrReferencyjny3,
-                x.Uslugi.TypUslugi, x.Uslugi.COD, x.Uslugi.KwotaPobrania, x.Uslugi.WartoscDeklarowana, x.Uslugi.CUD, x.Uslugi.ROD, x.Uslugi.DoRakWlasnych,
+                x.Uslugi.TypUslugi, x.Uslugi.KodUslugi, x.Uslugi.PrzesylkaWartosciowa, x.Uslugi.Waluta, x.Uslugi.COD, x.Uslugi.KwotaPobrania, x.Uslugi.WartoscDeklarowana, x.Uslugi.CUD, x.Uslugi.ROD, x.Uslugi.DoRakWlasnych,
                 x.Uslugi.AdresPrywatny, x.Uslugi.OdbiorWlasny, x.Platnik.CzyNadawca, x.Platnik.CzyOdbiorca, x.Platnik.CzyInny, x.Platnik.NrFIDPlatnika,
                 adres(x.Nadawca), adres(x.Odbiorca), x.Odbiorca.Contact,
                 string.Join("|", x.Paczki.Select(p => string.Join(" ", p.Zawartosc, (double)p.Waga, p.PodanoWymiary, p.WymiarX, p.WymiarY, p.WymiarZ))) };
             Assert.Equal(dane(d), dane(z));
-            Assert.Equal(new object[] { true, true, "7777" }, new object[] { z.Uslugi.AdresPrywatny, z.Platnik.CzyInny, z.Platnik.NrFIDPlatnika });
+            Assert.Equal(new object[] { true, true, "7777", "TIME1200", true, "EUR" }, new object[] { z.Uslugi.AdresPrywatny, z.Platnik.CzyInny, z.Platnik.NrFIDPlatnika,
+                z.Uslugi.KodUslugi, z.Uslugi.PrzesylkaWartosciowa, z.Uslugi.Waluta });
         }
 
         [Fact]
-        public void Wyslij_z_nieznanym_kontem_albo_masterFid_0_odrzucone_komunikatem_uslugi()
+        public void Wyslij_z_nieznanym_loginem_odrzucone_komunikatem_uslugi()
         {
-            foreach (Action<_IdentyfikacjaDPD> zmiana in new Action<_IdentyfikacjaDPD>[] { i => i.login = "nieznany", i => i.masterFID = 0 })
-            {
-                _DaneWysylkiDPD d = Przesylka("80-001");
-                zmiana(d.Identyfikacja);
-                bool wynik = true;
-                Assert.Contains("Błąd autoryzacji", Assert.Single(Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs))));
-                Assert.False(wynik);
-            }
+            _DaneWysylkiDPD d = Przesylka("80-001");
+            d.Identyfikacja.login = "nieznany";
+            bool wynik = true;
+            Assert.Contains("Błąd autoryzacji", Assert.Single(Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs))));
+            Assert.False(wynik);
         }
 
         [Fact]

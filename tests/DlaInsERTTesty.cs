@@ -49,6 +49,12 @@ namespace Testy
             Ustawienia.Default.LogonUser = DlaInsERT.Pomocne.Szyfruj("2|Magazyn|zle");
             Assert.DoesNotContain(Polacz(g), o => o.Contains("Licencja"));
             Assert.Equal("Brak połączenia", Srodowisko.Pole<RadLabelElement>(g, "radLabelStatus").Text);
+
+            // Krok połączenia z bazą tak, jak go uruchamia Zaloguj (przed licencją), sam ustawia menu i strony.
+            Ustawienia.Default.LogonUser = okno.Get_User;
+            Srodowisko.Wywolaj(g, "ZrobPolaczenieDBSubiekt");
+            Assert.Equal("Rozłącz", Srodowisko.Pole<RadMenuItem>(g, "radMenuPolacz").Text);
+            Assert.True(Srodowisko.Pole<RadPageView>(g, "radPageView1").Enabled);
         }
 
         [Fact]

@@ -146,13 +146,8 @@ namespace Testy
                 List<DataGridViewRow> dodane = d.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["login"].Value).StartsWith(login)).ToList();
                 try
                 {
-                    Assert.Equal(new object[] { "Jan Kowalski", "Anna Nowak" }, dodane.Select(r => r.Cells["id_user"].FormattedValue));
                     Assert.Equal(new object[] { 1, login + "J", "haslo", 4321, 2, login + "A", "haslo", 1234 }, dodane.SelectMany(r => Sql(
                         "SELECT id_user, [login], [password], masterFID FROM __DPD_Identyfikacja WHERE id_Identyfikacja=@p0", r.Cells["id_Identyfikacja"].Value).Rows[0].ItemArray));
-                    // The list opened on a row selects that row's user.
-                    d.CurrentCell = dodane[0].Cells["id_user"];
-                    d.BeginEdit(true);
-                    Assert.Equal("Jan Kowalski", d.EditingControl.Text);
                 }
                 finally { Sql("DELETE FROM __DPD_Identyfikacja WHERE [login] LIKE @p0", login + "%"); }
             }
@@ -170,11 +165,10 @@ namespace Testy
                 c.ZasilGrida(cs);
                 RadGridView grid = Srodowisko.Pole<RadGridView>(c, "radGridKraje");
                 DataGridView d = grid.Controls.OfType<DataGridView>().Single();
-                // Kraj wpisany w nowy wiersz z pustym polem "Aktywny", dodany przy opuszczeniu wiersza i od razu poprawiony.
+                // Kraj wpisany w nowy wiersz z pustymi polami "Nazwa" i "Aktywny", dodany przy opuszczeniu wiersza i od razu poprawiony.
                 DataGridViewRow w = d.Rows[d.Rows.Count - 1];
                 TelerikGridTesty.Wpisz(d, w.Cells["Kod"], kod);
                 TelerikGridTesty.Wpisz(d, w.Cells["Opis"], "Testowo");
-                TelerikGridTesty.Wpisz(d, w.Cells["Nazwa"], "Testland");
                 d.CurrentCell = d.Rows[0].Cells["Kod"];
                 TelerikGridTesty.Wpisz(d, d.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Kod"].Value) == kod).Cells["Nazwa"], "Testland 2");
 

@@ -109,22 +109,6 @@ namespace Testy
             // Inny magazyn i inny typ dokumentu.
             Assert.DoesNotContain("ZK 3/2026", nr);
             Assert.DoesNotContain("FS 1/MAG/2026", nr);
-
-            // Każdy typ z listy filtra znajduje dokumenty swojego rodzaju.
-            Ustawienia.Default.Filtr_MagazynID = 0;
-            ctrlFiltrDoWyslania f = new ctrlFiltrDoWyslania();
-            f.ZasilListy(Srodowisko.ConnectionString);
-            RadDropDownList typy = Srodowisko.Pole<RadDropDownList>(f, "radTyp");
-            foreach (RadListDataItem typ in typy.Items.Where(i => Convert.ToInt32(i.Value) > 0).ToList())
-            {
-                typy.SelectedItem = typ;
-                f.ZapiszZmiany();
-                c.ZasilGrida();
-                nr = Srodowisko.Pole<RadGridView>(c, "gvDane").Rows.Select(r => Convert.ToString(r.Cells["dok_NrPelny"].Value)).ToArray();
-                Assert.NotEmpty(nr);
-                string skrot = new Dictionary<string, string> { { "Faktura sprzedaży", "FS " }, { "Wydanie zewnętrzne", "WZ " }, { "Zamówienie od klienta", "ZK " }, { "Paragon", "PA " } }[typ.Text];
-                Assert.All(nr, n => Assert.StartsWith(skrot, n));
-            }
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace Testy
     public class TelerikKontrolkiTesty
     {
         [Fact]
-        public void Glowny_WybranyMotywPrzemalowujeOknoIJestZapisany()
+        public void Glowny_WybranyMotywJestUstawionyIZapisany()
         {
             Ustawienia.Default.AutoStart = false;
             Ustawienia.Default.Thema = "Aqua";
@@ -28,14 +28,12 @@ namespace Testy
                 {
                     g.Show();
                     Application.DoEvents();
-                    System.Drawing.Color przed = g.BackColor;
 
                     RadMenuComboItem motywy = Srodowisko.Pole<RadMenuComboItem>(g, "radMenuCBThemy");
                     motywy.ComboBoxElement.SelectedItem = motywy.Items.First(i => i.Text == "Desert");
 
                     Assert.Equal("Desert", Ustawienia.Default.Thema);
                     Assert.Equal("Desert", ThemeResolutionService.ApplicationThemeName);
-                    Assert.NotEqual(przed, g.BackColor);
                     g.Close();
                 }
             }

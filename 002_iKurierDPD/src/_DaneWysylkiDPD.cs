@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using i_KurierDPD.pl.com.dpd.dpdservices;
 using OpenUMLFeV2 = i_KurierDPD.pl.com.dpd.dpdservices;
 using Telerik.WinControls;
@@ -128,7 +127,15 @@ namespace i_KurierDPD
             this.NrReferencyjny1 = r["ref1"] as string;
             this.NrReferencyjny2 = r["ref2"] as string;
             this.NrReferencyjny3 = r["ref3"] as string;
-            this.Uslugi = new _Uslugi(r["Typ"] as string, null, false, Convert.ToDecimal(r["WartoscDeklarowana"]), Convert.ToDecimal(r["KwotaPobrania"]), null,
+            // The guarantee and the declared value's currency come from the services that were sent.
+            OpenUMLFeV2.servicesOpenUMLFeV2 usl = pusprza.services;
+            string kod = "STD";
+            if (usl != null && usl.guarantee != null && usl.guarantee.typeSpecified)
+                kod = usl.guarantee.type.ToString();
+            string waluta = null;
+            if (usl != null && usl.declaredValue != null)
+                waluta = usl.declaredValue.currency.ToString();
+            this.Uslugi = new _Uslugi(r["Typ"] as string, kod, waluta != null, Convert.ToDecimal(r["WartoscDeklarowana"]), Convert.ToDecimal(r["KwotaPobrania"]), waluta,
                 Convert.ToBoolean(r["ROD"]), Convert.ToBoolean(r["COD"]), Convert.ToBoolean(r["CUD"]), false,
                 Convert.ToBoolean(r["inPers"]), Convert.ToBoolean(r["privPers"]), Convert.ToBoolean(r["selfCol"]));
             this.Platnik = new _Platnik()
@@ -418,8 +425,8 @@ namespace i_KurierDPD
                 OpenUMLFeV2.packagesGenerationResponseV1 wynikWysylki = DPD.generatePackagesNumbersV1(pacs, OpenUMLFeV2.pkgNumsGenerationPolicyV1.ALL_OR_NOTHING, true, auth);
 
                 this.sessionId = wynikWysylki.sessionId;
-                // Only the first package and its first parcel feed packageId and waybill. The
-                // waybills of other parcels are stored per parcel in the loop below.
+                // Only the first package feeds packageId. The waybill of its first parcel is read
+                // below once the shipment is registered; every parcel's waybill is stored per parcel.
                 this.packageId = wynikWysylki.packages[0].packageId;
                 int userId = Identyfikacja.ID;
                 string packageStatus = wynikWysylki.status.ToString();
@@ -522,14 +529,20 @@ namespace i_KurierDPD
                 }
                 else
                 {
-                    // The error text joins the invalid-field messages of the first package and of
-                    // its parcels, each followed by "; ". Either list may be absent.
+                    // The error text joins the invalid-field messages of the first package and then
+                    // of each of its parcels, each followed by "; ". An absent list is skipped.
                     string info = "";
-                    OpenUMLFeV2.invalidFieldPGRV1[] brak = new OpenUMLFeV2.invalidFieldPGRV1[0];
-                    foreach (OpenUMLFeV2.invalidFieldPGRV1 pole in (wynikWysylki.packages[0].invalidFields ?? brak).Concat(
-                        (wynikWysylki.packages[0].parcels ?? new OpenUMLFeV2.parcelPGRV1[0]).SelectMany(p => p.invalidFields ?? brak)))
+                    for (int i = 0; wynikWysylki.packages[0].invalidFields != null && i < wynikWysylki.packages[0].invalidFields.Length; i++)
                     {
-                        info = String.Format("{0}{1}; ", info, pole.info);
+                        info = String.Format("{0}{1}; ", info, wynikWysylki.packages[0].invalidFields[i].info);
+                    }
+                    for (int i = 0; wynikWysylki.packages[0].parcels != null && i < wynikWysylki.packages[0].parcels.Length; i++)
+                    {
+                        OpenUMLFeV2.invalidFieldPGRV1[] pola = wynikWysylki.packages[0].parcels[i].invalidFields;
+                        for (int i2 = 0; pola != null && i2 < pola.Length; i2++)
+                        {
+                            info = String.Format("{0}{1}; ", info, pola[i2].info);
+                        }
                     }
 
                     RadMessageBox.Show(String.Format("{0}:\n{1}", packageStatus, info), "Komunikat nieudanej wysyłki.");

@@ -67,7 +67,7 @@ namespace i_KurierDPD
             k.sNazwa = e.Row.Cells["Nazwa"].Value.ToString();
             k.bAkt = (Boolean)e.Row.Cells["Aktywny"].Value;
 
-            // Id nadane przez bazę wraca do wiersza, żeby jego dalsze poprawki szły przez UPDATE.
+            // The id the database gave goes back to the row, so its later edits go through UPDATE.
             if (DB.DodajKraj(sConStr, k))
                 e.Row.Cells["id_kraju"].Value = k.id;
         }

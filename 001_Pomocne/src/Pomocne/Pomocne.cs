@@ -120,9 +120,9 @@ namespace Pomocne
         public static int IleDniRoboczych(DateTime startDate, DateTime endDate)
         {
             // Both ends are counted. Example: Monday to Friday of the same week gives 5, and the
-            // same date twice gives 1 if it is a working day. Only the dates count, so 1 Jan 18:00
-            // to 2 Jan 06:00 is two days. If endDate is earlier, iIleDni.Days is negative and
-            // the result is 0.
+            // same date twice gives 1 if it is a working day. Only the dates count, so a Friday
+            // 18:00 to the next Monday 06:00 is two days. If endDate is earlier, iIleDni.Days is
+            // negative and the result is 0.
             int iOdp = 0;
 
             TimeSpan iIleDni = endDate.Date.Subtract(startDate.Date);

@@ -124,6 +124,8 @@ namespace i_KurierDPD_GT
             {
                 RadMessageBox.Show(this, "Błąd połączenia z bazą danych!!!", "Komunikat", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
+
+			UstawKontrolki();
 		}
 
 		private void UruchomSfereSubiekta()

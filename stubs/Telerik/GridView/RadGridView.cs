@@ -306,9 +306,9 @@ namespace Telerik.WinControls.UI
             {
                 object e = l.AddNew();
                 w.Tag = e;
-                // A cell left empty shows the new item's default value (a DataColumn's DefaultValue) instead of clearing it.
+                // A cell left empty shows the new item's value (a DataColumn's DefaultValue, else DBNull) instead of clearing it.
                 foreach (GridViewDataColumn k in Columns)
-                    if (k.Pole != null && w.Cells[k.Kolumna.Index].Value == null) { object v = k.Pole.GetValue(e); w.Cells[k.Kolumna.Index].Value = v is DBNull ? null : v; }
+                    if (k.Pole != null && w.Cells[k.Kolumna.Index].Value == null) w.Cells[k.Kolumna.Index].Value = k.Pole.GetValue(e);
                     else Zapisz(w, k);
                 (e as IEditableObject)?.EndEdit();
             }
