@@ -127,14 +127,11 @@ namespace i_KurierDPD
             this.NrReferencyjny1 = r["ref1"] as string;
             this.NrReferencyjny2 = r["ref2"] as string;
             this.NrReferencyjny3 = r["ref3"] as string;
-            // The guarantee and the declared value's currency come from the services that were sent.
+            // The guarantee and the declared value's currency come from the services that were sent
+            // (Wyslij always sends a services block).
             OpenUMLFeV2.servicesOpenUMLFeV2 usl = pusprza.services;
-            string kod = "STD";
-            if (usl != null && usl.guarantee != null && usl.guarantee.typeSpecified)
-                kod = usl.guarantee.type.ToString();
-            string waluta = null;
-            if (usl != null && usl.declaredValue != null)
-                waluta = usl.declaredValue.currency.ToString();
+            string kod = usl.guarantee != null && usl.guarantee.typeSpecified ? usl.guarantee.type.ToString() : "STD";
+            string waluta = usl.declaredValue != null ? usl.declaredValue.currency.ToString() : null;
             this.Uslugi = new _Uslugi(r["Typ"] as string, kod, waluta != null, Convert.ToDecimal(r["WartoscDeklarowana"]), Convert.ToDecimal(r["KwotaPobrania"]), waluta,
                 Convert.ToBoolean(r["ROD"]), Convert.ToBoolean(r["COD"]), Convert.ToBoolean(r["CUD"]), false,
                 Convert.ToBoolean(r["inPers"]), Convert.ToBoolean(r["privPers"]), Convert.ToBoolean(r["selfCol"]));
