@@ -113,6 +113,38 @@ namespace Testy
         }
 
         [Fact]
+        public void Wyslij_bez_kodu_uslugi_i_z_wymiarem_ulamkowym_wysyla_standard_bez_gwarancji()
+        {
+            _DaneWysylkiDPD d = Przesylka("80-001");
+            d.Uslugi.KodUslugi = null;
+            d.Paczki[1] = new _Paczka("Płyty", 1m, true, 30.5m, 20.00m, 10);
+            bool wynik = false;
+
+            Assert.Empty(Srodowisko.Okna(DialogResult.OK, () => wynik = d.Wyslij(cs)));
+            Assert.True(wynik);
+            using (SqlConnection c = new SqlConnection(cs))
+            {
+                c.Open();
+                SqlCommand cmd = new SqlCommand("SELECT services FROM __DPD_Przesylki WHERE packageId=@p", c);
+                cmd.Parameters.AddWithValue("@p", d.packageId);
+                Assert.DoesNotContain("guarantee", cmd.ExecuteScalar().ToString());
+            }
+        }
+
+        [Fact]
+        public void ZapiszPrzesylke_i_ZapiszPaczke_zapisuja_numery_ponad_zakres_int()
+        {
+            long packageId = 5000000000L + DateTime.Now.Ticks % 1000000000L, parcelId = packageId + 1;
+            string ref1 = "T" + packageId;
+            Assert.True(DB_DPD.ZapiszPrzesylke(cs, packageId - 1, packageId, 1, 1, "<a/>", "<a/>", "OK", "<a/>", "<a/>", "<a/>", 0, 0, false, false, false, 0,
+                false, false, false, ref1, null, null, "K", false));
+            Assert.True(DB_DPD.ZapiszPaczke(cs, parcelId, packageId, "W" + parcelId, false));
+            int ilePrzesylek;
+            Assert.Equal(parcelId, Assert.Single(Zapisane(packageId, ref1, out ilePrzesylek)).Item1);
+            Assert.Equal(1, ilePrzesylek);
+        }
+
+        [Fact]
         public void Wyslij_z_blednym_kodem_odbiorcy_albo_waga_0_pokazuje_pola_z_uslugi_i_nic_nie_zapisuje()
         {
             _DaneWysylkiDPD d = Przesylka("80-01"), d0 = Przesylka("80-001");

@@ -322,6 +322,12 @@ namespace Testy
                 Assert.Equal("Paleta", dt.Rows[1]["Usluga"]);
                 Assert.Equal("Standard", dt.Rows[0]["Usluga"]);
                 Assert.False(kolumna.ColumnComboBox.Visible);
+
+                // Kolumna tylko do odczytu: bez listy nad komórką.
+                kolumna.ReadOnly = true;
+                grid.CurrentCell = new DataGridCell(1, 0);
+                Application.DoEvents();
+                Assert.False(kolumna.ColumnComboBox.Visible);
             }
         }
 

@@ -120,9 +120,10 @@ namespace Testy
                 Assert.Equal(i_KurierDPD.Properties.Settings.Default.Paczka_Waga_Wartosc, p[1].Waga);
                 Assert.Equal(3, d.Rows.Count);
 
-                // An emptied weight ends the parcels read (ZwrocPaczki): that parcel is not sent with its old weight.
-                Wpisz(d, d.Rows[1].Cells["Waga"], "");
-                Assert.Equal(new[] { "Części" }, c.ZwrocPaczki().Select(z => z.Zawartosc));
+                // An emptied weight of the first parcel is reported and gives no list: neither parcel is dropped unnoticed.
+                Wpisz(d, d.Rows[0].Cells["Waga"], "");
+                Assert.Single(Srodowisko.Okna(() => p = c.ZwrocPaczki()));
+                Assert.Null(p);
             }
         }
     }

@@ -60,6 +60,19 @@ namespace Testy
                 c.UstawWybrany = Convert.ToInt32(demo.Value);
                 Assert.Same(demo, lista.SelectedItem);
                 Assert.NotNull(c.DajIdentyfikacje);
+
+                // A login that cannot be read leaves no identification, not the previous one.
+                c.UstawConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=DEMO;User ID=sa;Password=x;Connect Timeout=2";
+                lista.SelectedIndex = -1;
+                lista.SelectedItem = demo;
+                Assert.Null(c.DajIdentyfikacje);
+            }
+
+            // The user id given to the constructor picks that user's logins.
+            using (ctrIdentyfikacjaDPD c = new ctrIdentyfikacjaDPD(1) { UstawConnectionString = Srodowisko.ConnectionString })
+            {
+                c.ZasilListe();
+                Assert.Single(Srodowisko.Pole<RadDropDownList>(c, "radUzytkownicy").Items);
             }
         }
     }

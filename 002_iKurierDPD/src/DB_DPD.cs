@@ -175,12 +175,12 @@ namespace i_KurierDPD
                             "@P15,@P16,@P17,@P18,@P19,@P20,@P21,@P22,@P23)";
 
 
-                        SqlParameter par_P1 = new SqlParameter("@P1", SqlDbType.Int);
+                        SqlParameter par_P1 = new SqlParameter("@P1", SqlDbType.BigInt);
                         par_P1.Direction = ParameterDirection.Input;
                         par_P1.Value = sessionId;
                         cm.Parameters.Add(par_P1);
 
-                        SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.Int);
+                        SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.BigInt);
                         par_P2.Direction = ParameterDirection.Input;
                         par_P2.Value = packageId;
                         cm.Parameters.Add(par_P2);
@@ -357,12 +357,12 @@ namespace i_KurierDPD
                         cm.CommandText = "INSERT INTO [__DPD_Paczki]([parcelId], [packageId], [waybill] ) VALUES(@P1,@P2,@P3)";
 
                         
-                        SqlParameter par_P1 = new SqlParameter("@P1", SqlDbType.Int);
+                        SqlParameter par_P1 = new SqlParameter("@P1", SqlDbType.BigInt);
                         par_P1.Direction = ParameterDirection.Input;
                         par_P1.Value = parcelId;
                         cm.Parameters.Add(par_P1);
 
-                        SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.Int);
+                        SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.BigInt);
                         par_P2.Direction = ParameterDirection.Input;
                         par_P2.Value = packageId;
                         cm.Parameters.Add(par_P2);
@@ -457,10 +457,10 @@ namespace i_KurierDPD
             }
             catch (Exception ex)
             {
-                // Unlike the earlier methods, with the flag false the error is dropped and false
-                // is returned without an exception.
+                // As in the earlier methods, with the flag false the error is rethrown.
                 if (bWyswietlKomunikat)
                     RadMessageBox.Show(string.Format("{0}:{1}", "ZapiszPotwierdzenie", ex.Message));
+                else throw new Exception(string.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace));
             }
             finally { }
             return (i > 0);
@@ -494,7 +494,7 @@ namespace i_KurierDPD
                         cm.CommandText = "INSERT INTO [__DPD_Przesylki_Powiazania]([packageId], [id_kh], [id_dokumentu]) VALUES(@P1,@P2,@P3)";
 
                         
-                        SqlParameter par_P1 = new SqlParameter("@P1", SqlDbType.Int);
+                        SqlParameter par_P1 = new SqlParameter("@P1", SqlDbType.BigInt);
                         par_P1.Direction = ParameterDirection.Input;
                         par_P1.Value = packageId;
                         cm.Parameters.Add(par_P1);
@@ -519,10 +519,10 @@ namespace i_KurierDPD
             }
             catch (Exception ex)
             {
-                // As in ZapiszPotwierdzenie, with the flag false errors are dropped silently and
-                // false is returned.
+                // As in ZapiszPotwierdzenie, with the flag false the error is rethrown.
                 if (bWyswietlKomunikat)
                     RadMessageBox.Show(string.Format("{0}:{1}", "ZapiszPowiazanie", ex.Message));
+                else throw new Exception(string.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace));
             }
             finally { }
             return (i > 0);
@@ -563,7 +563,7 @@ namespace i_KurierDPD
                         par_P1.Value = etykieta;
                         cm.Parameters.Add(par_P1);
 
-                        SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.Int);
+                        SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.BigInt);
                         par_P2.Direction = ParameterDirection.Input;
                         par_P2.Value = parceldD;
                         cm.Parameters.Add(par_P2);
@@ -576,6 +576,7 @@ namespace i_KurierDPD
             {
                 if (bWyswietlKomunikat)
                     RadMessageBox.Show(string.Format("{0}:{1}", "ZapiszEtykiete", ex.Message));
+                else throw new Exception(string.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace));
             }
             finally { }
             return (i > 0);

@@ -103,9 +103,9 @@ namespace i_KurierDPD
                 if ((documentGenerationResponseV1.documentData != null) && (documentGenerationResponseV1.documentData.Length > 0))
                 {
                     dane = documentGenerationResponseV1.documentData;
-                    // int.Parse throws on a non-numeric or out-of-range documentId; the catch then
-                    // returns null even though the PDF was received.
-                    id_potwierdzenia = int.Parse(documentGenerationResponseV1.documentId);
+                    // Int64.Parse throws on a non-numeric documentId; the catch then returns null
+                    // even though the PDF was received.
+                    id_potwierdzenia = Int64.Parse(documentGenerationResponseV1.documentId);
                 }  // if (
             }  // try
             catch (Exception e)

@@ -134,6 +134,9 @@ namespace i_KurierDPD
             if (!CzytajKwote(radKwotaPobrania, radCOD.Checked, "kwota pobrania", out kwotaPobrania) ||
                 !CzytajKwote(radWartoscDeklarowana, radPrzesylkaWartosciowa.Checked, "wartość deklarowana", out wartoscDeklarowana))
                 return;
+            List<_Paczka> paczki = ctrPaczkiDPD1.ZwrocPaczki();
+            if (paczki == null)
+                return;
 
             if (ctrIdentyfikacjaDPD1.DajIdentyfikacje != null)
                 _Wysylka.Identyfikacja = ctrIdentyfikacjaDPD1.DajIdentyfikacje;
@@ -165,7 +168,7 @@ namespace i_KurierDPD
             _Wysylka.NrReferencyjny2 = radReferencja2.Text;
             _Wysylka.NrReferencyjny3 = radReferencja3.Text;
 
-            _Wysylka.Paczki = ctrPaczkiDPD1.ZwrocPaczki();
+            _Wysylka.Paczki = paczki;
 
             this.DialogResult = DialogResult.OK;
             this.Close();

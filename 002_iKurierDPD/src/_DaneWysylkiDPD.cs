@@ -197,12 +197,11 @@ namespace i_KurierDPD
                         par.sizeXSpecified = true;
                         par.sizeYSpecified = true;
                         par.sizeZSpecified = true;
-                        // Dimensions are sent as whole numbers. A fractional value such as 30.5
-                        // gives "30,5" or "30.5", which Int32.Parse rejects. The FormatException
-                        // is shown by the general catch and nothing is sent.
-                        par.sizeX = Int32.Parse(this.Paczki[i].WymiarX.ToString());
-                        par.sizeY = Int32.Parse(this.Paczki[i].WymiarY.ToString());
-                        par.sizeZ = Int32.Parse(this.Paczki[i].WymiarZ.ToString());
+                        // Dimensions are sent as whole numbers: a fractional value is rounded, and
+                        // 30.00 goes out as 30.
+                        par.sizeX = Convert.ToInt32(this.Paczki[i].WymiarX);
+                        par.sizeY = Convert.ToInt32(this.Paczki[i].WymiarY);
+                        par.sizeZ = Convert.ToInt32(this.Paczki[i].WymiarZ);
                     }
                     pusprza.parcels[i] = par;
                 }
@@ -358,10 +357,10 @@ namespace i_KurierDPD
                         usl.privPers = adresPrywatny;
                     }
 
-                    // Inside this branch TypUslugi is always "K", so only KodUslugi decides. A
-                    // null or unknown code other than "STD" still attaches a guarantee, with
-                    // typeSpecified left false.
-                    if (this.Uslugi.TypUslugi == "K" && this.Uslugi.KodUslugi != "STD")
+                    // Inside this branch TypUslugi is always "K", so only KodUslugi decides; a null
+                    // code is "STD", as in the shipment dialog. An unknown code other than "STD"
+                    // still attaches a guarantee, with typeSpecified left false.
+                    if (this.Uslugi.TypUslugi == "K" && (this.Uslugi.KodUslugi ?? "STD") != "STD")
                     {
                         OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1 przesylkaKurierska;
                         przesylkaKurierska = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();

@@ -49,8 +49,8 @@ namespace i_KurierDPD
         /// </summary>
         public void ZasilListe()
         {
-            // Nothing is loaded until UstawConnectionString has supplied a non-empty value. Any
-            // load error is swallowed and leaves the list as it was.
+            // Nothing is loaded until UstawConnectionString has supplied a non-empty value. A load
+            // error, or a user with no logins, leaves no identification, so callers see none chosen.
             if (this.sConStr.Length > 0)
             {
                 try
@@ -74,6 +74,7 @@ namespace i_KurierDPD
                 }
                 catch (Exception)
                 {
+                    Ident = null;
                 }
                 finally { }
             }
@@ -101,10 +102,11 @@ namespace i_KurierDPD
         public ctrIdentyfikacjaDPD(int id_usera)
         {
             InitializeComponent();
+            this.id_usera = id_usera;
         }
 
         /// <summary>
-        /// Default -1 stays in force until IdUsera is assigned.
+        /// Default -1 stays in force until IdUsera, or the constructor taking a user id, assigns it.
         /// </summary>
         int id_usera = -1;
         string sConStr = "";
@@ -116,12 +118,13 @@ namespace i_KurierDPD
                 try
                 {
                     // Ident is rebuilt on every selection change. If the conversion or the
-                    // constructor throws, the previous Ident stays in place.
+                    // constructor throws, no identification is left, not the previous one.
                     int id_ID = Convert.ToInt32(radUzytkownicy.SelectedValue); 
                     Ident = new _IdentyfikacjaDPD(this.sConStr, id_ID); 
                 }
                 catch (Exception)
                 {
+                    Ident = null;
                 }
                 finally { }
             }

@@ -28,14 +28,14 @@ namespace i_KurierDPD
 
         /// <summary>
         /// Reads every grid row into a _Paczka. When Wymiary is unchecked, X, Y and Z are ignored
-        /// and passed as 0.
+        /// and passed as 0. Gives null, after a message, when a row cannot be read.
         /// </summary>
         public List<_Paczka> ZwrocPaczki()
         {
             List<_Paczka> paczki = new List<_Paczka>();
 
-            // A parse or cast failure, such as an empty Waga, ends the loop; rows read before it
-            // are still returned.
+            // A parse or cast failure, such as an empty Waga, is shown and gives no list, so no
+            // parcel is dropped from the shipment unnoticed.
             try
             {
                 for (int i = 0; i < radGridView1.RowCount; i++)
@@ -57,7 +57,11 @@ namespace i_KurierDPD
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                RadMessageBox.Show(string.Format("Niepoprawne dane paczki: {0}", ex.Message), "Paczki");
+                paczki = null;
+            }
             finally { };
 
             return paczki;

@@ -77,7 +77,9 @@ namespace Pomocne
 
             if (StartedEditing != null) StartedEditing(this, EventArgs.Empty);
 
-            if (ShowComboBox)
+            // A read-only grid or column keeps the plain read-only text box, so no combo can change
+            // the cell.
+            if (ShowComboBox && !readOnly && !ReadOnly)
             {
                 // The handler is detached while the combo is parented (which binds its list) and
                 // the text is copied in, so seeding the combo does not report a value change.

@@ -322,8 +322,8 @@ namespace Pomocne
 
         /// <summary>
         /// Column 0 must hold an integer value and column 1 the display text. Any error, such as a
-        /// bad SQL statement, a closed connection or a non-integer id, is swallowed silently. Rows
-        /// loaded before the error stay in the list.
+        /// bad SQL statement, a closed connection or a non-integer id, is shown in a message box.
+        /// Rows loaded before the error stay in the list.
         /// </summary>
         public static void ZasilKontrolke(ref AxGTAX.AxStaticComboboxCtrl _Lista, SqlConnection connection, string sSQL)
         {
@@ -345,8 +345,9 @@ namespace Pomocne
                     // skipped when an exception occurs.
                     _Lista.WybranyElement = 1;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(string.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace), "Zasilenie listy");
                 }
             }
         }
@@ -403,7 +404,7 @@ namespace Pomocne
                 zdjecia = towar.Zdjecia;
                 for (int i = 1; i <= zdjecia.Liczba; i++)
                 {
-                    zdjecie = (TwZdjecie)towar.Zdjecia.Element(i);
+                    zdjecie = (TwZdjecie)zdjecia.Element(i);
                     // The main photo is chosen, or the only photo when there is just one. With
                     // several photos and none marked main, null is returned.
                     if (zdjecie.Glowne || zdjecia.Liczba == 1)
@@ -686,8 +687,8 @@ namespace Pomocne
         }
 
         /// <summary>
-        /// A missing form of payment and any error both give 0 days with no message. idTP is an
-        /// int, so formatting it into the SQL cannot inject text.
+        /// A missing form of payment gives 0 days; any error, such as a NULL term, is shown and also
+        /// gives 0. idTP is an int, so formatting it into the SQL cannot inject text.
         /// </summary>
         public static int DajIloscDniDlaTerminuPlatnosci(SqlConnection connection, int idTP)
         {
@@ -711,8 +712,9 @@ namespace Pomocne
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             return iOut;

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 
 namespace Pomocne
 {
@@ -10,12 +11,9 @@ namespace Pomocne
         {
             string output = input;
 
-            // Existing "&amp;" is hidden behind a token first so it is not escaped into
-            // "&amp;amp;"; other entities such as "&lt;" are still escaped again. Input that
-            // already contains the token text will also come out as "&amp;".
-            output = output.Replace("&amp;", "amp_token");
-            output = output.Replace("&", "&amp;");
-            output = output.Replace("amp_token", "&amp;");
+            // Every "&" but one that already starts "&amp;" is escaped, so "&amp;" does not become
+            // "&amp;amp;"; other entities such as "&lt;" are still escaped again.
+            output = Regex.Replace(output, "&(?!amp;)", "&amp;");
 
             output = output.Replace("<", "&lt;");
             output = output.Replace(">", "&gt;");

@@ -5,14 +5,15 @@ namespace PomocneDPD
     using System.Data;
     using System.Data.SqlClient;
     using System.Runtime.InteropServices;
+    using Telerik.WinControls;
 
     [ComVisible(false)]
     public class AkcjeWysylka
     {
         public static void WykonajAkcje(string sConStr, int id_dok, int iTyp, string sWartosc, int id_u, i_KurierDPD_GT.ParametryPrzesylki p)
         {
-            // Any failure in one of the three actions is swallowed here, so a failed flag update
-            // silently skips the category and custom field steps that follow it.
+            // A failure in one of the three actions is shown here, and the steps that follow it in
+            // this order (flag, category, custom field) are skipped.
             try
             {
                 // Each action runs only when its switch in the shipment parameters is on; any
@@ -26,8 +27,9 @@ namespace PomocneDPD
                 if (p.akcjaPW)
                     UstawPW(sConStr, id_dok, iTyp, p.akcjaPole, p.akcjaPoleDopiszNr ? sWartosc : p.akcjaPoleWartosc, id_u);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RadMessageBox.Show(ex.Message, "Akcje po wysyłce");
             }
         }
 

@@ -47,7 +47,7 @@ namespace i_KurierDPD_GT
 					ctrlKlienci1.ZasilGrida();
 
 					// Field 0 of the decrypted logon is the numeric user id; a non-numeric value
-					// throws and the grids keep their previous user.
+					// throws, the error is shown and the grids keep their previous user.
 					int id_usera = Convert.ToInt32(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.LogonUser).Split('|')[0]);
 					ctrlDoWyslania1.id_usera = id_usera;
 					ctrlKlienci1.id_usera = id_usera;
@@ -56,8 +56,10 @@ namespace i_KurierDPD_GT
 					
 				}
 			}
-			catch(Exception)
-			{ }
+			catch(Exception ex)
+			{
+				RadMessageBox.Show(this, string.Format("Błąd:{0}\nŚlad:{1}", ex.Message, ex.StackTrace), "ZasilKontrolki()", MessageBoxButtons.OK, RadMessageIcon.Error);
+			}
 		}
 
 		private void ZrobPolaczenieDBSubiekt()

@@ -177,6 +177,7 @@ namespace i_KurierDPD_GT
                         }
                     }
                 }
+                _WerchKa.Dispose();
             }
             else
             {

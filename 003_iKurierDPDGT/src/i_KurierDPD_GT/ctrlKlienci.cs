@@ -185,6 +185,7 @@ namespace i_KurierDPD_GT
                         }
                     }
                 }
+                _WerchKa.Dispose();
             }
             else
             {
@@ -254,6 +255,7 @@ namespace i_KurierDPD_GT
                         }
                     }
                 }
+                _WerchKa.Dispose();
             }
             else
             {

@@ -11,8 +11,8 @@ SET NAMES utf8mb4;
 -- Shipments sent to DPD (DB_DPD.ZapiszPrzesylke); id_wysylajacego is __DPD_Identyfikacja.id_Identyfikacja.
 CREATE OR REPLACE TABLE __DPD_Przesylki (
     id_przesylki INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-    sessionId INT NOT NULL,
-    packageId INT NOT NULL,
+    sessionId BIGINT NOT NULL,
+    packageId BIGINT NOT NULL,
     DataWysylki DATETIME NOT NULL,
     id_wysylajacego INT NOT NULL,
     IlePaczek INT NOT NULL,
@@ -41,15 +41,15 @@ CREATE OR REPLACE TABLE __DPD_Przesylki (
 -- Parcels of a shipment with their label (ZapiszPaczke, ZapiszEtykiete, ZapiszWydruk, ZapiszPotwierdzenie).
 CREATE OR REPLACE TABLE __DPD_Paczki (
     id_paczki INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-    parcelId INT NOT NULL,
-    packageId INT NOT NULL,
+    parcelId BIGINT NOT NULL,
+    packageId BIGINT NOT NULL,
     waybill VARCHAR(50) NULL,
     Etykieta LONGBLOB NULL,
     Wydrukowano BOOLEAN NOT NULL DEFAULT 0,
     DataWydruku DATETIME NULL,
     Potwierdzono BOOLEAN NOT NULL DEFAULT 0,
     DataPotwierdzenia DATETIME NULL,
-    id_potwierdzenia INT NULL,
+    id_potwierdzenia BIGINT NULL,
     KEY (parcelId),
     KEY (packageId)
 );
@@ -75,7 +75,7 @@ CREATE OR REPLACE TABLE __DPD_Kraje (
 -- Link of a shipment to the customer and, when sent for one, the document.
 CREATE OR REPLACE TABLE __DPD_Przesylki_Powiazania (
     id_powiazania INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-    packageId INT NOT NULL,
+    packageId BIGINT NOT NULL,
     id_kh INT NOT NULL,
     id_dokumentu INT NULL,
     KEY (packageId)
