@@ -4,7 +4,7 @@ using Telerik.WinControls.UI.Localization;
 namespace PomocneRad
 {
     /// <summary>
-    /// Polskie teksty grida (wiersz filtra, wiersz wyszukiwania)
+    /// Polskie teksty grida (nowy wiersz, brak danych, wiersz wyszukiwania)
     /// </summary>
     [ComVisible(false)]
     public class PL_RadGridViewProvider : RadGridLocalizationProvider
@@ -15,9 +15,8 @@ namespace PomocneRad
             {
                 case RadGridStringId.AddNewRowString: return "Kliknij tutaj, aby dodać nowy wiersz";
                 case RadGridStringId.NoDataText: return "Brak danych do wyświetlenia";
-                case RadGridStringId.SearchRowText: return "Szukaj";
-                case RadGridStringId.SearchRowMatches: return "Znaleziono: {0}";
-                case RadGridStringId.FilterRowText: return "Filtr";
+                case RadGridStringId.SearchRowTextBoxNullText: return "Szukaj";
+                case RadGridStringId.SearchRowResultsOfLabel: return "z";
             }
             return base.GetLocalizedString(id);
         }

@@ -1,4 +1,4 @@
-using Telerik.WinControls.UI.Localization;
+using Telerik.WinControls;
 
 namespace PomocneRad
 {

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms: texts of the grid (filter row, search row), written from the project's callers.
+// Stand-in for Telerik UI for WinForms: texts of the grid (new row, empty grid, search row), written from the project's callers.
 using Telerik.WinControls.Localization;
 
 namespace Telerik.WinControls.UI.Localization
@@ -8,9 +8,8 @@ namespace Telerik.WinControls.UI.Localization
     {
         public const string AddNewRowString = "AddNewRowString";
         public const string NoDataText = "NoDataText";
-        public const string SearchRowText = "SearchRowText";
-        public const string SearchRowMatches = "SearchRowMatches";
-        public const string FilterRowText = "FilterRowText";
+        public const string SearchRowTextBoxNullText = "SearchRowTextBoxNullText";
+        public const string SearchRowResultsOfLabel = "SearchRowResultsOfLabel";
     }
 
     /// <summary>English texts of the grid; a provider for another language derives from it and overrides GetLocalizedString.</summary>
@@ -22,9 +21,8 @@ namespace Telerik.WinControls.UI.Localization
             {
                 case RadGridStringId.AddNewRowString: return "Click here to add a new row";
                 case RadGridStringId.NoDataText: return "No data to display";
-                case RadGridStringId.SearchRowText: return "Search";
-                case RadGridStringId.SearchRowMatches: return "Matches: {0}";
-                case RadGridStringId.FilterRowText: return "Filter";
+                case RadGridStringId.SearchRowTextBoxNullText: return "Search";
+                case RadGridStringId.SearchRowResultsOfLabel: return "of";
             }
             return id;
         }

@@ -27,7 +27,7 @@ namespace Telerik.WinControls.UI
     {
         internal readonly DataGridView Siatka = new DataGridView();
         private readonly Panel panelSzukaj = new Panel(), panelFiltr = new Panel();
-        private readonly Label lSzukaj = new Label(), lZnalezione = new Label(), lFiltr = new Label();
+        private readonly Label lSzukaj = new Label(), lZnalezione = new Label();
         private readonly TextBox tSzukaj = new TextBox();
         private readonly Dictionary<DataGridViewColumn, TextBox> filtry = new Dictionary<DataGridViewColumn, TextBox>();
         private readonly ConditionalWeakTable<DataGridViewRow, GridViewRowInfo> wiersze = new ConditionalWeakTable<DataGridViewRow, GridViewRowInfo>();
@@ -56,14 +56,13 @@ namespace Telerik.WinControls.UI
             d.RowHeadersWidth = 41;
             // A BindingContext of its own: Mono's combo cell asks for one as its list opens, and a new one ends that edit.
             d.BindingContext = new BindingContext();
-            lFiltr.TextAlign = lSzukaj.TextAlign = lZnalezione.TextAlign = ContentAlignment.MiddleLeft;
+            lSzukaj.TextAlign = lZnalezione.TextAlign = ContentAlignment.MiddleLeft;
             tSzukaj.Name = "SearchRow";
             tSzukaj.TextChanged += (s, e) => Filtruj();
             panelSzukaj.Controls.AddRange(new Control[] { lSzukaj, tSzukaj, lZnalezione });
             panelSzukaj.Height = 26; panelFiltr.Height = 24;
             panelSzukaj.Dock = panelFiltr.Dock = DockStyle.Top;
             panelSzukaj.Visible = panelFiltr.Visible = false;
-            panelFiltr.Controls.Add(lFiltr);
             Controls.AddRange(new Control[] { d, panelFiltr, panelSzukaj });
 
             d.DataError += (s, e) => e.ThrowException = false;
@@ -187,8 +186,7 @@ namespace Telerik.WinControls.UI
             bool filtr = panelFiltr.Visible, szukaj = panelSzukaj.Visible;
             panelFiltr.Visible = t.EnableFiltering;
             panelSzukaj.Visible = t.AllowSearchRow;
-            lFiltr.Text = RadGridLocalizationProvider.Tekst(RadGridStringId.FilterRowText);
-            lSzukaj.Text = RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowText);
+            lSzukaj.Text = RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowTextBoxNullText);
             lSzukaj.Bounds = new Rectangle(4, 3, TextRenderer.MeasureText(lSzukaj.Text, Font).Width + 6, 20);
             tSzukaj.Bounds = new Rectangle(lSzukaj.Right + 2, 3, 220, 20);
             lZnalezione.Bounds = new Rectangle(tSzukaj.Right + 8, 3, 200, 20);
@@ -447,7 +445,7 @@ namespace Telerik.WinControls.UI
             foreach (DataGridViewRow r in w) { bool v = Pasuje(r); if (r.Visible != v) r.Visible = v; }
             // A current row hidden by the filter gives way to the first row left.
             if (d.CurrentCell == null) { DataGridViewRow r = w.FirstOrDefault(x => x.Visible); if (r != null) CurrentRow = Wiersz(r); }
-            lZnalezione.Text = sz.Length == 0 ? "" : string.Format(RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowMatches), Widocznych());
+            lZnalezione.Text = sz.Length == 0 ? "" : string.Format("{0} {1} {2}", Widocznych(), RadGridLocalizationProvider.Tekst(RadGridStringId.SearchRowResultsOfLabel), w.Count);
             d.Invalidate();
         }
 
@@ -456,9 +454,6 @@ namespace Telerik.WinControls.UI
             if (init > 0 || !MasterTemplate.EnableFiltering) return;
             DataGridView d = Siatka;
             foreach (DataGridViewColumn k in filtry.Keys.Where(k => k.DataGridView != d).ToList()) { panelFiltr.Controls.Remove(filtry[k]); filtry[k].Dispose(); filtry.Remove(k); }
-            int x0 = d.RowHeadersVisible ? d.RowHeadersWidth : 0;
-            lFiltr.Bounds = new Rectangle(1, 2, Math.Max(x0 - 1, 0), 20);
-            lFiltr.Visible = x0 > 0;
             foreach (DataGridViewColumn k in d.Columns)
             {
                 TextBox t;

@@ -5,9 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
 
-namespace Telerik.WinControls.UI.Localization
+namespace Telerik.WinControls
 {
     /// <summary>Ids of the message box texts.</summary>
     public static class RadMessageStringID
@@ -31,10 +30,7 @@ namespace Telerik.WinControls.UI.Localization
             return id;
         }
     }
-}
 
-namespace Telerik.WinControls
-{
     public static class RadMessageBox
     {
         public static DialogResult Show(string text) { return Show(null, text, "", MessageBoxButtons.OK, RadMessageIcon.None); }
