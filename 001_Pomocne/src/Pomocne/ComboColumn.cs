@@ -59,7 +59,7 @@ namespace Pomocne
             // sets _isEditing.
             if (_isEditing) // sprawdza tylko czy w ogole jestesmy w trybie edycji
             {
-                SetColumnValueAtRow(_source, _rowNum, (object)ColumnComboBox.Text);
+                SetColumnValueAtRow(_source, _rowNum, ColumnComboBox.Text);
                 _isEditing = false;
                 this.Invalidate();
             }
@@ -104,7 +104,7 @@ namespace Pomocne
             if (ShowComboBox && _isEditing)
             {
                 _isEditing = false;
-                SetColumnValueAtRow(dataSource, rowNum, (object)ColumnComboBox.Text);
+                SetColumnValueAtRow(dataSource, rowNum, ColumnComboBox.Text);
             }
             else
             {

@@ -127,9 +127,9 @@ namespace Pomocne
 
             TimeSpan iIleDni = endDate.Date.Subtract(startDate.Date);
 
-            for (int currentDate = 0; currentDate <= iIleDni.Days; currentDate++)
+            for (int i = 0; i <= iIleDni.Days; i++)
             {
-                DateTime tempDate = startDate.AddDays(currentDate);
+                DateTime tempDate = startDate.AddDays(i);
                 DayOfWeek dayOfWeek = tempDate.DayOfWeek;
                 // This repeats CzyDzienWolny inline, so keep the holiday list identical in both
                 // places.
@@ -830,8 +830,8 @@ namespace Pomocne
                     if (command.Connection.State != ConnectionState.Open)
                         command.Connection.Open();
 
-                    using (SqlDataReader client = command.ExecuteReader())
-                        table.Load(client);
+                    using (SqlDataReader reader = command.ExecuteReader())
+                        table.Load(reader);
                 }
             }
             catch (Exception ex)
@@ -865,8 +865,8 @@ namespace Pomocne
                         if (parameters != null)
                             command.Parameters.AddRange(parameters);
 
-                        using (SqlDataReader client = command.ExecuteReader())
-                            table.Load(client);
+                        using (SqlDataReader reader = command.ExecuteReader())
+                            table.Load(reader);
                     }
                 }
             }
@@ -1113,14 +1113,14 @@ namespace Pomocne
             SqlConnection connection = null;
             ADODB.Connection polaczenie = null;
             InsERT.Baza baza = null;
-            string sPolWyn = string.Empty;
+            string sPolAdo = string.Empty;
             string sPolSQL = string.Empty;
             try
             {
                 baza = oNavireo.Baza;
                 connection = (SqlConnection)baza.PolaczenieAdoNet;
                 polaczenie = baza.Polaczenie;
-                sPolWyn = polaczenie.ConnectionString;
+                sPolAdo = polaczenie.ConnectionString;
 
                 SqlConnectionStringBuilder cs = new SqlConnectionStringBuilder(connection.ConnectionString);
 
@@ -1135,8 +1135,8 @@ namespace Pomocne
                     // OLE DB-only keywords are removed because SqlConnectionStringBuilder throws
                     // ArgumentException on keywords it does not recognise. A further unknown
                     // keyword would make the parse fail.
-                    List<string> connectionString = new List<string>(sPolWyn.Split(';'));
-                    connectionString.RemoveAll(delegate(string szuk)
+                    List<string> czesci = new List<string>(sPolAdo.Split(';'));
+                    czesci.RemoveAll(delegate(string szuk)
                     {
                         if (szuk.ToLower().StartsWith("provider=") || szuk.ToLower().StartsWith("use procedure for prepare=")
                             || szuk.ToLower().StartsWith("auto translate=") || szuk.ToLower().StartsWith("use encryption for data=")
@@ -1146,7 +1146,7 @@ namespace Pomocne
                             return false;
                     });
 
-                    sHaslo = (new SqlConnectionStringBuilder(String.Join(";", connectionString.ToArray()))).Password;
+                    sHaslo = (new SqlConnectionStringBuilder(String.Join(";", czesci.ToArray()))).Password;
 
                     cs.Password = sHaslo;
                 }
