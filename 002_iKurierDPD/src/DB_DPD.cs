@@ -155,7 +155,7 @@ namespace i_KurierDPD
                 {
                     // A freshly created connection is always Closed, so this check always ends in
                     // Open.
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     using (SqlCommand cm = new SqlCommand())
@@ -344,7 +344,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     using (SqlCommand cm = new SqlCommand())
@@ -397,7 +397,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();                   
 
                     string ids = "";
@@ -436,7 +436,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     string ids = "";
@@ -484,7 +484,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
                     
                     using (SqlCommand cm = new SqlCommand())
@@ -533,11 +533,11 @@ namespace i_KurierDPD
         /// Zapisywanie etykiety w formie obrazu w SQL.
         /// </summary>
         /// <param name="sConStr">SQL cs.</param>
-        /// <param name="parceldD">Numer paczki.</param>
+        /// <param name="parcelId">Numer paczki.</param>
         /// <param name="etykieta">Dane w formacie byte[].</param>
         /// <param name="bWyswietlKomunikat">Czy wyświetlić komunikat o błędzie.</param>
         /// <returns>Zwraca true w przypadku powodzenia.</returns>
-        public static bool ZapiszEtykiete(string sConStr, long parceldD, byte[] etykieta, bool bWyswietlKomunikat = true)
+        public static bool ZapiszEtykiete(string sConStr, long parcelId, byte[] etykieta, bool bWyswietlKomunikat = true)
         {
             
             int i = 0;
@@ -545,7 +545,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     using (SqlCommand cm = new SqlCommand())
@@ -565,7 +565,7 @@ namespace i_KurierDPD
 
                         SqlParameter par_P2 = new SqlParameter("@P2", SqlDbType.BigInt);
                         par_P2.Direction = ParameterDirection.Input;
-                        par_P2.Value = parceldD;
+                        par_P2.Value = parcelId;
                         cm.Parameters.Add(par_P2);
 
                        i = cm.ExecuteNonQuery();
@@ -599,7 +599,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     // DATALENGTH(Etykieta)>0 filters out both NULL and zero-length labels, so the
@@ -615,8 +615,7 @@ namespace i_KurierDPD
                             if (reader.HasRows && reader.Read())
                             {
                                 int ileBajtow = int.Parse(reader["IleBytow"].ToString());
-                                byte[] bytes = (byte[])reader["Etykieta"];
-                                ret = bytes;
+                                ret = (byte[])reader["Etykieta"];
                             }
                         }
                     }
@@ -649,7 +648,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     // bKrajISO true matches the description column of __DPD_Kraje. False goes
@@ -690,7 +689,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     using (SqlCommand cm = new SqlCommand("SELECT id_kraju FROM [__DPD_Kraje] WHERE Kod = @Kod", cs))

@@ -46,8 +46,8 @@ namespace i_KurierDPD
             byte[] dane = null;
             try
             {
-                DPDPackageObjServicesService wsHandler0 = new DPDPackageObjServicesService();
-                wsHandler0.Url = Properties.Settings.Default.DPDPackageObjServicesService;
+                DPDPackageObjServicesService wsHandler = new DPDPackageObjServicesService();
+                wsHandler.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
                 authDataV1 authDataV1 = new authDataV1();
                 authDataV1.login = _ident.login;
@@ -89,7 +89,7 @@ namespace i_KurierDPD
                 dpdServicesParamsV1.pickupAddress = pickupAddressDSPV1;
 
                 documentGenerationResponseV1 documentGenerationResponseV1 =
-                    wsHandler0.generateProtocolV1(
+                    wsHandler.generateProtocolV1(
                     dpdServicesParamsV1,
                     outputDocFormatDSPEnumV1.PDF,
                     true,
@@ -137,8 +137,8 @@ namespace i_KurierDPD
             byte[] dane = null;
             try
             {
-                DPDPackageObjServicesService wsHandler0 = new DPDPackageObjServicesService();
-                wsHandler0.Url = Properties.Settings.Default.DPDPackageObjServicesService;
+                DPDPackageObjServicesService wsHandler = new DPDPackageObjServicesService();
+                wsHandler.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
                 authDataV1 authDataV1 = new authDataV1();
                 authDataV1.masterFidSpecified = true;
@@ -169,7 +169,7 @@ namespace i_KurierDPD
                 dpdServicesParamsV1.policySpecified = true;
 
                 documentGenerationResponseV1 documentGenerationResponseV1 =
-                    wsHandler0.generateSpedLabelsV1(
+                    wsHandler.generateSpedLabelsV1(
                     dpdServicesParamsV1,
                     outputDocFormatDSPEnumV1.PDF,
                     true,
@@ -210,8 +210,8 @@ namespace i_KurierDPD
             string sTyp
             )
         {
-            DPDPackageObjServicesService wsHandler0 = new DPDPackageObjServicesService();
-            wsHandler0.Url = Properties.Settings.Default.DPDPackageObjServicesService;
+            DPDPackageObjServicesService wsHandler = new DPDPackageObjServicesService();
+            wsHandler.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
             authDataV1 authDataV1 = new authDataV1();
             authDataV1.masterFidSpecified = true;
@@ -239,7 +239,7 @@ namespace i_KurierDPD
             dpdServicesParamsV1.policySpecified = true;
 
             documentGenerationResponseV1 documentGenerationResponseV1 =
-                wsHandler0.generateSpedLabelsV1(
+                wsHandler.generateSpedLabelsV1(
                 dpdServicesParamsV1,
                 outputDocFormatDSPEnumV1.PDF,
                 true,
@@ -289,8 +289,8 @@ namespace i_KurierDPD
             Int64 parcelId,
             string sTyp)
         {
-            DPDPackageObjServicesService wsHandler0 = new DPDPackageObjServicesService();
-            wsHandler0.Url = Properties.Settings.Default.DPDPackageObjServicesService;
+            DPDPackageObjServicesService wsHandler = new DPDPackageObjServicesService();
+            wsHandler.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
             authDataV1 authDataV1 = new authDataV1();
             authDataV1.masterFidSpecified = true;
@@ -329,7 +329,7 @@ namespace i_KurierDPD
             dpdServicesParamsV1.policySpecified = true;
 
             documentGenerationResponseV1 documentGenerationResponseV1 =
-                wsHandler0.generateSpedLabelsV1(
+                wsHandler.generateSpedLabelsV1(
                 dpdServicesParamsV1,
                 outputDocFormatDSPEnumV1.PDF,
                 true,

@@ -120,7 +120,7 @@ namespace i_KurierDPD
         public void Wczytaj(string sConStr, Int64 packageId)
         { 
             System.Data.DataRow r = DB_DPD.DajPrzesylke(sConStr, packageId).Rows[0];
-            OpenUMLFeV2.packageOpenUMLFeV1 pusprza = Pomocne.Pomocne.XmlDeserializeFromString<OpenUMLFeV2.packageOpenUMLFeV1>(r["Request"].ToString());
+            OpenUMLFeV2.packageOpenUMLFeV1 przesylka = Pomocne.Pomocne.XmlDeserializeFromString<OpenUMLFeV2.packageOpenUMLFeV1>(r["Request"].ToString());
             this.sessionId = Convert.ToInt64(r["sessionId"]);
             this.packageId = packageId;
             this.waybill = r["waybill"] as string;
@@ -129,7 +129,7 @@ namespace i_KurierDPD
             this.NrReferencyjny3 = r["ref3"] as string;
             // The guarantee and the declared value's currency come from the services that were sent
             // (Wyslij always sends a services block).
-            OpenUMLFeV2.servicesOpenUMLFeV2 usl = pusprza.services;
+            OpenUMLFeV2.servicesOpenUMLFeV2 usl = przesylka.services;
             string kod = usl.guarantee != null && usl.guarantee.typeSpecified ? usl.guarantee.type.ToString() : "STD";
             string waluta = usl.declaredValue != null ? usl.declaredValue.currency.ToString() : null;
             this.Uslugi = new _Uslugi(r["Typ"] as string, kod, waluta != null, Convert.ToDecimal(r["WartoscDeklarowana"]), Convert.ToDecimal(r["KwotaPobrania"]), waluta,
@@ -137,15 +137,15 @@ namespace i_KurierDPD
                 Convert.ToBoolean(r["inPers"]), Convert.ToBoolean(r["privPers"]), Convert.ToBoolean(r["selfCol"]));
             this.Platnik = new _Platnik()
             {
-                CzyNadawca = pusprza.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.SENDER,
-                CzyOdbiorca = pusprza.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.RECEIVER,
-                CzyInny = pusprza.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.THIRD_PARTY,
+                CzyNadawca = przesylka.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.SENDER,
+                CzyOdbiorca = przesylka.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.RECEIVER,
+                CzyInny = przesylka.payerType == OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.THIRD_PARTY,
                 NrFIDPlatnika = r["PayerFid"].ToString()
             };
             this.Nadawca = Adres(r["addressSender"]);
             this.Odbiorca = Adres(r["addressReceiver"]);
             this.Paczki = new List<_Paczka>();
-            foreach (OpenUMLFeV2.parcelOpenUMLFeV1 par in pusprza.parcels)
+            foreach (OpenUMLFeV2.parcelOpenUMLFeV1 par in przesylka.parcels)
                 this.Paczki.Add(new _Paczka(par.content, (decimal)par.weight, par.sizeXSpecified, par.sizeX, par.sizeY, par.sizeZ));
         }
 
@@ -173,16 +173,16 @@ namespace i_KurierDPD
                 auth.masterFid = this.Identyfikacja.masterFID;
                 auth.login = this.Identyfikacja.login;
                 auth.password = this.Identyfikacja.password;
-                // id stays 0 unless the sender pays. It is used as the sender fid and, unless a
+                // fidNadawcy stays 0 unless the sender pays. It is used as the sender fid and, unless a
                 // third party pays, in the database record.
-                int id = 0;
+                int fidNadawcy = 0;
 
-                OpenUMLFeV2.packageOpenUMLFeV1 pusprza = new OpenUMLFeV2.packageOpenUMLFeV1();
-                OpenUMLFeV2.packageOpenUMLFeV1[] pacs = new packageOpenUMLFeV1[1];
+                OpenUMLFeV2.packageOpenUMLFeV1 przesylka = new OpenUMLFeV2.packageOpenUMLFeV1();
+                OpenUMLFeV2.packageOpenUMLFeV1[] przesylki = new packageOpenUMLFeV1[1];
 
                 // One parcel entry per item in Paczki. An empty list sends a package with no
                 // parcels.
-                pusprza.parcels = new parcelOpenUMLFeV1[this.Paczki.Count];
+                przesylka.parcels = new parcelOpenUMLFeV1[this.Paczki.Count];
                 for (int i = 0; i < this.Paczki.Count; i++)
                 {
                     parcelOpenUMLFeV1 par = new parcelOpenUMLFeV1();
@@ -203,7 +203,7 @@ namespace i_KurierDPD
                         par.sizeY = Convert.ToInt32(this.Paczki[i].WymiarY);
                         par.sizeZ = Convert.ToInt32(this.Paczki[i].WymiarZ);
                     }
-                    pusprza.parcels[i] = par;
+                    przesylka.parcels[i] = par;
                 }
 
                 OpenUMLFeV2.servicesOpenUMLFeV2 usl = new OpenUMLFeV2.servicesOpenUMLFeV2();
@@ -211,22 +211,22 @@ namespace i_KurierDPD
                 // Only the first true flag counts, checked in the order sender, receiver, other.
                 if (this.Platnik.CzyNadawca == true)
                 {
-                    id = auth.masterFid;
-                    pusprza.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.SENDER;
+                    fidNadawcy = auth.masterFid;
+                    przesylka.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.SENDER;
                 }
                 else if (this.Platnik.CzyOdbiorca == true)
                 {
-                    pusprza.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.RECEIVER;
+                    przesylka.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.RECEIVER;
                 }
                 else if (this.Platnik.CzyInny == true)
                 {
-                    pusprza.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.THIRD_PARTY;
-                    pusprza.thirdPartyFID = Int32.Parse(this.Platnik.NrFIDPlatnika);
-                    pusprza.thirdPartyFIDSpecified = true;
+                    przesylka.payerType = OpenUMLFeV2.payerTypeEnumOpenUMLFeV1.THIRD_PARTY;
+                    przesylka.thirdPartyFID = Int32.Parse(this.Platnik.NrFIDPlatnika);
+                    przesylka.thirdPartyFIDSpecified = true;
                 }
                 // payerTypeSpecified is always set. When none of the three flags is true,
                 // payerType keeps its default enum value.
-                pusprza.payerTypeSpecified = true;
+                przesylka.payerTypeSpecified = true;
 
                 OpenUMLFeV2.packageAddressOpenUMLFeV1 nad = new OpenUMLFeV2.packageAddressOpenUMLFeV1();
                 // Sender fields fall back to an empty string, and the country code falls back to
@@ -237,7 +237,7 @@ namespace i_KurierDPD
                 nad.countryCode = Extend.isNullOrEnpty(this.Nadawca.CountryCode, "PL");
                 nad.email = Extend.isNullOrEnpty(this.Nadawca.Email, "");
                 nad.fidSpecified = true;
-                nad.fid = id;
+                nad.fid = fidNadawcy;
                 // The sender contact name goes out only when this setting is on. Otherwise
                 // nad.name is left unset.
                 if (Properties.Settings.Default.CzyDodacNazweWysylajacegoJakoNadawce)
@@ -247,7 +247,7 @@ namespace i_KurierDPD
                 nad.phone = Extend.isNullOrEnpty(this.Nadawca.Phone, "");
                 // Dashes are stripped from postal codes, so "00-950" is sent as "00950".
                 nad.postalCode = Extend.isNullOrEnpty(this.Nadawca.PostalCode, "").Replace("-", "");
-                pusprza.sender = nad;
+                przesylka.sender = nad;
 
                 OpenUMLFeV2.packageAddressOpenUMLFeV1 odb = new OpenUMLFeV2.packageAddressOpenUMLFeV1();
                 odb.address = this.Odbiorca.Address;
@@ -263,11 +263,11 @@ namespace i_KurierDPD
                 // A null receiver postal code throws NullReferenceException here. It is reported
                 // by the general catch before anything is sent.
                 odb.postalCode = this.Odbiorca.PostalCode.Replace("-", "");
-                pusprza.receiver = odb;
+                przesylka.receiver = odb;
 
-                pusprza.ref1 = this.NrReferencyjny1;
-                pusprza.ref2 = this.NrReferencyjny2;
-                pusprza.ref3 = this.NrReferencyjny3;
+                przesylka.ref1 = this.NrReferencyjny1;
+                przesylka.ref2 = this.NrReferencyjny2;
+                przesylka.ref3 = this.NrReferencyjny3;
 
                 // Declared value is sent only when the valuable-parcel flag is set and the amount
                 // is above zero. A zero or negative amount silently sends no declared value.
@@ -275,8 +275,7 @@ namespace i_KurierDPD
                 {
                     if (this.Uslugi.WartoscDeklarowana > 0)
                     {
-                        OpenUMLFeV2.serviceDeclaredValueOpenUMLFeV1 deklarowanaWartosc;
-                        deklarowanaWartosc = new OpenUMLFeV2.serviceDeclaredValueOpenUMLFeV1();
+                        OpenUMLFeV2.serviceDeclaredValueOpenUMLFeV1 deklarowanaWartosc = new OpenUMLFeV2.serviceDeclaredValueOpenUMLFeV1();
                         // The amount is sent with a dot as the decimal separator whatever the
                         // culture. For example, 1234.50 is printed as "1234,50" under a Polish
                         // culture and sent as "1234.50".
@@ -309,22 +308,19 @@ namespace i_KurierDPD
                 {
                     if (this.Uslugi.CUD == true)
                     {
-                        OpenUMLFeV2.serviceCUDOpenUMLeFV1 przesylkaZwrotna;
-                        przesylkaZwrotna = new OpenUMLFeV2.serviceCUDOpenUMLeFV1();
+                        OpenUMLFeV2.serviceCUDOpenUMLeFV1 przesylkaZwrotna = new OpenUMLFeV2.serviceCUDOpenUMLeFV1();
                         usl.cud = przesylkaZwrotna;
                     }
 
                     if (this.Uslugi.ROD == true)
                     {
-                        OpenUMLFeV2.serviceRODOpenUMLFeV1 dokumentyZwrotne;
-                        dokumentyZwrotne = new OpenUMLFeV2.serviceRODOpenUMLFeV1();
+                        OpenUMLFeV2.serviceRODOpenUMLFeV1 dokumentyZwrotne = new OpenUMLFeV2.serviceRODOpenUMLFeV1();
                         usl.rod = dokumentyZwrotne;
                     }
 
                     if (this.Uslugi.COD == true)
                     { 
-                        OpenUMLFeV2.serviceCODOpenUMLFeV1 pobraniePoczta;
-                        pobraniePoczta = new OpenUMLFeV2.serviceCODOpenUMLFeV1();
+                        OpenUMLFeV2.serviceCODOpenUMLFeV1 pobraniePoczta = new OpenUMLFeV2.serviceCODOpenUMLFeV1();
                         // The COD amount uses the same comma-to-dot conversion as the declared
                         // value. Its currency is always PLN, independent of Waluta.
                         pobraniePoczta.amount = this.Uslugi.KwotaPobrania.ToString().Replace(",", ".");
@@ -335,15 +331,13 @@ namespace i_KurierDPD
 
                     if (this.Uslugi.DoRakWlasnych == true)
                     {
-                        OpenUMLFeV2.serviceInPersOpenUMLFeV1 doWlasnychRaczek;
-                        doWlasnychRaczek = new OpenUMLFeV2.serviceInPersOpenUMLFeV1();
+                        OpenUMLFeV2.serviceInPersOpenUMLFeV1 doWlasnychRaczek = new OpenUMLFeV2.serviceInPersOpenUMLFeV1();
                         usl.inPers = doWlasnychRaczek;
                     }
 
                     if (this.Uslugi.OdbiorWlasny == true)
                     {
-                        OpenUMLFeV2.serviceSelfColOpenUMLFeV1 odbiorWlasny;
-                        odbiorWlasny = new OpenUMLFeV2.serviceSelfColOpenUMLFeV1();
+                        OpenUMLFeV2.serviceSelfColOpenUMLFeV1 odbiorWlasny = new OpenUMLFeV2.serviceSelfColOpenUMLFeV1();
                         // Self-collection is always sent with the COMP receiver type.
                         odbiorWlasny.receiver = OpenUMLFeV2.serviceSelfColReceiverTypeEnumOpenUMLFeV1.COMP;
                         odbiorWlasny.receiverSpecified = true;
@@ -352,8 +346,7 @@ namespace i_KurierDPD
 
                     if (this.Uslugi.AdresPrywatny == true)
                     {
-                        OpenUMLFeV2.servicePrivPersOpenUMLFeV1 adresPrywatny;
-                        adresPrywatny = new OpenUMLFeV2.servicePrivPersOpenUMLFeV1();
+                        OpenUMLFeV2.servicePrivPersOpenUMLFeV1 adresPrywatny = new OpenUMLFeV2.servicePrivPersOpenUMLFeV1();
                         usl.privPers = adresPrywatny;
                     }
 
@@ -362,8 +355,7 @@ namespace i_KurierDPD
                     // still attaches a guarantee, with typeSpecified left false.
                     if (this.Uslugi.TypUslugi == "K" && (this.Uslugi.KodUslugi ?? "STD") != "STD")
                     {
-                        OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1 przesylkaKurierska;
-                        przesylkaKurierska = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();
+                        OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1 przesylkaKurierska = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();
 
                         if (this.Uslugi.KodUslugi == "TIME0930")
                         {
@@ -381,9 +373,6 @@ namespace i_KurierDPD
                             przesylkaKurierska.type = OpenUMLFeV2.serviceGuaranteeTypeEnumOpenUMLFeV1.SATURDAY;
                         }
 
-                        // The fresh guarantee object is replaced on the next line by the one just
-                        // filled in.
-                        usl.guarantee = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();
                         usl.guarantee = przesylkaKurierska;
                     }
                 }
@@ -392,15 +381,11 @@ namespace i_KurierDPD
                     //*************************************************************************
                     //***PRZESYLKA ZAGRANICZNA
                     //*************************************************************************
-                    OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1 przesylkaKurierska;
-                    przesylkaKurierska = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();
+                    OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1 przesylkaKurierska = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();
 
                     przesylkaKurierska.typeSpecified = true;
                     przesylkaKurierska.type = OpenUMLFeV2.serviceGuaranteeTypeEnumOpenUMLFeV1.INTER;
 
-                    // Same pattern as the domestic branch: the new object is immediately replaced
-                    // by the filled guarantee.
-                    usl.guarantee = new OpenUMLFeV2.serviceGuaranteeOpenUMLFeV1();
                     usl.guarantee = przesylkaKurierska;
                 }
                 else
@@ -408,23 +393,23 @@ namespace i_KurierDPD
                         throw new Exception("Typ usługi K/Z nie wypełniony.");
                 }
 
-                pusprza.services = usl;
+                przesylka.services = usl;
 
                 // Exactly one package is sent per call, carrying all parcels from Paczki.
-                pacs[0] = pusprza;
+                przesylki[0] = przesylka;
 
                 OpenUMLFeV2.DPDPackageObjServicesService DPD = new OpenUMLFeV2.DPDPackageObjServicesService();
                 DPD.Url = Properties.Settings.Default.DPDPackageObjServicesService;
 
                 // ALL_OR_NOTHING asks the service to number every parcel or none. The resulting
                 // sessionId is the only success test used below.
-                OpenUMLFeV2.packagesGenerationResponseV1 wynikWysylki = DPD.generatePackagesNumbersV1(pacs, OpenUMLFeV2.pkgNumsGenerationPolicyV1.ALL_OR_NOTHING, true, auth);
+                OpenUMLFeV2.packagesGenerationResponseV1 wynikWysylki = DPD.generatePackagesNumbersV1(przesylki, OpenUMLFeV2.pkgNumsGenerationPolicyV1.ALL_OR_NOTHING, true, auth);
 
                 this.sessionId = wynikWysylki.sessionId;
                 // Only the first package feeds packageId. The waybill of its first parcel is read
                 // below once the shipment is registered; every parcel's waybill is stored per parcel.
                 this.packageId = wynikWysylki.packages[0].packageId;
-                int userId = Identyfikacja.ID;
+                int idIdentyfikacji = Identyfikacja.ID;
                 string packageStatus = wynikWysylki.status.ToString();
 
                 // A positive sessionId is taken as proof that the shipment was registered. Any
@@ -439,15 +424,15 @@ namespace i_KurierDPD
                     bool czyPrzesylkaZapisana = DB_DPD.ZapiszPrzesylke(sConStr,
                         sessionId,
                         packageId,
-                        userId,
+                        idIdentyfikacji,
                         Paczki.Count,
-                        Pomocne.Pomocne.XmlSerializeToString(pusprza),
+                        Pomocne.Pomocne.XmlSerializeToString(przesylka),
                         Pomocne.Pomocne.XmlSerializeToString(wynikWysylki),
                         packageStatus,
                         Pomocne.Pomocne.XmlSerializeToString(nad),
                         Pomocne.Pomocne.XmlSerializeToString(odb),
                         Pomocne.Pomocne.XmlSerializeToString(usl),
-                        pusprza.thirdPartyFIDSpecified ? pusprza.thirdPartyFID : id,
+                        przesylka.thirdPartyFIDSpecified ? przesylka.thirdPartyFID : fidNadawcy,
                         Uslugi.WartoscDeklarowana,
                         Uslugi.CUD,
                         Uslugi.ROD,

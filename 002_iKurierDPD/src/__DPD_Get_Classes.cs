@@ -2,6 +2,7 @@ using System;
 
 using System.Xml.Serialization;
 
+using System.Data;
 using System.Data.SqlClient;
 
 using i_KurierDPD.pl.com.dpd.dpdservices;
@@ -129,7 +130,7 @@ namespace i_KurierDPD
             {
                 // A newly constructed SqlConnection is always Closed, so this check always opens
                 // it.
-                if (cn.State.ToString() == "Closed") { cn.Open(); }
+                if (cn.State == ConnectionState.Closed) { cn.Open(); }
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cmd.Connection = cn;

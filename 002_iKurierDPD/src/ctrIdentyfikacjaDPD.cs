@@ -84,12 +84,10 @@ namespace i_KurierDPD
         {
             set
             {
-                int i = value;
-
                 // Zero or negative values leave the current selection unchanged.
-                if (i > 0)
+                if (value > 0)
                 {
-                    radUzytkownicy.SelectedValue = i.ToString();
+                    radUzytkownicy.SelectedValue = value.ToString();
                 }
             }
         }

@@ -96,9 +96,7 @@ namespace i_KurierDPD
             {
                 if( e.Row.Cells["Lp"].Value == null)
                 {
-                    int licznik=0;
-
-                    licznik = int.Parse(radGridView1.Rows[radGridView1.Rows.Count-1].Cells["Lp"].Value.ToString());
+                    int licznik = int.Parse(radGridView1.Rows[radGridView1.Rows.Count-1].Cells["Lp"].Value.ToString());
                     e.Row.Cells["Lp"].Value = licznik + 1;
                 }
             }

@@ -76,7 +76,7 @@ namespace i_KurierDPD
             {
                 using (SqlConnection cs = new SqlConnection(sConStr))
                 {
-                    if (cs.State.ToString() == "Closed")
+                    if (cs.State == ConnectionState.Closed)
                         cs.Open();
 
                     using (SqlCommand cm = new SqlCommand(sSQL, cs))
