@@ -44,7 +44,7 @@ namespace PomocneDPD
                 using (SqlConnection oConn = new SqlConnection(sConStr))
                 {
                     // A newly constructed connection is always closed, so Open always runs here.
-                    if (oConn.State.ToString() == "Closed")
+                    if (oConn.State == ConnectionState.Closed)
                     {
                         oConn.Open();
                     }
@@ -98,7 +98,7 @@ namespace PomocneDPD
             {
                 using (SqlConnection oConn = new SqlConnection(sConStr))
                 {
-                    if (oConn.State.ToString() == "Closed")
+                    if (oConn.State == ConnectionState.Closed)
                     {
                         oConn.Open();
                     }
@@ -120,7 +120,7 @@ namespace PomocneDPD
             {
                 using (SqlConnection oConn = new SqlConnection(sConStr))
                 {
-                    if (oConn.State.ToString() == "Closed")
+                    if (oConn.State == ConnectionState.Closed)
                     {
                         oConn.Open();
                     }

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using i_KurierDPD_GT;
@@ -63,7 +64,7 @@ namespace PomocneDPD
                 using (SqlConnection sqlCon = new SqlConnection(sConStr))
                 {
 
-                    if (sqlCon.State.ToString() == "Closed")
+                    if (sqlCon.State == ConnectionState.Closed)
                     {
                         sqlCon.Open();
                     }
@@ -196,13 +197,13 @@ namespace PomocneDPD
         /// </summary>
         public static decimal WyliczWage(string sConStr, int id_dok)
         {
-            decimal Wynik = (decimal)0;
+            decimal Wynik = 0;
             try
             {
                 using (SqlConnection sqlCon = new SqlConnection(sConStr))
                 {
 
-                    if (sqlCon.State.ToString() == "Closed")
+                    if (sqlCon.State == ConnectionState.Closed)
                     {
                         sqlCon.Open();
                     }

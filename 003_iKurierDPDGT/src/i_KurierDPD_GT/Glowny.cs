@@ -369,7 +369,7 @@ namespace i_KurierDPD_GT
 			try
 			{
 				// Rejestracja obiektow w srodowisku .NET
-				//     rejestracja obiektow w SQL (Typy CRL)
+				//     rejestracja obiektow w SQL (Typy CLR)
 				using (ScrReg cr = new ScrReg(DlaInsERT.Pomocne.Deszyfruj(Settings.Default.StringPolaczenia)))
 				{
 					cr.RegisterScript(@"i-KurierDPD.bin");

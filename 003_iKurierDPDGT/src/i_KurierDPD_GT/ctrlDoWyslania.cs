@@ -195,11 +195,11 @@ namespace i_KurierDPD_GT
             int dok_id = Convert.ToInt32(wiersz.Cells["dok_Id"].Value);
             int dok_typ = Convert.ToInt32(wiersz.Cells["dok_Typ"].Value);
 
-            string a = p.odbiorcaK ? "OdbiorcaK" : p.odbiorcaD ? "OdbiorcaD" : p.platnikP ? "Platnik" : p.platnikK ? "PlatnikK"
+            string prefiks = p.odbiorcaK ? "OdbiorcaK" : p.odbiorcaD ? "OdbiorcaD" : p.platnikP ? "Platnik" : p.platnikK ? "PlatnikK"
                      : p.platnikD ? "PlatnikD" : p.adresDostawy ? "Dostawa" : "Odbiorca";
 
             // Adres dostawy nie ma symbolu - wtedy nazwa pełna.
-            string nazwa = Pole(wiersz, a + (p.nazwaNazwa ? "_Nazwa" : p.nazwaSymbol ? "_Symbol" : "_NazwaPelna")).isNullOrEnpty(Pole(wiersz, a + "_NazwaPelna"));
+            string nazwa = Pole(wiersz, prefiks + (p.nazwaNazwa ? "_Nazwa" : p.nazwaSymbol ? "_Symbol" : "_NazwaPelna")).isNullOrEnpty(Pole(wiersz, prefiks + "_NazwaPelna"));
             string osoba = p.osobaPrac ? Pole(wiersz, "Pracownik") : p.osobaPW ? PomocneDPD.PomocneDPD.PobierzPW(sCon, dok_id, dok_typ, p.osobaPole, id_usera) : "";
 
             // Długa nazwa: do 100 znaków (firma w DPD) w nazwie, reszta przed osobą kontaktową.
@@ -217,11 +217,11 @@ namespace i_KurierDPD_GT
                 {
                     Company = nazwa,
                     Contact = osoba,
-                    Address = Pole(wiersz, a + "_Adres"),
-                    City = Pole(wiersz, a + "_Miejscowosc"),
-                    PostalCode = Pole(wiersz, a + "_Kod"),
-                    CountryCode = i_KurierDPD.DB_DPD.DajKodKrajuDla(sCon, Pole(wiersz, a + "_Panstwo"), false).isNullOrEnpty("PL"),
-                    Phone = p.telefonPrac ? Pole(wiersz, "Pracownik_Telefon") : p.telefonPW ? PomocneDPD.PomocneDPD.PobierzPW(sCon, dok_id, dok_typ, p.telefonPole, id_usera) : Pole(wiersz, a + "_Telefon"),
+                    Address = Pole(wiersz, prefiks + "_Adres"),
+                    City = Pole(wiersz, prefiks + "_Miejscowosc"),
+                    PostalCode = Pole(wiersz, prefiks + "_Kod"),
+                    CountryCode = i_KurierDPD.DB_DPD.DajKodKrajuDla(sCon, Pole(wiersz, prefiks + "_Panstwo"), false).isNullOrEnpty("PL"),
+                    Phone = p.telefonPrac ? Pole(wiersz, "Pracownik_Telefon") : p.telefonPW ? PomocneDPD.PomocneDPD.PobierzPW(sCon, dok_id, dok_typ, p.telefonPole, id_usera) : Pole(wiersz, prefiks + "_Telefon"),
                     Email = p.emailPrac ? Pole(wiersz, "Pracownik_email") : p.emailPW ? PomocneDPD.PomocneDPD.PobierzPW(sCon, dok_id, dok_typ, p.emailPole, id_usera) : Pole(wiersz, "email")
                 },
                 Nadawca = i_KurierDPD.DB_DPD.DajDanePodmiotu(sCon, false),

@@ -196,9 +196,9 @@ namespace i_KurierDPD_GT
         private void radMenuItemWyslij_Click(object sender, EventArgs e)
         {
             // Only the first selected row is used, even when several rows are selected.
-            var Klienci = this.gvDane.SelectedRows.Select(z => new { nazwa = z.Cells["NazwaPelna"].Value.ToString(), nip = z.Cells["NIP"].Value.ToString(), miejscowosc = z.Cells["Miejscowosc"].Value.ToString(), kop_pocztowy = z.Cells["Kod"].Value.ToString(), lokal = z.Cells["NrLokalu"].Value.ToString(), dom = z.Cells["NrDomu"].Value.ToString(), ulica = z.Cells["Ulica"].Value.ToString(), tel = z.Cells["Telefon"].Value.ToString(), panstwo = z.Cells["Panstwo"].Value.ToString(), email = z.Cells["kh_EMail"].Value.ToString(), kh_id = z.Cells["kh_id"].Value.ToString() })
+            var klient = this.gvDane.SelectedRows.Select(z => new { nazwa = z.Cells["NazwaPelna"].Value.ToString(), nip = z.Cells["NIP"].Value.ToString(), miejscowosc = z.Cells["Miejscowosc"].Value.ToString(), kod_pocztowy = z.Cells["Kod"].Value.ToString(), lokal = z.Cells["NrLokalu"].Value.ToString(), dom = z.Cells["NrDomu"].Value.ToString(), ulica = z.Cells["Ulica"].Value.ToString(), tel = z.Cells["Telefon"].Value.ToString(), panstwo = z.Cells["Panstwo"].Value.ToString(), email = z.Cells["kh_EMail"].Value.ToString(), kh_id = z.Cells["kh_id"].Value.ToString() })
                 .FirstOrDefault();
-            if (Klienci == null)
+            if (klient == null)
             {
                 // Nothing happens when no row is selected.
                 return;
@@ -219,13 +219,13 @@ namespace i_KurierDPD_GT
                 {
                     Odbiorca = new i_KurierDPD._DaneAdresowe()
                     {
-                        Phone = Klienci.tel,
-                        Company = Klienci.nazwa,
-                        Address = string.Format("{0} {1} {2}", Klienci.ulica, Klienci.dom, Klienci.lokal),
-                        City = Klienci.miejscowosc,
-                        PostalCode = Klienci.kop_pocztowy,
-                        CountryCode = i_KurierDPD.DB_DPD.DajKodKrajuDla(sCon, Klienci.panstwo, false).isNullOrEnpty("PL"),
-                        Email = Klienci.email
+                        Phone = klient.tel,
+                        Company = klient.nazwa,
+                        Address = string.Format("{0} {1} {2}", klient.ulica, klient.dom, klient.lokal),
+                        City = klient.miejscowosc,
+                        PostalCode = klient.kod_pocztowy,
+                        CountryCode = i_KurierDPD.DB_DPD.DajKodKrajuDla(sCon, klient.panstwo, false).isNullOrEnpty("PL"),
+                        Email = klient.email
                     },
                     Nadawca = i_KurierDPD.DB_DPD.DajDanePodmiotu(sCon, false)
                 };
@@ -245,7 +245,7 @@ namespace i_KurierDPD_GT
                                 sqlCon.Open();
                                 // The customer link is saved only after a successful send, using
                                 // the packageId held by _Wysylka after Wyslij.
-                                i_KurierDPD.DB_DPD.ZapiszPowiazanie(sCon, _WerchKa._Wysylka.packageId, int.Parse(Klienci.kh_id.isNullOrEnpty("0")), -1, true);
+                                i_KurierDPD.DB_DPD.ZapiszPowiazanie(sCon, _WerchKa._Wysylka.packageId, int.Parse(klient.kh_id.isNullOrEnpty("0")), -1, true);
                             }
 
                         }
