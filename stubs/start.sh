@@ -6,5 +6,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 bash SqlServer/start.sh
 bash DPDServices/start.sh
-program=../003_iKurierDPDGT/src/i_KurierDPD_GT/bin/Debug/i-KurierDPDGT.exe
+program=../src/i_KurierDPD_GT/bin/Debug/i-KurierDPDGT.exe
 if [ -f "$program.config" ]; then bash config.sh "$program"; fi

@@ -21,7 +21,7 @@ using NavireoGospodarz = Navireo::InsERT.Navireo;
 namespace Testy
 {
     /// <summary>
-    /// Zadania biblioteki 001_Pomocne (Pomocne, KlasaBazowa) na bazie DEMO i zastępczych obiektach gospodarza.
+    /// Zadania bibliotek pomocniczych (Pomocne, KlasaBazowa) na bazie DEMO i zastępczych obiektach gospodarza.
     /// Wydruki i podglądy PDF idą przez zastępcze xdg-open (stubs/shell na początku PATH) do dziennika $ISYS_DRUK_LOG.
     /// </summary>
     public class PomocneTesty

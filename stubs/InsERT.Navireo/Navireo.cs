@@ -1,6 +1,6 @@
 // Zastępuje obiekty automatyzacji gospodarza w wariancie Navireo (InsERT.Navireo, Modul, Baza,
 // interfejsy rozszerzenia KomponentInfo/Zdarzenia, Licencja i ich wyliczenia): tylko to, czego używają
-// biblioteki 001_Pomocne. Obiekty, które kod czyta (towary, dokumenty, zlecenia), trzyma w pamięci
+// biblioteki pomocnicze (src/Pomocne, src/KlasaBazowa). Obiekty, które kod czyta (towary, dokumenty, zlecenia), trzyma w pamięci
 // ten, kto gra gospodarza (przykład albo test).
 using System;
 using System.Collections.Generic;
