@@ -58,7 +58,6 @@ namespace i_KurierDPD
 
                 dpdServicesParamsV1 dpdServicesParamsV1 = new dpdServicesParamsV1();
                 sessionDSPV1 sessionDSPV1 = new sessionDSPV1();
-                sessionDSPV1.packages = new packageDSPV1[1];
                 packageDSPV1 packageDSPV1 = new packageDSPV1();
                 // One parcel entry per id, all inside a single package; an empty list sends a
                 // package with no parcels.
@@ -71,7 +70,6 @@ namespace i_KurierDPD
                     parcelDSPV1.parcelIdSpecified = true;
                     packageDSPV1.parcels[i] = parcelDSPV1;
                 }
-                // Replaces the array created above, so only this single-package array is sent.
                 sessionDSPV1.packages = new packageDSPV1[1];
                 sessionDSPV1.packages[0] = packageDSPV1;
                 // Any type other than "K" is sent as international, including null or lowercase

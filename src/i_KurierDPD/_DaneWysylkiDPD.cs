@@ -733,7 +733,6 @@ namespace i_KurierDPD
             this.PhoneInternal = _PhoneInternal;
             this.Email = _Email;
             this.Contact = _Contact;
-            this.PhoneInternal = _PhoneInternal;
         }
     }
 
@@ -758,8 +757,6 @@ namespace i_KurierDPD
             this.DoRakWlasnych = Properties.Settings.Default.Uslugi_DoRakWlasnych_Checked;
             this.OdbiorWlasny = Properties.Settings.Default.Uslugi_OdbiorWlasny_Checked;
             this.DOX = Properties.Settings.Default.Uslugi_DOX_Checked;
-            // This repeats the OdbiorWlasny assignment two lines above.
-            this.OdbiorWlasny = Properties.Settings.Default.Uslugi_OdbiorWlasny_Checked;
             this.PrzesylkaWartosciowa = Properties.Settings.Default.Uslugi_Przesylka_Wartosciowa_Checked;
             this.ROD = Properties.Settings.Default.Uslugi_ROD_Checked;
         }
