@@ -173,8 +173,8 @@ namespace i_KurierDPD
                 auth.masterFid = this.Identyfikacja.masterFID;
                 auth.login = this.Identyfikacja.login;
                 auth.password = this.Identyfikacja.password;
-                // fidNadawcy stays 0 unless the sender pays. It is used as the sender fid and, unless a
-                // third party pays, in the database record.
+                // fidNadawcy stays 0 unless the sender pays. It is used as the sender fid and,
+                // unless a third party pays, in the database record.
                 int fidNadawcy = 0;
 
                 OpenUMLFeV2.packageOpenUMLFeV1 przesylka = new OpenUMLFeV2.packageOpenUMLFeV1();
